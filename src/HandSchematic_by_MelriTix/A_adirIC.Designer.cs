@@ -1,3 +1,6 @@
+using System.Drawing;
+using System.Windows.Forms;
+
 namespace HandSchematic_by_MelriTix
 {
     partial class AñadirIC

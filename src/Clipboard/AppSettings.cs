@@ -1,0 +1,26 @@
+namespace Clipboard
+{
+    /// <summary>
+    /// Values the program shares between its windows while it runs. The names are the program's
+    /// own; what each holds is whatever LoadUser, AuthenticateUser, CheckLicense and the windows
+    /// store in it.
+    /// </summary>
+    internal static class AppSettings
+    {
+        public static string Website;
+        public static string Company;
+        public static string Phone;
+        public static string Address;
+        public static string Email;
+        public static string Nickname;
+        public static string Password;
+        public static string Department;
+        public static string c;
+        public static string Region;
+        public static string Notes;
+        public static string Country;
+        public static string UserName;
+        public static int LaunchCount;
+        public static int UserRole;
+    }
+}
