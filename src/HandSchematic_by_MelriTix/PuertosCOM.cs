@@ -281,7 +281,7 @@ namespace HandSchematic_by_MelriTix
             this.veficar_tipo_placa.Tick += new System.EventHandler(this.VeficarTipoPlacaTick);
             if (this.comboBoxPuertosCOM.SelectedItem != null)
             {
-                string portaNome = this.comboBoxPuertosCOM.SelectedItem.ToString().Split(' ')[0];
+                string portaNome = this.comboBoxPuertosCOM.SelectedItem.ToString().Split(' ')[0].TrimEnd(':');
                 this.textBox1.AppendText(portaNome + Environment.NewLine);
                 this.textBox1.AppendText(this.textoConectando + Environment.NewLine);
                 this.AbrirPuertoSerial(portaNome);
