@@ -1,0 +1,82 @@
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Clipboard;
+using HandSchematic_by_MelriTix;
+using Localization;
+using Xunit;
+
+namespace HandSchematic.Tests
+{
+    public class ToolPanelTests
+    {
+        [Fact]
+        public void DividerGivesTheOutputVoltageAndRefusesEmptyOrNonNumericBoxes()
+        {
+            using (DivisorTension divider = new DivisorTension())
+            {
+                TextBox r2 = Ui.Field<TextBox>(divider, "R2");
+                Ui.Field<TextBox>(divider, "VT").Text = "12";
+                Ui.Field<TextBox>(divider, "R1").Text = "1000";
+                r2.Text = "2000";
+                Ui.Click(divider, "Divisor_Click");
+                Assert.Equal("8", Ui.Field<TextBox>(divider, "VO").Text);
+
+                foreach (string refused in new[] { " ", "2k" })
+                {
+                    r2.Text = refused;
+                    Assert.Equal(1, Ui.ClosingDialogs(() => Ui.Click(divider, "Divisor_Click")));
+                    Assert.Equal("8", Ui.Field<TextBox>(divider, "VO").Text);
+                }
+            }
+        }
+
+        [Fact]
+        public void BoardLogAnalysisTurnsTheLedsAndLabelsFromTheMarkers()
+        {
+            PuertosCOM panel = null;
+            Ui.ClosingDialogs(() => panel = new PuertosCOM());
+            using (panel)
+            {
+                string[] leds = { "ledUController2", "ledFPGAControl1", "ledVideoControl2", "ledUCControl2", "ledFuenteControl4", "ledAtmelControl3" };
+                string label(string name) => Ui.Field<Label>(panel, name).Text;
+                int popups() => panel.Controls.OfType<UserControlErrors>().Count();
+
+                Ui.Field<TextBox>(panel, "textBox1").Text =
+                    string.Join("\r\n", new DataAccess().BuildDefaultCategories().Values.SelectMany(markers => markers));
+                Ui.Click(panel, "ButtonAtualizarRichtextbox");
+                Assert.All(leds, name => Assert.True(Ui.Field<LedControl>(panel, name).IsOn, name));
+                Assert.Equal(Color.Lime, Ui.Field<LedControl>(panel, "ledFuenteControl4").LedColor);
+                Assert.Equal(": " + Strings.LW(), label("labelVoltageSourceControl2"));
+                Assert.Equal(Strings.kz(), label("labelRFTXUnitControl2"));
+                Assert.Equal(Strings.LA(), label("labelVideoRFControl2"));
+                Assert.Equal(1, popups());
+
+                Ui.Field<TextBox>(panel, "textBox1").Text = "boot 1\r\n";
+                Ui.Click(panel, "ButtonAtualizarRichtextbox");
+                Assert.All(leds, name => Assert.False(Ui.Field<LedControl>(panel, name).IsOn, name));
+                Assert.Equal(Color.Red, Ui.Field<LedControl>(panel, "ledFuenteControl4").LedColor);
+                Assert.Equal(Strings.Lw(), label("labelVoltageSourceControl2"));
+                Assert.Equal(Strings.LX(), label("labelRFUnionUnitControl2"));
+                Assert.Equal("---", label("labelRFTXUnitControl2"));
+                Assert.Equal(1, popups());
+            }
+        }
+
+        [Fact]
+        public void PasswordChangeRefusesShortOrDifferentPasswords()
+        {
+            AppSettings.UserName = "user";
+            foreach (string[] pair in new[] { new[] { "short12", "short12" }, new[] { "password1", "password2" }, new[] { "password1", "password1" } })
+            {
+                CambiarPassword change = new CambiarPassword();
+                Ui.Field<TextBox>(change, "textBox1").Text = pair[0];
+                Ui.Field<TextBox>(change, "textBox2").Text = pair[1];
+                Assert.Equal(1, Ui.ClosingDialogs(() => Ui.Click(change, "button1_Click")));
+                // Only the accepted pair reaches the confirmation, after which the panel closes itself.
+                Assert.Equal(pair[0] == pair[1] && pair[0].Length >= 8, change.IsDisposed);
+                change.Dispose();
+            }
+        }
+    }
+}
