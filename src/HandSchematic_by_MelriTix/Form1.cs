@@ -48,6 +48,7 @@ namespace HandSchematic_by_MelriTix
                 if (answer == Strings.C())
                 {
                     Hide();
+                    new Form2().Show();
                 }
                 else
                 {

@@ -7,7 +7,6 @@ using System.IO.Ports;
 using System.Configuration;
 using ConfigurationManager = System.Configuration.ConfigurationManager;
 using System.Diagnostics.CodeAnalysis;
-using SumatraPDFControl;
 using SkiaSharp.Views.Desktop;
 using SkiaSharp;
 using System.Net.Mail;
@@ -523,7 +522,6 @@ namespace HandSchematic_by_MelriTix
             base.DoubleBuffered = true;
             base.FormBorderStyle = FormBorderStyle.FixedSingle;
             base.Icon = (Icon)resources.GetObject(Strings.Je());
-            base.MdiChildrenMinimizedAnchorBottom = false;
             base.MinimizeBox = false;
             base.MinimumSize = new Size(978, 547);
             base.Name = Strings.JF();

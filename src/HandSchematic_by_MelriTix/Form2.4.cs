@@ -192,7 +192,7 @@ namespace HandSchematic_by_MelriTix
             }
         }
 
-        private sealed class WebViewLoader
+        private class WebViewLoader
         {
             public WebView2 WebView;
 

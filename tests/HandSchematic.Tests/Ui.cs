@@ -41,9 +41,10 @@ namespace HandSchematic.Tests
             root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
 
         /// <summary>
-        /// Runs the action and closes each modal window it opens; returns how many were closed.
+        /// Runs the action and closes each modal window it opens, with the given answer where one is
+        /// given; returns how many were closed.
         /// </summary>
-        public static int ClosingDialogs(Action action)
+        public static int ClosingDialogs(Action action, DialogResult answer = DialogResult.None)
         {
             HashSet<Form> before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             int closed = 0;
@@ -56,7 +57,14 @@ namespace HandSchematic.Tests
                         if (!before.Contains(form) && form.Modal)
                         {
                             closed++;
-                            form.Close();
+                            if (answer == DialogResult.None)
+                            {
+                                form.Close();
+                            }
+                            else
+                            {
+                                form.DialogResult = answer;
+                            }
                         }
                     }
                 };
