@@ -68,6 +68,28 @@ namespace HandSchematic.Tests
         }
 
         [Fact]
+        public void ClickedDocumentOpensInItsOwnTabOnce()
+        {
+            using (Form2 form = ShowMainWindow())
+            {
+                TreeView tree = Ui.Field<TreeView>(form, "documentTree");
+                TabControl tabs = Ui.Field<TabControl>(form, "mainTabControl");
+                TreeNode file = tree.Nodes.Add("Laptops").Nodes.Add("notes.xyz");
+                file.Tag = "file:///tmp/notes.xyz";
+                var click = new TreeNodeMouseClickEventArgs(file, MouseButtons.Left, 1, 0, 0);
+
+                Ui.Call(tree, "OnNodeMouseClick", click);
+                Assert.Equal(2, tabs.TabPages.Count);
+                Assert.Equal("Laptops" + Localization.Strings.Pl() + "notes.xyz" + Localization.Strings.PM(), tabs.SelectedTab.Text);
+
+                tabs.SelectedIndex = 0;
+                Ui.Call(tree, "OnNodeMouseClick", click);
+                Assert.Equal(2, tabs.TabPages.Count);
+                Assert.Equal(1, tabs.SelectedIndex);
+            }
+        }
+
+        [Fact]
         public void ClickOnATabsCloseIconClosesIt()
         {
             using (Form2 form = ShowMainWindow())
@@ -80,7 +102,7 @@ namespace HandSchematic.Tests
                 Ui.Call(tabs, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, header.Right - 8, header.Top + header.Height / 2, 0));
 
                 Assert.DoesNotContain(page, tabs.TabPages.Cast<TabPage>());
-                Assert.Equal(1, tabs.TabPages.Count);
+                Assert.Single(tabs.TabPages);
             }
         }
 
@@ -103,7 +125,7 @@ namespace HandSchematic.Tests
 
                 Ui.ClosingDialogs(() => Ui.Call(form, "OpenComparisonView", "board"), DialogResult.Yes);
 
-                Assert.Equal(1, tabs.TabPages.Count);
+                Assert.Single(tabs.TabPages);
                 Panel overlay = form.Controls.OfType<Panel>().Single(p => p.Controls.OfType<SplitContainer>().Any());
                 Assert.All(boxes, b => Assert.False(b.Visible));
 
