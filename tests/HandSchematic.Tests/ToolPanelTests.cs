@@ -78,5 +78,27 @@ namespace HandSchematic.Tests
                 change.Dispose();
             }
         }
+
+        [Fact]
+        public void AdminPanelOpensItsToolsOnlyForTheAdministratorOrRoleFive()
+        {
+            AppSettings.UserName = "user";
+            AppSettings.UserRole = 3;
+            using (AdminPanel admin = new AdminPanel())
+            {
+                Assert.False(Ui.Field<Button>(admin, "CambiarIC").Enabled);
+                Assert.Equal(1, Ui.ClosingDialogs(() => Ui.Click(admin, "btnactualizar_Click")));
+                Assert.Empty(admin.Controls.OfType<Admin>());
+
+                AppSettings.UserRole = 5;
+                Ui.Click(admin, "btnactualizar_Click");
+                Assert.Single(admin.Controls.OfType<Admin>());
+            }
+            AppSettings.UserName = Strings.bQ();
+            using (AdminPanel admin = new AdminPanel())
+            {
+                Assert.True(Ui.Field<Button>(admin, "CambiarIC").Enabled);
+            }
+        }
     }
 }
