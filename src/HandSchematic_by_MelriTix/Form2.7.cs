@@ -348,9 +348,9 @@ namespace HandSchematic_by_MelriTix
                     graphics.TranslateTransform(form.panOffset.X, form.panOffset.Y);
                     graphics.ScaleTransform(scale, scale);
 
-                    foreach (var image in Images)
+                    using (Pen pen = new Pen(Color.Gray, 1f / scale))
                     {
-                        using (Pen pen = new Pen(Color.Gray, 1f / scale))
+                        foreach (var image in Images)
                         {
                             graphics.DrawRectangle(pen, Math.Min(image.Item1, image.Item3), Math.Min(image.Item2, image.Item4),
                                 Math.Abs(image.Item3 - image.Item1), Math.Abs(image.Item4 - image.Item2));

@@ -28,6 +28,23 @@ namespace HandSchematic.Tests
             return form;
         }
 
+        /// <summary>
+        /// Adds a tab per name, each holding a ticked check box, as the document tabs have.
+        /// </summary>
+        private static List<CheckBox> AddTickedTabs(TabControl tabs, params string[] names)
+        {
+            var boxes = new List<CheckBox>();
+            foreach (string name in names)
+            {
+                TabPage page = new TabPage(name);
+                CheckBox box = new CheckBox { Checked = true };
+                page.Controls.Add(box);
+                tabs.TabPages.Add(page);
+                boxes.Add(box);
+            }
+            return boxes;
+        }
+
         private static void ClickIcon(Form2 form, string icon) =>
             Ui.Call(Ui.Field<PictureBox>(form, icon), "OnClick", EventArgs.Empty);
 
@@ -112,15 +129,7 @@ namespace HandSchematic.Tests
             using (Form2 form = ShowMainWindow())
             {
                 TabControl tabs = Ui.Field<TabControl>(form, "mainTabControl");
-                var boxes = new List<CheckBox>();
-                foreach (string name in new[] { "a.pdf", "b.pdf" })
-                {
-                    TabPage page = new TabPage(name);
-                    CheckBox box = new CheckBox { Checked = true };
-                    page.Controls.Add(box);
-                    tabs.TabPages.Add(page);
-                    boxes.Add(box);
-                }
+                List<CheckBox> boxes = AddTickedTabs(tabs, "a.pdf", "b.pdf");
                 TabPage[] before = tabs.TabPages.Cast<TabPage>().ToArray();
 
                 Ui.ClosingDialogs(() => Ui.Call(form, "OpenComparisonView", "board"), DialogResult.Yes);
@@ -144,15 +153,7 @@ namespace HandSchematic.Tests
             using (Form2 form = ShowMainWindow())
             {
                 TabControl tabs = Ui.Field<TabControl>(form, "mainTabControl");
-                var boxes = new List<CheckBox>();
-                foreach (string name in new[] { "a.pdf", "b.pdf", "c.pdf" })
-                {
-                    TabPage page = new TabPage(name);
-                    CheckBox box = new CheckBox { Checked = true };
-                    page.Controls.Add(box);
-                    tabs.TabPages.Add(page);
-                    boxes.Add(box);
-                }
+                List<CheckBox> boxes = AddTickedTabs(tabs, "a.pdf", "b.pdf", "c.pdf");
 
                 Assert.Equal(0, Ui.ClosingDialogs(() => Ui.Call(form, "OpenComparisonView", "board")));
                 boxes[2].Checked = false;
