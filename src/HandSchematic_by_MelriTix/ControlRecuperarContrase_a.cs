@@ -196,8 +196,10 @@ namespace HandSchematic_by_MelriTix
             {
                 timer1.Stop();
                 button1.Text = codigoCorrecto;
-                global::Clipboard.AppSettings.Notes = Localization.Strings.C();
+                // The mailed code expires: no typed text equals null, so button2_Click refuses it.
+                global::Clipboard.AppSettings.Notes = null;
                 button1.Enabled = true;
+                return;
             }
             button1.Text = TimeSpan.FromSeconds(valorCuentaAtras).ToString(Localization.Strings.et());
 
@@ -378,6 +380,10 @@ namespace HandSchematic_by_MelriTix
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                timer1.Dispose();
             }
             base.Dispose(disposing);
         }

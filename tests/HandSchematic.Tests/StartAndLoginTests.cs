@@ -58,6 +58,13 @@ namespace HandSchematic.Tests
             using (ControlRecuperarContraseña recovery = new ControlRecuperarContraseña())
             {
                 Button change = Ui.Field<Button>(recovery, "button3");
+                // The countdown running out expires the code; what it used to leave there opens nothing.
+                Ui.SetField(recovery, "valorCuentaAtras", 1);
+                Ui.Click(recovery, "timer1_Tick");
+                Ui.Field<TextBox>(recovery, "textBox5").Text = Strings.C();
+                Assert.Equal(1, Ui.ClosingDialogs(() => Ui.Click(recovery, "button2_Click")));
+                Assert.False(change.Enabled);
+
                 AppSettings.Notes = "123456";
 
                 Ui.Field<TextBox>(recovery, "textBox5").Text = "654321";
