@@ -69,13 +69,13 @@ namespace Clipboard
         /// </summary>
         public int FindId(String iloid)
         {
-            var conn = ConnectionFactory.CreateConnection();
+            using var conn = ConnectionFactory.CreateConnection();
             conn.Open();
 
             MySqlCommand command = new MySqlCommand(Strings.bE(), conn);
             command.Parameters.AddWithValue(Strings.be(), iloid);
 
-            var reader = command.ExecuteReader();
+            using var reader = command.ExecuteReader();
             if (reader.Read())
             {
                 return reader.GetInt32(0);
@@ -315,7 +315,7 @@ namespace Clipboard
         public int InsertUser(UserLicense g)
         {
 
-            var conn = ConnectionFactory.CreateConnection();
+            using var conn = ConnectionFactory.CreateConnection();
             conn.Open();
             String extra = AppSettings.Company;
             MySqlCommand command2 = new MySqlCommand(Strings.Lc() +
@@ -337,12 +337,12 @@ namespace Clipboard
         /// </summary>
         public Boolean UserExists(String usuario) //Usuario registrado
         {
-            var conn = ConnectionFactory.CreateConnection();
+            using var conn = ConnectionFactory.CreateConnection();
             conn.Open();
 
             MySqlCommand command = new MySqlCommand(Strings.LF(), conn);
             command.Parameters.AddWithValue(Strings.BN(), usuario);
-            var reader = command.ExecuteReader();
+            using var reader = command.ExecuteReader();
             if (reader.HasRows)
             {
                 return true;
@@ -476,14 +476,14 @@ namespace Clipboard
             // The first query only checks that the user has rows. The second statement runs only
             // then, and its row count is ignored, so true means a row was found, not that one
             // changed.
-            var conn = ConnectionFactory.CreateConnection();
+            using var conn = ConnectionFactory.CreateConnection();
             conn.Open();
 
 
             MySqlCommand command = new MySqlCommand(Strings.LN(), conn);
             command.Parameters.AddWithValue(Strings.By(), user);
 
-            var reader = command.ExecuteReader();
+            using var reader = command.ExecuteReader();
 
 
             if (reader.HasRows)   // <<-- CRUCIAL
