@@ -10,11 +10,12 @@ namespace HandSchematic_by_MelriTix
         public AdminPanel()
         {
             InitializeComponent();
-            // Only the user matching Strings.bQ() keeps these enabled. rjButton1 and rjButton2 are
-            // never disabled, and a disabled button raises no Click.
+            // Only the user matching Strings.bQ() keeps these enabled, and role 5 keeps CambiarIC,
+            // whose handler lets it in. rjButton1 and rjButton2 are never disabled, and a disabled
+            // button raises no Click.
             if (global::Clipboard.AppSettings.UserName != Strings.bQ())
             {
-                CambiarIC.Enabled = false;
+                CambiarIC.Enabled = global::Clipboard.AppSettings.UserRole == 5;
                 SubirPdf.Enabled = false;
                 AñdirIC.Enabled = false;
                 NuevoRegistro.Enabled = false;

@@ -89,8 +89,11 @@ namespace HandSchematic.Tests
                 Assert.False(Ui.Field<Button>(admin, "CambiarIC").Enabled);
                 Assert.Equal(1, Ui.ClosingDialogs(() => Ui.Click(admin, "btnactualizar_Click")));
                 Assert.Empty(admin.Controls.OfType<Admin>());
-
-                AppSettings.UserRole = 5;
+            }
+            AppSettings.UserRole = 5;
+            using (AdminPanel admin = new AdminPanel())
+            {
+                Assert.True(Ui.Field<Button>(admin, "CambiarIC").Enabled);
                 Ui.Click(admin, "btnactualizar_Click");
                 Assert.Single(admin.Controls.OfType<Admin>());
             }
