@@ -57,8 +57,8 @@ namespace HandSchematic_by_MelriTix
             }
         }
         /// <summary>
-        /// Wired to the Search button. It sends one UPDATE per grid row over a single connection,
-        /// so a failure part way keeps the earlier updates and skips the success message.
+        /// Wired to the Search button. It sends one UPDATE or INSERT per grid row over a single
+        /// connection, so a failure part way keeps the earlier writes and skips the success message.
         /// </summary>
         private void guardarCambios_Click(object sender, EventArgs e)
         {
@@ -71,12 +71,12 @@ namespace HandSchematic_by_MelriTix
                     {
                         DataGridViewCell idCell = row.Cells[Strings.CJ()];
 
-                        // Rows with no id are skipped, including the blank new-row placeholder and
-                        // rows added by añadir_Click, so those rows are never written by this
-                        // loop.
-                        if (idCell.Value != DBNull.Value && idCell.Value != null)
+                        // The blank new-row placeholder is skipped. Rows the search loaded are
+                        // updated by id; rows added since, in the grid or by añadir_Click, have no
+                        // original version, whatever id the table gave them, and are inserted.
+                        if (!row.IsNewRow)
                         {
-                            string query = Strings.Cj();
+                            string query = ((DataRowView)row.DataBoundItem).Row.HasVersion(DataRowVersion.Original) ? Strings.Cj() : Strings.Cq();
                             using (MySqlCommand command = new MySqlCommand(query, conexion))
                             {
                                 command.Parameters.AddWithValue(Strings.CK(), row.Cells[Strings.Ck()].Value);
@@ -90,6 +90,9 @@ namespace HandSchematic_by_MelriTix
                         }
                     }
                     MessageBox.Show(Strings.Cp());
+                    // Reloads the grid so the inserted rows carry their ids and a second save does
+                    // not insert them again.
+                    saveChanges.PerformClick();
                 }
             }
             catch (Exception ex)
@@ -99,12 +102,15 @@ namespace HandSchematic_by_MelriTix
 
         }
         /// <summary>
-        /// Wired to deleteIC. It needs a search first, because with no DataSource the cast yields
-        /// null and NewRow throws.
+        /// Wired to deleteIC. It does nothing until a search has loaded the grid.
         /// </summary>
         private void añadir_Click(object sender, EventArgs e)
         {
             DataTable dataTable = (DataTable)DataGridView.DataSource;
+            if (dataTable == null)
+            {
+                return;
+            }
 
             // Crear una nueva fila vacía
             DataRow newRow = dataTable.NewRow();
@@ -190,14 +196,13 @@ namespace HandSchematic_by_MelriTix
                     // For "AB1,x 12 34 56 78", List gets "AB1", Propotionate gets the last three
                     // tokens each prefixed by Strings.CS(), and Observation gets "12".
                     string[] parts = line.Split(' ');
-                    if (parts.Length >= 0)
+                    if (parts.Length >= 3)
                     {
                         parsedData.Add(parts);
                     }
                 }
 
-                // A line with fewer than three tokens throws, and an empty trailing line counts as
-                // one. The catch ends the batch silently and keeps the rows already inserted.
+                // Lines with fewer than three tokens, blank ones included, were left out above.
                 foreach (var i in parsedData)
                 {
                     List.Text = i[0].Split(',')[0];

@@ -103,5 +103,21 @@ namespace HandSchematic.Tests
                 Assert.True(Ui.Field<Button>(admin, "CambiarIC").Enabled);
             }
         }
+
+        [Fact]
+        public void IcPanelSendsEveryFullQuickLineAndAddsNoRowBeforeASearch()
+        {
+            using (AñadirIC panel = new AñadirIC())
+            {
+                Ui.Click(panel, "añadir_Click");
+                Assert.Null(Ui.Field<DataGridView>(panel, "DataGridView").DataSource);
+
+                Ui.Field<TextBox>(panel, "Name").Text = "IC1";
+                Ui.Field<TextBox>(panel, "listRapid").Text = string.Join(System.Environment.NewLine, "AB1", "AB2,x 12 34 56 78", "");
+                // The full line reaches the insert, whose failed connection shows one message.
+                Assert.Equal(1, Ui.ClosingDialogs(() => Ui.Click(panel, "add_Click")));
+                Assert.Equal("AB2", Ui.Field<TextBox>(panel, "List").Text);
+            }
+        }
     }
 }
