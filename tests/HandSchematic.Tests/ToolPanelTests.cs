@@ -89,8 +89,11 @@ namespace HandSchematic.Tests
                 Assert.False(Ui.Field<Button>(admin, "CambiarIC").Enabled);
                 Assert.Equal(1, Ui.ClosingDialogs(() => Ui.Click(admin, "btnactualizar_Click")));
                 Assert.Empty(admin.Controls.OfType<Admin>());
-
-                AppSettings.UserRole = 5;
+            }
+            AppSettings.UserRole = 5;
+            using (AdminPanel admin = new AdminPanel())
+            {
+                Assert.True(Ui.Field<Button>(admin, "CambiarIC").Enabled);
                 Ui.Click(admin, "btnactualizar_Click");
                 Assert.Single(admin.Controls.OfType<Admin>());
             }
@@ -98,6 +101,22 @@ namespace HandSchematic.Tests
             using (AdminPanel admin = new AdminPanel())
             {
                 Assert.True(Ui.Field<Button>(admin, "CambiarIC").Enabled);
+            }
+        }
+
+        [Fact]
+        public void IcPanelSendsEveryFullQuickLineAndAddsNoRowBeforeASearch()
+        {
+            using (AñadirIC panel = new AñadirIC())
+            {
+                Ui.Click(panel, "añadir_Click");
+                Assert.Null(Ui.Field<DataGridView>(panel, "DataGridView").DataSource);
+
+                Ui.Field<TextBox>(panel, "Name").Text = "IC1";
+                Ui.Field<TextBox>(panel, "listRapid").Text = string.Join(System.Environment.NewLine, "AB1", "AB2,x 12 34 56 78", "");
+                // The full line reaches the insert, whose failed connection shows one message.
+                Assert.Equal(1, Ui.ClosingDialogs(() => Ui.Click(panel, "add_Click")));
+                Assert.Equal("AB2", Ui.Field<TextBox>(panel, "List").Text);
             }
         }
     }
