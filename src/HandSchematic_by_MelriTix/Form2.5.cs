@@ -77,7 +77,6 @@ namespace HandSchematic_by_MelriTix {
 						contextMenu1.Items.Add(menuItem3);
 						contextMenu1.Items.Add(copyBtn);
 						tab.Viewer.ContextMenuStrip = contextMenu1;
-						tab.Viewer.PreviewKeyDown += OnPdfPreviewKeyDown;
 						Button backButton = new Button();
 						backButton.Text = Strings.IR();
 						backButton.FlatStyle = FlatStyle.Flat;
@@ -135,6 +134,8 @@ namespace HandSchematic_by_MelriTix {
 							tab.Page.Controls.Add(tab.Viewer);
 							tab.Page.Controls.Add(backButton);
 							tab.Page.Controls.Add(viewForwardButton);
+							tab.Page.Controls.Add(pcbCloseButton);
+							pcbCloseButton.Left = viewForwardButton.Right;
 							backButton.BringToFront();
 							viewForwardButton.BringToFront();
 							pcbCloseButton.BringToFront();
@@ -279,7 +280,7 @@ namespace HandSchematic_by_MelriTix {
 							await webBrowser2.EnsureCoreWebView2Async();
 							string officeOnlineUrl = Strings.PS();
 							string officeViewText2 = Strings.Pr();
-							string xlsOfficeOnlineUrl = officeOnlineUrl + officeViewText2 + fileUrl;
+							string xlsOfficeOnlineUrl = officeOnlineUrl + officeViewText2 + Uri.EscapeDataString(fileUrl);
 							webBrowser2.CoreWebView2.ContextMenuRequested += ContextMenuHandlerCache.Instance.OnSheetContextMenu;
 							webBrowser2.CoreWebView2.Settings.AreDevToolsEnabled = false;
 							webBrowser2.Source = new Uri(xlsOfficeOnlineUrl);
@@ -328,24 +329,24 @@ namespace HandSchematic_by_MelriTix {
 							saveFileDialog.Filter = Strings.PU();
 							saveFileDialog.Title = Strings.Pu();
 							saveFileDialog.FileName = text;
-							saveFileDialog.ShowDialog();
-							if (saveFileDialog.FileName != Strings.C()) {
+							if (saveFileDialog.ShowDialog() == DialogResult.OK && saveFileDialog.FileName != Strings.C()) {
 								var fileBytes = await webClient.DownloadDataTaskAsync(new Uri(fileUrl));
 								File.WriteAllBytes(saveFileDialog.FileName, fileBytes);
 							}
 							Cursor.Current = Cursors.Default;
+							saveFileDialog.Dispose();
 							saveFileDialog = null;
 						} else if (ext == Strings.Iy()) {
 							SaveFileDialog saveFileDialog = new SaveFileDialog();
 							saveFileDialog.Filter = Strings.PV();
 							saveFileDialog.Title = Strings.Pv();
 							saveFileDialog.FileName = text;
-							saveFileDialog.ShowDialog();
-							if (saveFileDialog.FileName != Strings.C()) {
+							if (saveFileDialog.ShowDialog() == DialogResult.OK && saveFileDialog.FileName != Strings.C()) {
 								var fileBytes = await webClient.DownloadDataTaskAsync(new Uri(fileUrl));
 								File.WriteAllBytes(saveFileDialog.FileName, fileBytes);
 							}
 							Cursor.Current = Cursors.Default;
+							saveFileDialog.Dispose();
 							saveFileDialog = null;
 						} else if (ext == Strings.Iz()) {
 							Cursor.Current = Cursors.Default;
@@ -360,7 +361,7 @@ namespace HandSchematic_by_MelriTix {
 									var SchemTabs = schematicText.Split(new string[] { Strings.Pw(), Strings.PX(), Strings.av() }, StringSplitOptions.None);
 									foreach (string schemTab in SchemTabs) {
 										if (schemTab.StartsWith(Strings.Px())) {
-											string[] lines = schematicText.Split('\n');
+											string[] lines = schemTab.Split('\n');
 											int lineCount = int.Parse(lines[0].Split(' ')[1]);
 											for (int j = 1; j <= lineCount; j++) {
 												string[] parts = lines[j].Split(' ');
@@ -384,6 +385,7 @@ namespace HandSchematic_by_MelriTix {
 							ToolStripButton incomp = new ToolStripButton(Strings.cP());
 							ToolStripButton inprog = new ToolStripButton(Strings.cp());
 							ToolStripButton comp = new ToolStripButton(Strings.PY());
+							versionLabel = new ToolStripLabel();
 							versionLabel.Text = Strings.Py();
 							toolStrip.Items.Add(incomp);
 							toolStrip.Items.Add(inprog);
@@ -414,7 +416,9 @@ namespace HandSchematic_by_MelriTix {
 							on.ItemSelector = new ComboBox();
 							string tempFilePathName = Path.GetTempFileName();
 							await File.WriteAllBytesAsync(tempFilePathName, fileBytes);
-							using (StreamReader reader = new StreamReader(tempFilePathName)) {
+							// The temp file is deleted as soon as the reader closes, so a load that fails
+							// while reading or afterwards leaves none behind.
+							using (StreamReader reader = new StreamReader(new FileStream(tempFilePathName, FileMode.Open, FileAccess.Read, FileShare.Read, 4096, FileOptions.DeleteOnClose))) {
 								string line;
 								while ((line = reader.ReadLine()) != null) {
 									if (line.Contains(Strings.Px())) {
@@ -422,12 +426,12 @@ namespace HandSchematic_by_MelriTix {
 										if (parts.Length >= 4) {
 											string x = parts[2];
 											string y = parts[3];
-											// float.Parse uses the current culture, so the decimal
-											// separator depends on the machine's locale. A token
+											// Board files use a point as decimal separator, so they
+											// are read with the invariant culture. A token
 											// that does not parse throws, and the error ends in
 											// the message box.
-											panX = float.Parse(x);
-											panY = float.Parse(y);
+											panX = float.Parse(x, System.Globalization.CultureInfo.InvariantCulture);
+											panY = float.Parse(y, System.Globalization.CultureInfo.InvariantCulture);
 										}
 										// The next five lines are always consumed as matrix rows,
 										// whether or not they parse, and rows that are not two
@@ -541,6 +545,7 @@ namespace HandSchematic_by_MelriTix {
 							toolStrip.Items.Add(close);
 							toolStrip.Items.Add(back);
 							toolStrip.Items.Add(forw);
+							versionLabel = new ToolStripLabel();
 							toolStrip.Items.Add(versionLabel);
 							versionLabel.Text = Strings.pc();
 							ToolStripControlHost controlHost = new ToolStripControlHost(on.ItemSelector);
@@ -550,9 +555,6 @@ namespace HandSchematic_by_MelriTix {
 							// This runs on.OnBottomSideChecked once after the page is shown and
 							// before the first Redraw.
 							forw.PerformClick();
-							// The reader's using block has already closed the file, so deleting it
-							// here does not hit a sharing violation.
-							File.Delete(tempFilePathName);
 							Cursor.Current = Cursors.Default;
 							on.Redraw();
 							on = null;
