@@ -183,6 +183,12 @@ namespace HandSchematic_by_MelriTix
             WebView2 toTabWebview = new WebView2();
             toTabWebview.Dock = DockStyle.Fill;
             await toTabWebview.EnsureCoreWebView2Async(null);
+            PageState pageState = new PageState();
+            pageState.akt = toTabWebview;
+            pageState.aku = global::Clipboard.AppSettings.UserName;
+            // The handler gets the view and the current user name. It is attached before Source
+            // is set, so the first page's DOMContentLoaded is not missed.
+            toTabWebview.CoreWebView2.DOMContentLoaded += pageState.A;
             toTabWebview.Source = new Uri(Localization.Strings.pp());
             toTabWebview.CoreWebView2.Settings.AreDevToolsEnabled = false;
             toTabWebview.CoreWebView2.Settings.AreDefaultContextMenusEnabled = false;
@@ -192,13 +198,6 @@ namespace HandSchematic_by_MelriTix
             mainTabControl.SelectedTab = tabPage;
             // The script runs only after the tab has been added and selected.
             await toTabWebview.CoreWebView2.ExecuteScriptAsync(Localization.Strings.pQ());
-
-            PageState pageState = new PageState();
-            pageState.akt = toTabWebview;
-            pageState.aku = global::Clipboard.AppSettings.UserName;
-            // The handler gets the view and the current user name. It is attached after the script
-            // above has run.
-            toTabWebview.CoreWebView2.DOMContentLoaded += pageState.A;
         }
 
         private async void OpenNavigationPage()
