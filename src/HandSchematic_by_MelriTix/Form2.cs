@@ -425,8 +425,12 @@ namespace HandSchematic_by_MelriTix
         #region PDF Zoom
         private void OnPdfMouseDown(object sender, MouseEventArgs e)
         {
-            // Anula el controlador por el predeterminado del control
-            ((HandledMouseEventArgs)e).Handled = true;
+            // Anula el controlador por el predeterminado del control. The viewer's MouseClick,
+            // which this handler is wired to, gives plain MouseEventArgs with nothing to mark.
+            if (e is HandledMouseEventArgs handled)
+            {
+                handled.Handled = true;
+            }
 
             if (e.Button == MouseButtons.Left)
             {

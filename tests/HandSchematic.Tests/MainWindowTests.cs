@@ -165,6 +165,20 @@ namespace HandSchematic.Tests
         }
 
         [Fact]
+        public void LeftClickOnAPdfViewerTurnsItsKeyAcceleratorsOff()
+        {
+            using (Form2 form = ShowMainWindow())
+            {
+                var viewer = new SumatraPDF.SumatraPDFControl();
+                viewer.MouseClick += (MouseEventHandler)Delegate.CreateDelegate(typeof(MouseEventHandler), form, "OnPdfMouseDown");
+
+                Ui.Call(viewer, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
+
+                Assert.False(viewer.KeyAccelerators);
+            }
+        }
+
+        [Fact]
         public void BoardViewDrawsTheSelectedNetHighlighted()
         {
             using (Form2 form = ShowMainWindow())
