@@ -506,13 +506,14 @@ namespace HandSchematic_by_MelriTix
             {
                 // The first open view wins, in the same order FocusAndCopy uses: main browser,
                 // second browser, main PDF, first PDF.
+                // SendKeys reads +, ^, %, ~, braces, brackets and parentheses as key codes, so each
+                // is wrapped in braces to be sent as literal text.
+                string keys = System.Text.RegularExpressions.Regex.Replace(SearchText, @"[+^%~(){}\[\]]", "{$0}");
                 if (Overlay.Form.browserMain != null)
                 {
                     Overlay.Form.browserMain.Focus();
                     SendKeys.SendWait(Strings.Pk());
-                    // SendKeys reads +, ^, %, ~, braces and parentheses in SearchText as key
-                    // codes, not as literal text.
-                    SendKeys.SendWait(SearchText);
+                    SendKeys.SendWait(keys);
                     SendKeys.SendWait(Strings.PL());
                     return;
                 }
@@ -520,7 +521,7 @@ namespace HandSchematic_by_MelriTix
                 {
                     Overlay.Form.browserSecondary.Focus();
                     SendKeys.SendWait(Strings.Pk());
-                    SendKeys.SendWait(SearchText);
+                    SendKeys.SendWait(keys);
                     SendKeys.SendWait(Strings.PL());
                     return;
                 }
@@ -528,7 +529,7 @@ namespace HandSchematic_by_MelriTix
                 {
                     Overlay.Form.pdfViewerMain.Focus();
                     SendKeys.SendWait(Strings.Pk());
-                    SendKeys.SendWait(SearchText);
+                    SendKeys.SendWait(keys);
                     SendKeys.SendWait(Strings.PL());
                     return;
                 }
@@ -536,7 +537,7 @@ namespace HandSchematic_by_MelriTix
                 {
                     Overlay.Form.firstPdfViewer.Focus();
                     SendKeys.SendWait(Strings.Pk());
-                    SendKeys.SendWait(SearchText);
+                    SendKeys.SendWait(keys);
                     SendKeys.SendWait(Strings.PL());
                     return;
                 }
