@@ -198,9 +198,8 @@ namespace HandSchematic_by_MelriTix
 
             internal void OnDomContentLoaded(object sender, CoreWebView2DOMContentLoadedEventArgs w)
             {
-                // Registers a script for documents created after this call. Each DOMContentLoaded
-                // adds another registration.
-                WebView.CoreWebView2.AddScriptToExecuteOnDocumentCreatedAsync(Strings.PI());
+                // Runs the script on the page that has just loaded, once per load.
+                WebView.CoreWebView2.ExecuteScriptAsync(Strings.PI());
             }
         }
 

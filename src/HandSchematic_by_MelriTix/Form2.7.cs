@@ -288,7 +288,7 @@ namespace HandSchematic_by_MelriTix
 
             internal void A(object sender, CoreWebView2DOMContentLoadedEventArgs e)
             {
-                akt.CoreWebView2.AddScriptToExecuteOnDocumentCreatedAsync(Strings.PI());
+                akt.CoreWebView2.ExecuteScriptAsync(Strings.PI());
             }
         }
 
@@ -302,7 +302,7 @@ namespace HandSchematic_by_MelriTix
 
             internal void A(object sender, CoreWebView2NavigationCompletedEventArgs e)
             {
-                akz.CoreWebView2.AddScriptToExecuteOnDocumentCreatedAsync(Strings.PI());
+                akz.CoreWebView2.ExecuteScriptAsync(Strings.PI());
             }
         }
 

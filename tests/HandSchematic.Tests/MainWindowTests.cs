@@ -179,6 +179,28 @@ namespace HandSchematic.Tests
         }
 
         [Fact]
+        public void WebViewRunsThePageScriptOnceOnEachLoadedPage()
+        {
+            using (var view = new Microsoft.Web.WebView2.WinForms.WebView2())
+            {
+                object loader = Activator.CreateInstance(typeof(Form2).GetNestedType("WebViewLoader", BindingFlags.NonPublic), true);
+                Ui.SetField(loader, "WebView", view);
+                view.EnsureCoreWebView2Async();
+                var core = view.CoreWebView2;
+                core.DOMContentLoaded += (s, e) => Ui.Call(loader, "OnDomContentLoaded", s, e);
+
+                foreach (string page in new[] { "http://localhost/a", "http://localhost/b", "http://localhost/c" })
+                {
+                    view.Source = new Uri(page);
+                    Application.DoEvents();
+                }
+
+                Assert.Equal(3, Ui.Field<List<string>>(core, "executedScripts").Count);
+                Assert.Empty(Ui.Field<List<string>>(core, "documentScripts"));
+            }
+        }
+
+        [Fact]
         public void BoardViewDrawsTheSelectedNetHighlighted()
         {
             using (Form2 form = ShowMainWindow())
