@@ -69,10 +69,10 @@ namespace HandSchematic_by_MelriTix
                 #endregion
 
                 #region Lectura de la base de datos
-                MySqlConnection sqlConnection = ConnectionFactory.CreateConnection();
+                using MySqlConnection sqlConnection = ConnectionFactory.CreateConnection();
                 sqlConnection.Open();
-                MySqlCommand sqlCommand = new MySqlCommand(Localization.Strings.Base21(), sqlConnection);
-                MySqlDataReader reader = sqlCommand.ExecuteReader();
+                using MySqlCommand sqlCommand = new MySqlCommand(Localization.Strings.Base21(), sqlConnection);
+                using MySqlDataReader reader = sqlCommand.ExecuteReader();
 
                 // Diccionarios y listas para organizar los nodos
                 Dictionary<string, TreeNode> directorios = new Dictionary<string, TreeNode>();
@@ -439,7 +439,7 @@ namespace HandSchematic_by_MelriTix
         }
         private void OnPdfPreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
-            if (e.KeyCode == Keys.Control)
+            if (e.KeyCode == Keys.ControlKey)
             {
                 e.IsInputKey = true;
             }
@@ -618,6 +618,7 @@ namespace HandSchematic_by_MelriTix
                     {
                         gIcon.DrawImage(closeIcon, new Rectangle(0, 0, iconSize, iconSize));
                     }
+                    closeIcon.Dispose();
                     // The error icon is drawn flush with the right edge, without the 5-pixel
                     // padding of the close icon.
                     e.Graphics.DrawImage(resizedIcon, tabRectE.Right - resizedIcon.Width, tabRectE.Top + (tabRectE.Height - resizedIcon.Height) / 2);
@@ -641,8 +642,8 @@ namespace HandSchematic_by_MelriTix
                 tabRect.Inflate(-2, -2); // Ajustar padding interno
 
                 // Definir el área de la "X" (lado derecho del TabPage)
-                Icon closeIcon = SystemIcons.Error;
-                Rectangle closeIconRect = new Rectangle(tabRect.Right - closeIcon.Width, tabRect.Top + (tabRect.Height - closeIcon.Height) / 2, closeIcon.Width, closeIcon.Height);
+                int iconSize = 13;
+                Rectangle closeIconRect = new Rectangle(tabRect.Right - iconSize, tabRect.Top + (tabRect.Height - iconSize) / 2, iconSize, iconSize);
 
                 // Verificar si se hizo clic en el área del ícono de cierre
                 if (closeIconRect.Contains(e.Location))
@@ -707,6 +708,16 @@ namespace HandSchematic_by_MelriTix
         {
             this.pathTextBox.BackColor = Color.White;
             string searchText = this.pathTextBox.Text;
+            // Earlier matches lose their yellow first, so only the latest match is marked.
+            void ClearMatches(TreeNodeCollection nodes)
+            {
+                foreach (TreeNode child in nodes)
+                {
+                    child.BackColor = Color.Empty;
+                    ClearMatches(child.Nodes);
+                }
+            }
+            ClearMatches(this.documentTree.Nodes);
 
             foreach (TreeNode node in this.documentTree.Nodes)
             {
