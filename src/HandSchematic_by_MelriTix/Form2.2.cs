@@ -20,7 +20,7 @@ namespace HandSchematic_by_MelriTix
     {
         /// <summary>
         /// Each open builds a fresh UserControl1, so nothing carries over from a previous open.
-        /// Closing only removes it from Controls.
+        /// Closing removes and disposes it.
         /// </summary>
         private void ToggleUserControl(object sender, EventArgs e)
 
@@ -28,6 +28,7 @@ namespace HandSchematic_by_MelriTix
             if (isSearchOpen)
             {
                 Controls.Remove(toolPanel);
+                toolPanel.Dispose();
                 isSearchOpen = false;
             }
             else
@@ -41,14 +42,16 @@ namespace HandSchematic_by_MelriTix
                     (ClientSize.Height / 2) - (toolPanel.Size.Height / 2)
                 );
 
-                // Keeps the panel centered whenever the form is resized.
-                Resize += (s, ev) =>
+                // Keeps the panel centered whenever the form is resized, until it is disposed.
+                EventHandler keepCentered = (s, ev) =>
                 {
                     toolPanel.Location = new Point(
                         (ClientSize.Width / 2) - (toolPanel.Size.Width / 2),
                         (ClientSize.Height / 2) - (toolPanel.Size.Height / 2)
                     );
                 };
+                Resize += keepCentered;
+                toolPanel.Disposed += (s, ev) => Resize -= keepCentered;
                 // Controls.Add places the new control at the back of the z-order, so it must be
                 // raised to appear above the existing controls.
                 toolPanel.BringToFront();
@@ -71,6 +74,7 @@ namespace HandSchematic_by_MelriTix
             if (divisorTensionShown)
             {
                 Controls.Remove(divisorTension);
+                divisorTension.Dispose();
                 divisorTensionShown = false;
             }
             else
@@ -82,13 +86,15 @@ namespace HandSchematic_by_MelriTix
                     (ClientSize.Height / 2) - (divisorTension.Size.Height / 2)
                 );
 
-                Resize += (s, ev) =>
+                EventHandler keepCentered = (s, ev) =>
                 {
                     divisorTension.Location = new Point(
                         (ClientSize.Width / 2) - (divisorTension.Size.Width / 2),
                         (ClientSize.Height / 2) - (divisorTension.Size.Height / 2)
                     );
                 };
+                Resize += keepCentered;
+                divisorTension.Disposed += (s, ev) => Resize -= keepCentered;
                 divisorTension.BringToFront();
                 divisorTensionShown = true;
 
@@ -109,6 +115,7 @@ namespace HandSchematic_by_MelriTix
             if (dictionaryShown)
             {
                 Controls.Remove(dictionary);
+                dictionary.Dispose();
                 dictionaryShown = false;
             }
             else
@@ -119,13 +126,15 @@ namespace HandSchematic_by_MelriTix
                     (ClientSize.Width / 2) - (dictionary.Size.Width / 2),
                     (ClientSize.Height / 2) - (dictionary.Size.Height / 2)
                 );
-                Resize += (s, ev) =>
+                EventHandler keepCentered = (s, ev) =>
                 {
                     dictionary.Location = new Point(
                         (ClientSize.Width / 2) - (dictionary.Size.Width / 2),
                         (ClientSize.Height / 2) - (dictionary.Size.Height / 2)
                     );
                 };
+                Resize += keepCentered;
+                dictionary.Disposed += (s, ev) => Resize -= keepCentered;
                 dictionary.BringToFront();
                 dictionaryShown = true;
             }
@@ -294,6 +303,7 @@ namespace HandSchematic_by_MelriTix
             if (isHelpLoaded)
             {
                 Controls.Remove(comPortSelector);
+                comPortSelector.Dispose();
                 isHelpLoaded = false;
             }
             else
@@ -304,13 +314,15 @@ namespace HandSchematic_by_MelriTix
                     (ClientSize.Width / 2) - (comPortSelector.Size.Width / 2),
                     (ClientSize.Height / 2) - (comPortSelector.Size.Height / 2)
                 );
-                Resize += (s, ev) =>
+                EventHandler keepCentered = (s, ev) =>
                 {
                     comPortSelector.Location = new Point(
                         (ClientSize.Width / 2) - (comPortSelector.Size.Width / 2),
                         (ClientSize.Height / 2) - (comPortSelector.Size.Height / 2)
                     );
                 };
+                Resize += keepCentered;
+                comPortSelector.Disposed += (s, ev) => Resize -= keepCentered;
                 comPortSelector.BringToFront();
                 isHelpLoaded = true;
             }
@@ -324,6 +336,7 @@ namespace HandSchematic_by_MelriTix
             if (iicShown)
             {
                 Controls.Remove(chipLibrary);
+                chipLibrary.Dispose();
                 iicShown = false;
             }
             else
@@ -334,13 +347,15 @@ namespace HandSchematic_by_MelriTix
                     (ClientSize.Width / 2) - (chipLibrary.Size.Width / 2),
                     (ClientSize.Height / 2) - (chipLibrary.Size.Height / 2)
                 );
-                Resize += (s, ev) =>
+                EventHandler keepCentered = (s, ev) =>
                 {
                     chipLibrary.Location = new Point(
                         (ClientSize.Width / 2) - (chipLibrary.Size.Width / 2),
                         (ClientSize.Height / 2) - (chipLibrary.Size.Height / 2)
                     );
                 };
+                Resize += keepCentered;
+                chipLibrary.Disposed += (s, ev) => Resize -= keepCentered;
                 chipLibrary.BringToFront();
                 iicShown = true;
             }
@@ -366,13 +381,15 @@ namespace HandSchematic_by_MelriTix
                     (ClientSize.Width / 2) - (adminPanel.Size.Width / 2),
                     (ClientSize.Height / 2) - (adminPanel.Size.Height / 2)
                 );
-                Resize += (s, ev) =>
+                EventHandler keepCentered = (s, ev) =>
                 {
                     adminPanel.Location = new Point(
                         (ClientSize.Width / 2) - (adminPanel.Size.Width / 2),
                         (ClientSize.Height / 2) - (adminPanel.Size.Height / 2)
                     );
                 };
+                Resize += keepCentered;
+                adminPanel.Disposed += (s, ev) => Resize -= keepCentered;
                 adminPanel.BringToFront();
                 return;
             }
@@ -392,7 +409,10 @@ namespace HandSchematic_by_MelriTix
             // even when this search finds nothing.
             if (lastHighlightedNode != null)
             {
+                Font underlined = lastHighlightedNode.NodeFont;
                 lastHighlightedNode.NodeFont = documentTree.Font;
+                underlined.Dispose();
+                lastHighlightedNode = null;
             }
 
             TreeNode found = FindTreeNode(documentTree.Nodes, searchText);
@@ -401,7 +421,8 @@ namespace HandSchematic_by_MelriTix
                 ExpandAncestors(found);
                 documentTree.SelectedNode = found;
                 found.EnsureVisible();
-                // A new underlined font per hit. The plain font is restored on the next search.
+                // A new underlined font per hit. The plain font is restored, and this one
+                // disposed, on the next search.
                 found.NodeFont = new Font(documentTree.Font, FontStyle.Underline);
                 lastHighlightedNode = found;
             }
