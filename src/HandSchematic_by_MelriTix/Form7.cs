@@ -208,11 +208,10 @@ namespace HandSchematic_by_MelriTix
             {
                 Rectangle closeButton = tabControl1.GetTabRect(i);
                 closeButton.Inflate(-2, -2);
-                Icon closeImage = SystemIcons.Error;
-                // The hit box uses the full size of SystemIcons.Error, while tabControl1_DrawItem
-                // draws the icon at 13×13. Both are right-aligned in the header rectangle shrunk
-                // by 2 px and centred vertically. Example: a header spanning x 0–100 shrinks to
-                // 2–98, and the drawn icon covers 85–98.
+                Size closeImage = new Size(13, 13);
+                // The hit box is the 13×13 icon that tabControl1_DrawItem draws. Both are
+                // right-aligned in the header rectangle shrunk by 2 px and centred vertically.
+                // Example: a header spanning x 0–100 shrinks to 2–98, and the icon covers 85–98.
                 Rectangle imageRect = new Rectangle(closeButton.Right - closeImage.Width, closeButton.Top + (closeButton.Height - closeImage.Height) / 2, closeImage.Width, closeImage.Height);
                 if (imageRect.Contains(e.Location))
                 {
@@ -262,8 +261,8 @@ namespace HandSchematic_by_MelriTix
         /// <summary>
         /// Opens the item behind a tree node. It downloads the node's href, then chooses by the
         /// name's extension. PDF and ExtPdfFile items get a viewer tab, web and search items a
-        /// WebView2 tab, archives and binaries a save dialog, and unrecognised names a text tab. It
-        /// expects a node with a parent, since the parent's text is part of the tab title.
+        /// WebView2 tab, archives and binaries a save dialog, and unrecognised names a text tab. The
+        /// parent's text is part of the tab title; a top-level node adds none.
         /// </summary>
         private async Task ArbolInternet_NodeMouseClick(TreeNodeMouseClickEventArgs e)
         {
@@ -271,7 +270,7 @@ namespace HandSchematic_by_MelriTix
             {
                 string url = urlTeminacion;
                 string name = e.Node.Text;
-                string carpeta = e.Node.Parent.Text;
+                string carpeta = e.Node.Parent?.Text;
                 // The title doubles as the duplicate key. If an open tab already has this text, it
                 // is selected and nothing is downloaded. Example: folder "X" and item "y.pdf" give
                 // "X", the separator, "y.pdf" and the suffix.
@@ -297,10 +296,8 @@ namespace HandSchematic_by_MelriTix
                         byte[] datos = await web_client.DownloadDataTaskAsync(new Uri(url));
                         TabPage pestaña = new TabPage();
                         pestaña.Text = titulo;
-                        // Split view finds tabs through this Name. Count is read before the new
-                        // tab is added. After a tab has been closed the same count can come up
-                        // again, and TabPages[name] returns the first match.
-                        pestaña.Name = Strings.TabNamePrefix() + tabControl1.TabPages.Count;
+                        // Split view finds tabs through this Name, so each tab gets its own.
+                        pestaña.Name = Strings.TabNamePrefix() + Guid.NewGuid();
 
                         SumatraPDF.SumatraPDFControl pdfviewerr = new SumatraPDF.SumatraPDFControl();
                         pdfviewerr.Dock = DockStyle.Fill;
@@ -415,6 +412,7 @@ namespace HandSchematic_by_MelriTix
                             pestaña.Controls.Add(pdfviewerr);
                             pestaña.Controls.Add(botonCerrar);
                             pestaña.Controls.Add(botonBusqueda);
+                            pestaña.Controls.Add(botonBuscarHandSchem);
                             pestaña.Controls.Add(vistaH);
                             botonCerrar.BringToFront();
                             botonBusqueda.BringToFront();
@@ -510,8 +508,7 @@ namespace HandSchematic_by_MelriTix
                             saveFileDialog.Filter = Strings.RarFilter();
                             saveFileDialog.Title = Strings.RarSaveTitle();
                             saveFileDialog.FileName = titulo;
-                            saveFileDialog.ShowDialog();
-                            if (saveFileDialog.FileName != Strings.EmptyText())
+                            if (saveFileDialog.ShowDialog() == DialogResult.OK)
                             {
                                 File.WriteAllBytes(saveFileDialog.FileName, datos);
                             }
@@ -522,8 +519,7 @@ namespace HandSchematic_by_MelriTix
                             saveFileDialog.Filter = Strings.BinFilter();
                             saveFileDialog.Title = Strings.BinSaveTitle();
                             saveFileDialog.FileName = titulo;
-                            saveFileDialog.ShowDialog();
-                            if (saveFileDialog.FileName != Strings.EmptyText())
+                            if (saveFileDialog.ShowDialog() == DialogResult.OK)
                             {
                                 File.WriteAllBytes(saveFileDialog.FileName, datos);
                             }
