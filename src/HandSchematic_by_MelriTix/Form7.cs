@@ -215,7 +215,9 @@ namespace HandSchematic_by_MelriTix
                 Rectangle imageRect = new Rectangle(closeButton.Right - closeImage.Width, closeButton.Top + (closeButton.Height - closeImage.Height) / 2, closeImage.Width, closeImage.Height);
                 if (imageRect.Contains(e.Location))
                 {
+                    TabPage cerrada = tabControl1.TabPages[i];
                     tabControl1.TabPages.RemoveAt(i);                  
+                    cerrada.Dispose();
                     // Stop after the first removal, because every later tab's index shifts down by
                     // one.
                     break;
@@ -462,11 +464,10 @@ namespace HandSchematic_by_MelriTix
                             };
                             // DesactivarDevTool
                             navegador.CoreWebView2.Settings.AreDevToolsEnabled = false;
-                            // A script registered here runs on documents created after this point,
-                            // not on the document whose DOMContentLoaded just fired.
+                            // The script runs on each page once its DOM has loaded, the first included.
                             navegador.CoreWebView2.DOMContentLoaded += (s, ev) =>
                             {
-                                navegador.CoreWebView2.AddScriptToExecuteOnDocumentCreatedAsync(Strings.PageScript());
+                                navegador.CoreWebView2.ExecuteScriptAsync(Strings.PageScript());
                             };
                             navegador.Source = new Uri(url);
                             navegador.BringToFront();
@@ -493,7 +494,7 @@ namespace HandSchematic_by_MelriTix
                             navegador.CoreWebView2.Settings.AreDevToolsEnabled = false;
                             navegador.CoreWebView2.DOMContentLoaded += (s, ev) =>
                             {
-                                navegador.CoreWebView2.AddScriptToExecuteOnDocumentCreatedAsync(Strings.PageScript());
+                                navegador.CoreWebView2.ExecuteScriptAsync(Strings.PageScript());
                             };
                             navegador.Source = new Uri(readyN);
 
@@ -559,7 +560,7 @@ namespace HandSchematic_by_MelriTix
                             navegador.CoreWebView2.Settings.AreDevToolsEnabled = false;
                             navegador.CoreWebView2.DOMContentLoaded += (s, ev) =>
                             {
-                                navegador.CoreWebView2.AddScriptToExecuteOnDocumentCreatedAsync(Strings.PageScript());
+                                navegador.CoreWebView2.ExecuteScriptAsync(Strings.PageScript());
                             };
                             navegador.Source = new Uri(readyN);
 
@@ -689,6 +690,7 @@ namespace HandSchematic_by_MelriTix
                     {
                         gfx.DrawImage(closeImage, new Rectangle(0, 0, newWidth, newHeight));
                     }
+                    closeImage.Dispose();
                     // Example: a header 20 high shrinks to 16, and (16 - 13) / 2 = 1 puts the icon
                     // 1 px below the shrunk top.
                     e.Graphics.DrawImage(resizedImage, closeButton.Right - resizedImage.Width, closeButton.Top + (closeButton.Height - resizedImage.Height) / 2);
@@ -783,7 +785,7 @@ namespace HandSchematic_by_MelriTix
 
         private void Form7_KeyPreview(object sender, PreviewKeyDownEventArgs e)
         {
-            if (e.KeyCode == Keys.Control)
+            if (e.Control)
             {
                 e.IsInputKey = true; // Marcar como tecla de entrada
             }
@@ -825,10 +827,10 @@ namespace HandSchematic_by_MelriTix
                 imageList.Images.Add(Strings.ExtDocs(), ImageResources.carpeta);
                 imageList.Images.Add(Strings.ExtWeb(), ImageResources.altium_logo);
                 arbolInternet.ImageList = imageList;
-                MySqlConnection connection = ConnectionFactory.CreateConnection();
+                using MySqlConnection connection = ConnectionFactory.CreateConnection();
                 connection.Open();
                 MySqlCommand command = new MySqlCommand(Strings.TreeQuery(), connection);
-                MySqlDataReader reader = command.ExecuteReader();
+                using MySqlDataReader reader = command.ExecuteReader();
                 Dictionary<string, TreeNode> nodeMap = new Dictionary<string, TreeNode>();
                 List<Tuple<string, TreeNode>> nodesWithParentId = new List<Tuple<string, TreeNode>>();
                 while (reader.Read())
