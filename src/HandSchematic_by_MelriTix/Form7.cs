@@ -509,7 +509,7 @@ namespace HandSchematic_by_MelriTix
                             saveFileDialog.Filter = Strings.RarFilter();
                             saveFileDialog.Title = Strings.RarSaveTitle();
                             saveFileDialog.FileName = titulo;
-                            if (saveFileDialog.ShowDialog() == DialogResult.OK)
+                            if (saveFileDialog.ShowDialog() == DialogResult.OK && saveFileDialog.FileName != Strings.EmptyText())
                             {
                                 File.WriteAllBytes(saveFileDialog.FileName, datos);
                             }
@@ -520,7 +520,7 @@ namespace HandSchematic_by_MelriTix
                             saveFileDialog.Filter = Strings.BinFilter();
                             saveFileDialog.Title = Strings.BinSaveTitle();
                             saveFileDialog.FileName = titulo;
-                            if (saveFileDialog.ShowDialog() == DialogResult.OK)
+                            if (saveFileDialog.ShowDialog() == DialogResult.OK && saveFileDialog.FileName != Strings.EmptyText())
                             {
                                 File.WriteAllBytes(saveFileDialog.FileName, datos);
                             }
