@@ -785,7 +785,7 @@ namespace HandSchematic_by_MelriTix
 
         private void Form7_KeyPreview(object sender, PreviewKeyDownEventArgs e)
         {
-            if (e.Control)
+            if (e.KeyCode == Keys.ControlKey)
             {
                 e.IsInputKey = true; // Marcar como tecla de entrada
             }
