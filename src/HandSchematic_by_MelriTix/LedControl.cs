@@ -47,10 +47,11 @@ namespace HandSchematic_by_MelriTix
             Graphics g = e.Graphics;
 
             // Color de fondo según estado
-            Brush brush = new SolidBrush(is_on ? ledColor : Color.Gray);
-
-            // Dibuja un círculo
-            g.FillEllipse(brush, 0, 0, Width, Height);
+            using (Brush brush = new SolidBrush(is_on ? ledColor : Color.Gray))
+            {
+                // Dibuja un círculo
+                g.FillEllipse(brush, 0, 0, Width, Height);
+            }
         }
     }
 }
