@@ -402,9 +402,10 @@ namespace HandSchematic_by_MelriTix
         /// </summary>
         private void clasificarPlaca(string texto)
         {
-            // Only this label is cleared up front. The RF2 label below is written only when its
+            // These two labels are cleared up front, as each is written below only when its
             // pattern matches.
             this.labelRFTXUnitControl2.Text = "---";
+            this.labelVideoRFControl2.Text = "---";
             bool falla_placa_bases_negativo = this.checkProductName(texto, this.portosFonteNegativaNoP1);
             bool bases_positivo = this.checkProductName(texto, this.portosBasesPositivo);
             bool p1_p2 = this.checkProductName(texto, this.portosBasesNegativo);
@@ -538,8 +539,8 @@ namespace HandSchematic_by_MelriTix
             }
             else
             {
-                this.ledUController2.IsOn = falla_g2;
-                if (!falla_g2)
+                this.ledUController2.IsOn = bases_positivo || falla_g2;
+                if (!bases_positivo && !falla_g2)
                 {
                     this.ledUController2.LedColor = Color.Gray;
                 }

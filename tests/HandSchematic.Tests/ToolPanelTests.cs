@@ -59,7 +59,14 @@ namespace HandSchematic.Tests
                 Assert.Equal(Strings.Lw(), label("labelVoltageSourceControl2"));
                 Assert.Equal(Strings.LX(), label("labelRFUnionUnitControl2"));
                 Assert.Equal("---", label("labelRFTXUnitControl2"));
+                Assert.Equal("---", label("labelVideoRFControl2"));
                 Assert.Equal(1, popups());
+
+                // A bases-positivo marker alone still lights the UC LED.
+                Ui.Field<TextBox>(panel, "textBox1").Text = Strings.kr() + "\r\n";
+                Ui.Click(panel, "ButtonAtualizarRichtextbox");
+                Assert.True(Ui.Field<LedControl>(panel, "ledUController2").IsOn);
+                Assert.Equal(Color.Lime, Ui.Field<LedControl>(panel, "ledUController2").LedColor);
             }
         }
 
