@@ -161,7 +161,8 @@ namespace HandSchematic_by_MelriTix
         }
         /// <summary>
         /// Returns the manufacturer of the first Plug and Play entity whose caption contains the
-        /// port name. With no match, or after an error, it returns the fixed fallback text.
+        /// port name in brackets, as in "(COM1)", so COM1 does not match COM10. With no match, or
+        /// after an error, it returns the fixed fallback text.
         /// </summary>
         private string ObterInformacaoFabricante(string portaNome)
         {
@@ -171,13 +172,13 @@ namespace HandSchematic_by_MelriTix
                 // added in front of a quote would be doubled too. For example, a'b becomes a\'b
                 // and stays a valid WQL string literal.
                 string portaEscapada = portaNome.Replace("\\", "\\\\").Replace("'", "\\'");
-                using (ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * FROM Win32_PnPEntity WHERE Caption LIKE '%" + portaEscapada + "%'"))
+                using (ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * FROM Win32_PnPEntity WHERE Caption LIKE '%(" + portaEscapada + ")%'"))
                 {
                     // Only the first match is used; the method returns from inside the loop.
                     foreach (ManagementObject obj in searcher.Get())
                     {
-                        string fabricante = obj["Manufacturer"].ToString();
-                        string nome = obj["Name"].ToString();
+                        string fabricante = obj["Manufacturer"]?.ToString();
+                        string nome = obj["Name"]?.ToString();
 
                         return fabricante ?? "---";
                     }
@@ -192,7 +193,8 @@ namespace HandSchematic_by_MelriTix
         }
         /// <summary>
         /// Opens the port as 8 data bits, no parity, one stop bit, at the chosen rate. A baud rate
-        /// must be selected first. Each call builds a new SerialPort and stores it in the field.
+        /// must be selected first. Each call releases the port held before, then builds a new
+        /// SerialPort and stores it in the field.
         /// </summary>
         private void AbrirPuertoSerial(string portaNome)
         {
@@ -208,6 +210,7 @@ namespace HandSchematic_by_MelriTix
 
                 }
                 int baudRate = int.Parse(this.comboBoxBaudRate.SelectedItem.ToString());
+                this.serialPort?.Dispose();
                 this.serialPort = new SerialPort(portaNome, baudRate, Parity.None, 8, StopBits.One);
                 // Both modem control lines are asserted as soon as the port opens.
                 this.serialPort.DtrEnable = true;
@@ -236,7 +239,7 @@ namespace HandSchematic_by_MelriTix
         }
         /// <summary>
         /// DataReceived fires on a thread-pool thread, so the text box is only touched through
-        /// Invoke on the UI thread.
+        /// BeginInvoke on the UI thread; it does not wait, so Close on the UI thread cannot hang.
         /// </summary>
         private void SerialPort_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
@@ -246,7 +249,7 @@ namespace HandSchematic_by_MelriTix
                 // ReadExisting returns whatever is buffered at that moment, so chunk boundaries do
                 // not follow the device's lines.
                 string data = sp.ReadExisting();
-                this.Invoke(new MethodInvoker(delegate { this.textBox1.AppendText(data + Environment.NewLine); }));
+                this.BeginInvoke(new MethodInvoker(delegate { this.textBox1.AppendText(data); }));
             }
             catch (System.Exception)
             {
@@ -625,9 +628,16 @@ namespace HandSchematic_by_MelriTix
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 string caminho_do_arquivo = openFileDialog.FileName;
-                string conteudo = File.ReadAllText(caminho_do_arquivo);
-                this.textBox1.Text = conteudo;
-                this.clasificarPlaca(conteudo);
+                try
+                {
+                    string conteudo = File.ReadAllText(caminho_do_arquivo);
+                    this.textBox1.Text = conteudo;
+                    this.clasificarPlaca(conteudo);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, this.textoTituloError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
 
         }
@@ -907,6 +917,10 @@ namespace HandSchematic_by_MelriTix
             if (disposing && this.components != null)
             {
                 this.components.Dispose();
+            }
+            if (disposing)
+            {
+                this.serialPort?.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.IO.Ports;
 using System.Linq;
 using System.Windows.Forms;
 using Clipboard;
@@ -105,6 +106,37 @@ namespace HandSchematic.Tests
             using (AdminPanel admin = new AdminPanel())
             {
                 Assert.True(Ui.Field<Button>(admin, "CambiarIC").Enabled);
+            }
+        }
+
+        [Fact]
+        public void SerialPanelReleasesItsPortOnReconnectAndOnClose()
+        {
+            PuertosCOM panel = null;
+            Ui.ClosingDialogs(() => panel = new PuertosCOM());
+            HeldPort held = new HeldPort();
+            Ui.SetField(panel, "serialPort", held);
+            ComboBox ports = Ui.Field<ComboBox>(panel, "comboBoxPuertosCOM");
+            ports.SelectedIndex = ports.Items.Add("COM99: ---");
+            Ui.Field<ComboBox>(panel, "comboBoxBaudRate").SelectedIndex = 0;
+            Ui.ClosingDialogs(() => Ui.Click(panel, "ButtonConectarArchivo"));
+            Assert.True(held.Released);
+
+            held = new HeldPort();
+            Ui.SetField(panel, "serialPort", held);
+            Ui.Click(panel, "ButtonDesconectarArchivo");
+            Assert.True(held.Released);
+        }
+
+        /// <summary>Stands for a port the panel holds open, since Mono opens none here.</summary>
+        private class HeldPort : SerialPort
+        {
+            public bool Released;
+
+            protected override void Dispose(bool disposing)
+            {
+                this.Released = true;
+                base.Dispose(disposing);
             }
         }
     }
