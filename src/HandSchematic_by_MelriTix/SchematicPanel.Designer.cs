@@ -20,6 +20,11 @@ namespace HandSchematic_by_MelriTix
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                serialPort?.Dispose();
+                timer?.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -88,10 +88,12 @@ namespace HandSchematic_by_MelriTix
                 abrirPuerto(puertoSeleccionado);
 
 
+                //El timer anterior se libera y el nuevo solo corre si el puerto se ha abierto
+                timer?.Dispose();
                 timer = new System.Timers.Timer(5000);
                 timer.Elapsed += VerificarTimer_Elapsed;
                 timer.AutoReset = true;
-                timer.Enabled = true;
+                timer.Enabled = serialPort != null && serialPort.IsOpen;
             }
 
         }
@@ -120,6 +122,7 @@ namespace HandSchematic_by_MelriTix
                 if (serialPort != null && serialPort.IsOpen)
                 {
                     serialPort.Close();
+                    timer?.Stop();
                     toolTip.Show(Strings.Tools, (Control)sender, 2000);
                 }
                 else
@@ -186,8 +189,8 @@ namespace HandSchematic_by_MelriTix
                     foreach (var device in searcher.Get())
                     {
                         // Obtener la descripción del puerto y leer también su nombre
-                        string descripcionPuerto = device[Strings.Description].ToString();
-                        device[Strings.Title].ToString();
+                        string descripcionPuerto = device[Strings.Description]?.ToString();
+                        device[Strings.Title]?.ToString();
                         return descripcionPuerto ?? Strings.Null;
                     }
                 }
@@ -219,7 +222,8 @@ namespace HandSchematic_by_MelriTix
 
                 //Se parsea el baudio a entero
                 int baudRate = int.Parse(cb_velocidad.SelectedItem.ToString());
-                //Se comprueban parámetros del puerto y se abre
+                //Se libera el puerto anterior, se comprueban parámetros del puerto y se abre
+                serialPort?.Dispose();
                 serialPort = new SerialPort(portName, baudRate, Parity.None, 8, StopBits.One);
                 serialPort.DtrEnable = true;
                 serialPort.RtsEnable = true;
@@ -260,11 +264,19 @@ namespace HandSchematic_by_MelriTix
                 //Leer los datos recibidos por el puerto
                 string data = serialPort.ReadExisting();
                 //Mostrar los datos recibidos y cargar el contenido del archivo indicado en ellos
-                this.Invoke(new MethodInvoker(() =>
+                //BeginInvoke no espera al hilo de la interfaz, así que cerrar el puerto desde ella no se bloquea
+                this.BeginInvoke(new MethodInvoker(() =>
                 {
                     tb_destino.AppendText(data + Environment.NewLine);
-                    string routeFile = File.ReadAllText(data);
-                    tb_destino.Text = routeFile;
+                    try
+                    {
+                        string routeFile = File.ReadAllText(data);
+                        tb_destino.Text = routeFile;
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
                 }));
 
             }
