@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.IO.Ports;
 using System.Linq;
 using System.Windows.Forms;
 using Clipboard;
@@ -59,7 +60,14 @@ namespace HandSchematic.Tests
                 Assert.Equal(Strings.Lw(), label("labelVoltageSourceControl2"));
                 Assert.Equal(Strings.LX(), label("labelRFUnionUnitControl2"));
                 Assert.Equal("---", label("labelRFTXUnitControl2"));
+                Assert.Equal("---", label("labelVideoRFControl2"));
                 Assert.Equal(1, popups());
+
+                // A bases-positivo marker alone still lights the UC LED.
+                Ui.Field<TextBox>(panel, "textBox1").Text = Strings.kr() + "\r\n";
+                Ui.Click(panel, "ButtonAtualizarRichtextbox");
+                Assert.True(Ui.Field<LedControl>(panel, "ledUController2").IsOn);
+                Assert.Equal(Color.Lime, Ui.Field<LedControl>(panel, "ledUController2").LedColor);
             }
         }
 
@@ -117,6 +125,37 @@ namespace HandSchematic.Tests
                 // The full line reaches the insert, whose failed connection shows one message.
                 Assert.Equal(1, Ui.ClosingDialogs(() => Ui.Click(panel, "add_Click")));
                 Assert.Equal("AB2", Ui.Field<TextBox>(panel, "List").Text);
+            }
+        }
+
+        [Fact]
+        public void SerialPanelReleasesItsPortOnReconnectAndOnClose()
+        {
+            PuertosCOM panel = null;
+            Ui.ClosingDialogs(() => panel = new PuertosCOM());
+            HeldPort held = new HeldPort();
+            Ui.SetField(panel, "serialPort", held);
+            ComboBox ports = Ui.Field<ComboBox>(panel, "comboBoxPuertosCOM");
+            ports.SelectedIndex = ports.Items.Add("COM99: ---");
+            Ui.Field<ComboBox>(panel, "comboBoxBaudRate").SelectedIndex = 0;
+            Ui.ClosingDialogs(() => Ui.Click(panel, "ButtonConectarArchivo"));
+            Assert.True(held.Released);
+
+            held = new HeldPort();
+            Ui.SetField(panel, "serialPort", held);
+            Ui.Click(panel, "ButtonDesconectarArchivo");
+            Assert.True(held.Released);
+        }
+
+        /// <summary>Stands for a port the panel holds open, since Mono opens none here.</summary>
+        private class HeldPort : SerialPort
+        {
+            public bool Released;
+
+            protected override void Dispose(bool disposing)
+            {
+                this.Released = true;
+                base.Dispose(disposing);
             }
         }
     }
