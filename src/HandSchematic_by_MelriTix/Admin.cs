@@ -3,7 +3,7 @@ using System.Drawing;
 namespace HandSchematic_by_MelriTix
 {
     /// <summary>
-    /// AdminPanel centres it over its buttons (btnactualizar_Click).
+    /// AdminPanel centres it over its buttons (CambiarIC_Click).
     /// </summary>
     public class Admin : ClosablePanel
     {

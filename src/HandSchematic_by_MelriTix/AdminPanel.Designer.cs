@@ -96,7 +96,7 @@ namespace HandSchematic_by_MelriTix
             this.CambiarIC.Text = Strings.bS();
             this.CambiarIC.TextColor = System.Drawing.Color.Black;
             this.CambiarIC.UseVisualStyleBackColor = false;
-            this.CambiarIC.Click += new System.EventHandler(this.btnactualizar_Click);
+            this.CambiarIC.Click += new System.EventHandler(this.CambiarIC_Click);
             // 
             // SubirPdf
             // 
@@ -117,7 +117,7 @@ namespace HandSchematic_by_MelriTix
             this.SubirPdf.Text = Strings.bs();
             this.SubirPdf.TextColor = System.Drawing.Color.Black;
             this.SubirPdf.UseVisualStyleBackColor = false;
-            this.SubirPdf.Click += new System.EventHandler(this.pictureBox1_Click);
+            this.SubirPdf.Click += new System.EventHandler(this.SubirPdf_Click);
             // 
             // AñdirIC
             // 
@@ -138,7 +138,7 @@ namespace HandSchematic_by_MelriTix
             this.AñdirIC.Text = Strings.bT();
             this.AñdirIC.TextColor = System.Drawing.Color.Black;
             this.AñdirIC.UseVisualStyleBackColor = false;
-            this.AñdirIC.Click += new System.EventHandler(this.button3_Click);
+            this.AñdirIC.Click += new System.EventHandler(this.AñdirIC_Click);
             // 
             // vercertificado
             // 
@@ -159,7 +159,7 @@ namespace HandSchematic_by_MelriTix
             this.vercertificado.Text = Strings.bt();
             this.vercertificado.TextColor = System.Drawing.Color.Black;
             this.vercertificado.UseVisualStyleBackColor = false;
-            this.vercertificado.Click += new System.EventHandler(this.eliminarIC_Click);
+            this.vercertificado.Click += new System.EventHandler(this.vercertificado_Click);
             // 
             // eliminarIC
             // 
@@ -180,7 +180,7 @@ namespace HandSchematic_by_MelriTix
             this.eliminarIC.Text = Strings.bU();
             this.eliminarIC.TextColor = System.Drawing.Color.Black;
             this.eliminarIC.UseVisualStyleBackColor = false;
-            this.eliminarIC.Click += new System.EventHandler(this.vercertificado_Click);
+            this.eliminarIC.Click += new System.EventHandler(this.eliminarIC_Click);
             // 
             // NuevoRegistro
             // 
@@ -240,7 +240,7 @@ namespace HandSchematic_by_MelriTix
             this.rjButton2.Text = Strings.bW();
             this.rjButton2.TextColor = System.Drawing.Color.Black;
             this.rjButton2.UseVisualStyleBackColor = false;
-            this.rjButton2.Click += new System.EventHandler(this.CambiarIC_Click);
+            this.rjButton2.Click += new System.EventHandler(this.rjButton2_Click);
             // 
             // CambiarPass
             // 

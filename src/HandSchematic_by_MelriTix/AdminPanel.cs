@@ -34,7 +34,7 @@ namespace HandSchematic_by_MelriTix
         }
 
 
-        private void btnactualizar_Click(object sender, EventArgs e)
+        private void CambiarIC_Click(object sender, EventArgs e)
         {
             // Role 5 also passes here. This handler is wired to CambiarIC.
             if (global::Clipboard.AppSettings.UserName == Strings.bQ() || global::Clipboard.AppSettings.UserRole == 5)
@@ -56,7 +56,7 @@ namespace HandSchematic_by_MelriTix
         /// <summary>
         /// subir pdf
         /// </summary>
-        private void pictureBox1_Click(object sender, EventArgs e)
+        private void SubirPdf_Click(object sender, EventArgs e)
         {
             if (global::Clipboard.AppSettings.UserName == Strings.bQ())
             {
@@ -69,7 +69,7 @@ namespace HandSchematic_by_MelriTix
             else MessageBox.Show(Strings.bq());
         }
 
-        private void button3_Click(object sender, EventArgs e)
+        private void AñdirIC_Click(object sender, EventArgs e)
         {
             if (global::Clipboard.AppSettings.UserName == Strings.bQ())
             {
@@ -99,7 +99,7 @@ namespace HandSchematic_by_MelriTix
         /// This is wired to rjButton2, which stays enabled for everyone, so other users reach it
         /// and get the denial.
         /// </summary>
-        private void CambiarIC_Click(object sender, EventArgs e)
+        private void rjButton2_Click(object sender, EventArgs e)
         {
             if (global::Clipboard.AppSettings.UserName != Strings.bQ())
             {

@@ -95,14 +95,14 @@ namespace HandSchematic.Tests
             using (AdminPanel admin = new AdminPanel())
             {
                 Assert.False(Ui.Field<Button>(admin, "CambiarIC").Enabled);
-                Assert.Equal(1, Ui.ClosingDialogs(() => Ui.Click(admin, "btnactualizar_Click")));
+                Assert.Equal(1, Ui.ClosingDialogs(() => Ui.Click(admin, "CambiarIC_Click")));
                 Assert.Empty(admin.Controls.OfType<Admin>());
             }
             AppSettings.UserRole = 5;
             using (AdminPanel admin = new AdminPanel())
             {
                 Assert.True(Ui.Field<Button>(admin, "CambiarIC").Enabled);
-                Ui.Click(admin, "btnactualizar_Click");
+                Ui.Click(admin, "CambiarIC_Click");
                 Assert.Single(admin.Controls.OfType<Admin>());
             }
             AppSettings.UserName = Strings.bQ();
