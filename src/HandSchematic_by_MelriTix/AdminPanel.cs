@@ -60,10 +60,10 @@ namespace HandSchematic_by_MelriTix
         {
             if (global::Clipboard.AppSettings.UserName == Strings.bQ())
             {
-                AdminPDF a = new AdminPDF();
-                this.Controls.Add(a);
-                a.Location = new Point(this.ClientSize.Width / 2 - a.Size.Width / 2, this.ClientSize.Height / 2 - a.Size.Height / 2);
-                a.BringToFront();
+                AdminPDF adminPDF = new AdminPDF();
+                this.Controls.Add(adminPDF);
+                adminPDF.Location = new Point(this.ClientSize.Width / 2 - adminPDF.Size.Width / 2, this.ClientSize.Height / 2 - adminPDF.Size.Height / 2);
+                adminPDF.BringToFront();
                
             }
             else MessageBox.Show(Strings.bq());
@@ -73,10 +73,10 @@ namespace HandSchematic_by_MelriTix
         {
             if (global::Clipboard.AppSettings.UserName == Strings.bQ())
             {
-                AñadirIC a = new AñadirIC();
-                this.Controls.Add(a);
-                a.Location = new Point(this.ClientSize.Width / 2 - a.Size.Width / 2, this.ClientSize.Height / 2 - a.Size.Height / 2);
-                a.BringToFront();
+                AñadirIC añadirIC = new AñadirIC();
+                this.Controls.Add(añadirIC);
+                añadirIC.Location = new Point(this.ClientSize.Width / 2 - añadirIC.Size.Width / 2, this.ClientSize.Height / 2 - añadirIC.Size.Height / 2);
+                añadirIC.BringToFront();
             }
             else MessageBox.Show(Strings.bR());
         }
