@@ -10,11 +10,11 @@ namespace HandSchematic_by_MelriTix
         /// </summary>
         private System.ComponentModel.IContainer components = null;
         private PictureBox pictureBox4;
-        private RJControls.RJButton saveChanges;
+        private RJControls.RJButton Search;
         private DataGridView DataGridView;
         private TextBox nameIC;
-        private RJControls.RJButton Search;
-        private RJControls.RJButton deleteIC;
+        private RJControls.RJButton saveChanges;
+        private RJControls.RJButton addRow;
         private TextBox Name;
         private TextBox List;
         private TextBox Level;
@@ -25,7 +25,7 @@ namespace HandSchematic_by_MelriTix
         private Label MMs;
         private Label DHS;
         private PictureBox DHSIcon;
-        private RJControls.RJButton addRapid;
+        private RJControls.RJButton clearFields;
         private TextBox listRapid;
         private RJControls.RJButton InfoRapid;
 
@@ -52,11 +52,11 @@ namespace HandSchematic_by_MelriTix
         {
             DataGridViewCellStyle dataGridViewCellStyle1 = new DataGridViewCellStyle();
             pictureBox4 = new PictureBox();
-            saveChanges = new RJControls.RJButton();
+            Search = new RJControls.RJButton();
             DataGridView = new DataGridView();
             nameIC = new TextBox();
-            Search = new RJControls.RJButton();
-            deleteIC = new RJControls.RJButton();
+            saveChanges = new RJControls.RJButton();
+            addRow = new RJControls.RJButton();
             Name = new TextBox();
             List = new TextBox();
             Level = new TextBox();
@@ -67,7 +67,7 @@ namespace HandSchematic_by_MelriTix
             MMs = new Label();
             DHS = new Label();
             DHSIcon = new PictureBox();
-            addRapid = new RJControls.RJButton();
+            clearFields = new RJControls.RJButton();
             listRapid = new TextBox();
             InfoRapid = new RJControls.RJButton();
             ((System.ComponentModel.ISupportInitialize)pictureBox4).BeginInit();
@@ -88,26 +88,26 @@ namespace HandSchematic_by_MelriTix
             pictureBox4.TabStop = false;
             pictureBox4.Click += label_Removereparation_Click_1;
             // 
-            // saveChanges
+            // Search
             // 
-            saveChanges.BackColor = Color.Silver;
-            saveChanges.BackgroundColor = Color.Silver;
-            saveChanges.BorderColor = Color.Silver;
-            saveChanges.BorderRadius = 12;
-            saveChanges.BorderSize = 0;
-            saveChanges.Cursor = Cursors.Hand;
-            saveChanges.FlatAppearance.BorderSize = 0;
-            saveChanges.FlatStyle = FlatStyle.Flat;
-            saveChanges.ForeColor = Color.Black;
-            saveChanges.ImeMode = ImeMode.NoControl;
-            saveChanges.Location = new Point(169, 3);
-            saveChanges.Name = Localization.Strings.Bd();
-            saveChanges.Size = new Size(96, 23);
-            saveChanges.TabIndex = 51;
-            saveChanges.Text = Localization.Strings.Cs();
-            saveChanges.TextColor = Color.Black;
-            saveChanges.UseVisualStyleBackColor = false;
-            saveChanges.Click += pictureBox7_Click;
+            Search.BackColor = Color.Silver;
+            Search.BackgroundColor = Color.Silver;
+            Search.BorderColor = Color.Silver;
+            Search.BorderRadius = 12;
+            Search.BorderSize = 0;
+            Search.Cursor = Cursors.Hand;
+            Search.FlatAppearance.BorderSize = 0;
+            Search.FlatStyle = FlatStyle.Flat;
+            Search.ForeColor = Color.Black;
+            Search.ImeMode = ImeMode.NoControl;
+            Search.Location = new Point(169, 3);
+            Search.Name = Localization.Strings.Bd();
+            Search.Size = new Size(96, 23);
+            Search.TabIndex = 51;
+            Search.Text = Localization.Strings.Cs();
+            Search.TextColor = Color.Black;
+            Search.UseVisualStyleBackColor = false;
+            Search.Click += pictureBox7_Click;
             //// 
             // DataGridView
             // 
@@ -138,47 +138,47 @@ namespace HandSchematic_by_MelriTix
             nameIC.TabIndex = 49;
             nameIC.KeyDown += NameIC_KeyDown;
             // 
-            // Search
+            // saveChanges
             // 
-            Search.BackColor = Color.Silver;
-            Search.BackgroundColor = Color.Silver;
-            Search.BorderColor = Color.Silver;
-            Search.BorderRadius = 12;
-            Search.BorderSize = 0;
-            Search.Cursor = Cursors.Hand;
-            Search.FlatAppearance.BorderSize = 0;
-            Search.FlatStyle = FlatStyle.Flat;
-            Search.ForeColor = Color.Black;
-            Search.ImeMode = ImeMode.NoControl;
-            Search.Location = new Point(373, 3);
-            Search.Name = Localization.Strings.Ct();
-            Search.Size = new Size(110, 23);
-            Search.TabIndex = 52;
-            Search.Text = Localization.Strings.CU();
-            Search.TextColor = Color.Black;
-            Search.UseVisualStyleBackColor = false;
-            Search.Click += guardarCambios_Click;
+            saveChanges.BackColor = Color.Silver;
+            saveChanges.BackgroundColor = Color.Silver;
+            saveChanges.BorderColor = Color.Silver;
+            saveChanges.BorderRadius = 12;
+            saveChanges.BorderSize = 0;
+            saveChanges.Cursor = Cursors.Hand;
+            saveChanges.FlatAppearance.BorderSize = 0;
+            saveChanges.FlatStyle = FlatStyle.Flat;
+            saveChanges.ForeColor = Color.Black;
+            saveChanges.ImeMode = ImeMode.NoControl;
+            saveChanges.Location = new Point(373, 3);
+            saveChanges.Name = Localization.Strings.Ct();
+            saveChanges.Size = new Size(110, 23);
+            saveChanges.TabIndex = 52;
+            saveChanges.Text = Localization.Strings.CU();
+            saveChanges.TextColor = Color.Black;
+            saveChanges.UseVisualStyleBackColor = false;
+            saveChanges.Click += guardarCambios_Click;
             // 
-            // deleteIC
+            // addRow
             // 
-            deleteIC.BackColor = Color.Silver;
-            deleteIC.BackgroundColor = Color.Silver;
-            deleteIC.BorderColor = Color.Silver;
-            deleteIC.BorderRadius = 12;
-            deleteIC.BorderSize = 0;
-            deleteIC.Cursor = Cursors.Hand;
-            deleteIC.FlatAppearance.BorderSize = 0;
-            deleteIC.FlatStyle = FlatStyle.Flat;
-            deleteIC.ForeColor = Color.Black;
-            deleteIC.ImeMode = ImeMode.NoControl;
-            deleteIC.Location = new Point(271, 3);
-            deleteIC.Name = Localization.Strings.Bf();
-            deleteIC.Size = new Size(96, 23);
-            deleteIC.TabIndex = 53;
-            deleteIC.Text = Localization.Strings.Cu();
-            deleteIC.TextColor = Color.Black;
-            deleteIC.UseVisualStyleBackColor = false;
-            deleteIC.Click += añadir_Click;
+            addRow.BackColor = Color.Silver;
+            addRow.BackgroundColor = Color.Silver;
+            addRow.BorderColor = Color.Silver;
+            addRow.BorderRadius = 12;
+            addRow.BorderSize = 0;
+            addRow.Cursor = Cursors.Hand;
+            addRow.FlatAppearance.BorderSize = 0;
+            addRow.FlatStyle = FlatStyle.Flat;
+            addRow.ForeColor = Color.Black;
+            addRow.ImeMode = ImeMode.NoControl;
+            addRow.Location = new Point(271, 3);
+            addRow.Name = Localization.Strings.Bf();
+            addRow.Size = new Size(96, 23);
+            addRow.TabIndex = 53;
+            addRow.Text = Localization.Strings.Cu();
+            addRow.TextColor = Color.Black;
+            addRow.UseVisualStyleBackColor = false;
+            addRow.Click += añadir_Click;
             // 
             // Name
             // 
@@ -282,26 +282,26 @@ namespace HandSchematic_by_MelriTix
             DHSIcon.TabIndex = 63;
             DHSIcon.TabStop = false;
             // 
-            // addRapid
+            // clearFields
             // 
-            addRapid.BackColor = Color.Red;
-            addRapid.BackgroundColor = Color.Red;
-            addRapid.BorderColor = Color.Silver;
-            addRapid.BorderRadius = 12;
-            addRapid.BorderSize = 0;
-            addRapid.Cursor = Cursors.Hand;
-            addRapid.FlatAppearance.BorderSize = 0;
-            addRapid.FlatStyle = FlatStyle.Flat;
-            addRapid.ForeColor = Color.Black;
-            addRapid.ImeMode = ImeMode.NoControl;
-            addRapid.Location = new Point(577, 410);
-            addRapid.Name = Localization.Strings.Bh();
-            addRapid.Size = new Size(138, 23);
-            addRapid.TabIndex = 64;
-            addRapid.Text = Localization.Strings.CW();
-            addRapid.TextColor = Color.Black;
-            addRapid.UseVisualStyleBackColor = false;
-            addRapid.Click += deleteIC_Click;
+            clearFields.BackColor = Color.Red;
+            clearFields.BackgroundColor = Color.Red;
+            clearFields.BorderColor = Color.Silver;
+            clearFields.BorderRadius = 12;
+            clearFields.BorderSize = 0;
+            clearFields.Cursor = Cursors.Hand;
+            clearFields.FlatAppearance.BorderSize = 0;
+            clearFields.FlatStyle = FlatStyle.Flat;
+            clearFields.ForeColor = Color.Black;
+            clearFields.ImeMode = ImeMode.NoControl;
+            clearFields.Location = new Point(577, 410);
+            clearFields.Name = Localization.Strings.Bh();
+            clearFields.Size = new Size(138, 23);
+            clearFields.TabIndex = 64;
+            clearFields.Text = Localization.Strings.CW();
+            clearFields.TextColor = Color.Black;
+            clearFields.UseVisualStyleBackColor = false;
+            clearFields.Click += deleteIC_Click;
             // 
             // listRapid
             // 
@@ -346,7 +346,7 @@ namespace HandSchematic_by_MelriTix
             BackColor = SystemColors.MenuHighlight;
             Controls.Add(InfoRapid);
             Controls.Add(listRapid);
-            Controls.Add(addRapid);
+            Controls.Add(clearFields);
             Controls.Add(DHSIcon);
             Controls.Add(DHS);
             Controls.Add(MMs);
@@ -357,9 +357,9 @@ namespace HandSchematic_by_MelriTix
             Controls.Add(Level);
             Controls.Add(List);
             Controls.Add(Name);
-            Controls.Add(deleteIC);
-            Controls.Add(Search);
+            Controls.Add(addRow);
             Controls.Add(saveChanges);
+            Controls.Add(Search);
             Controls.Add(DataGridView);
             Controls.Add(nameIC);
             Controls.Add(pictureBox4);

@@ -22,7 +22,7 @@ namespace HandSchematic_by_MelriTix
             this.Dispose();
         }
         /// <summary>
-        /// Wired to the saveChanges button. It loads every row matching nameIC into the grid and
+        /// Wired to the Search button. It loads every row matching nameIC into the grid and
         /// then allows editing, overriding the designer's read-only grid.
         /// </summary>
         private void pictureBox7_Click(object sender, EventArgs e)
@@ -57,7 +57,7 @@ namespace HandSchematic_by_MelriTix
             }
         }
         /// <summary>
-        /// Wired to the Search button. It sends one UPDATE or INSERT per grid row over a single
+        /// Wired to the saveChanges button. It sends one UPDATE or INSERT per grid row over a single
         /// connection, so a failure part way keeps the earlier writes and skips the success message.
         /// </summary>
         private void guardarCambios_Click(object sender, EventArgs e)
@@ -92,7 +92,7 @@ namespace HandSchematic_by_MelriTix
                     MessageBox.Show(Strings.Cp());
                     // Reloads the grid so the inserted rows carry their ids and a second save does
                     // not insert them again.
-                    saveChanges.PerformClick();
+                    Search.PerformClick();
                 }
             }
             catch (Exception ex)
@@ -102,7 +102,7 @@ namespace HandSchematic_by_MelriTix
 
         }
         /// <summary>
-        /// Wired to deleteIC. It does nothing until a search has loaded the grid.
+        /// Wired to addRow. It does nothing until a search has loaded the grid.
         /// </summary>
         private void añadir_Click(object sender, EventArgs e)
         {
@@ -148,7 +148,7 @@ namespace HandSchematic_by_MelriTix
                     Propotionate.Clear();
 
                     nameIC.Text = Name.Text;
-                    saveChanges.PerformClick();
+                    Search.PerformClick();
                 }
             }
             catch (Exception ex)
@@ -157,7 +157,7 @@ namespace HandSchematic_by_MelriTix
             }
         }
         /// <summary>
-        /// Wired to addRapid. It clears only direct child text boxes, including nameIC and
+        /// Wired to clearFields. It clears only direct child text boxes, including nameIC and
         /// listRapid.
         /// </summary>
         private void deleteIC_Click(object sender, EventArgs e)
