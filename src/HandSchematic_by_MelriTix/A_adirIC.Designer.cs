@@ -86,7 +86,7 @@ namespace HandSchematic_by_MelriTix
             pictureBox4.SizeMode = PictureBoxSizeMode.StretchImage;
             pictureBox4.TabIndex = 13;
             pictureBox4.TabStop = false;
-            pictureBox4.Click += label_Removereparation_Click_1;
+            pictureBox4.Click += pictureBox4_Click;
             // 
             // Search
             // 
@@ -107,7 +107,7 @@ namespace HandSchematic_by_MelriTix
             Search.Text = Localization.Strings.Cs();
             Search.TextColor = Color.Black;
             Search.UseVisualStyleBackColor = false;
-            Search.Click += pictureBox7_Click;
+            Search.Click += Search_Click;
             //// 
             // DataGridView
             // 
@@ -239,7 +239,7 @@ namespace HandSchematic_by_MelriTix
             add.Text = Localization.Strings.Cv();
             add.TextColor = Color.Black;
             add.UseVisualStyleBackColor = false;
-            add.Click += eliminarManualmente;
+            add.Click += añadirManualmente;
             // 
             // pictureBox1
             // 
@@ -301,7 +301,7 @@ namespace HandSchematic_by_MelriTix
             clearFields.Text = Localization.Strings.CW();
             clearFields.TextColor = Color.Black;
             clearFields.UseVisualStyleBackColor = false;
-            clearFields.Click += deleteIC_Click;
+            clearFields.Click += clearFields_Click;
             // 
             // listRapid
             // 
@@ -337,7 +337,7 @@ namespace HandSchematic_by_MelriTix
             InfoRapid.Text = Localization.Strings.Cx();
             InfoRapid.TextColor = Color.Black;
             InfoRapid.UseVisualStyleBackColor = false;
-            InfoRapid.Click += add_Click;
+            InfoRapid.Click += InfoRapid_Click;
             // 
             // AñadirIC
             // 

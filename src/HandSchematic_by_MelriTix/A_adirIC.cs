@@ -17,7 +17,7 @@ namespace HandSchematic_by_MelriTix
             InitializeComponent();
             MMs.Text = global::Clipboard.AppText.DefaultText;
         }
-        private void label_Removereparation_Click_1(object sender, EventArgs e)
+        private void pictureBox4_Click(object sender, EventArgs e)
         {
             this.Dispose();
         }
@@ -25,7 +25,7 @@ namespace HandSchematic_by_MelriTix
         /// Wired to the Search button. It loads every row matching nameIC into the grid and
         /// then allows editing, overriding the designer's read-only grid.
         /// </summary>
-        private void pictureBox7_Click(object sender, EventArgs e)
+        private void Search_Click(object sender, EventArgs e)
         {
             DataGridView.DataSource = null;
             DataGridView.Columns.Clear();
@@ -122,7 +122,7 @@ namespace HandSchematic_by_MelriTix
         /// Wired to the add button. It inserts one row from the five boxes, then shows that part by
         /// copying Name into nameIC and running the grid load.
         /// </summary>
-        private void eliminarManualmente(object sender, EventArgs e)
+        private void añadirManualmente(object sender, EventArgs e)
         {
             try
             {
@@ -160,7 +160,7 @@ namespace HandSchematic_by_MelriTix
         /// Wired to clearFields. It clears only direct child text boxes, including nameIC and
         /// listRapid.
         /// </summary>
-        private void deleteIC_Click(object sender, EventArgs e)
+        private void clearFields_Click(object sender, EventArgs e)
         {
             // Recorrer todos los controles del usercontrol
             foreach (Control control in this.Controls)
@@ -175,7 +175,7 @@ namespace HandSchematic_by_MelriTix
         /// <summary>
         /// Wired to InfoRapid. Each pasted line becomes one insert under the current Name.
         /// </summary>
-        private void add_Click(object sender, EventArgs e)
+        private void InfoRapid_Click(object sender, EventArgs e)
         {
             Cursor.Current = Cursors.WaitCursor;
             try
@@ -218,7 +218,7 @@ namespace HandSchematic_by_MelriTix
                         Observation.Text = i[i.Length - 1].Trim();
                     }
 
-                    // Database errors are caught inside eliminarManualmente, so they do not stop
+                    // Database errors are caught inside añadirManualmente, so they do not stop
                     // this loop.
                     add.PerformClick();
 

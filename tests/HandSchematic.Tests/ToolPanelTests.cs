@@ -123,7 +123,7 @@ namespace HandSchematic.Tests
                 Ui.Field<TextBox>(panel, "Name").Text = "IC1";
                 Ui.Field<TextBox>(panel, "listRapid").Text = string.Join(System.Environment.NewLine, "AB1", "AB2,x 12 34 56 78", "");
                 // The full line reaches the insert, whose failed connection shows one message.
-                Assert.Equal(1, Ui.ClosingDialogs(() => Ui.Click(panel, "add_Click")));
+                Assert.Equal(1, Ui.ClosingDialogs(() => Ui.Click(panel, "InfoRapid_Click")));
                 Assert.Equal("AB2", Ui.Field<TextBox>(panel, "List").Text);
             }
         }
