@@ -203,19 +203,19 @@ namespace HandSchematic_by_MelriTix
                 }
 
                 // Lines with fewer than three tokens, blank ones included, were left out above.
-                foreach (var i in parsedData)
+                foreach (var tokens in parsedData)
                 {
-                    List.Text = i[0].Split(',')[0];
-                    Propotionate.Text = Strings.CS() + i[i.Length - 3] + Strings.CS() + i[i.Length - 2] + Strings.CS() + i[i.Length - 1];
+                    List.Text = tokens[0].Split(',')[0];
+                    Propotionate.Text = Strings.CS() + tokens[tokens.Length - 3] + Strings.CS() + tokens[tokens.Length - 2] + Strings.CS() + tokens[tokens.Length - 1];
                     Level.Clear();
 
-                    if (i.Length >= 4)
+                    if (tokens.Length >= 4)
                     {
-                        Observation.Text = i[i.Length - 4].Trim();
+                        Observation.Text = tokens[tokens.Length - 4].Trim();
                     }
                     else
                     {
-                        Observation.Text = i[i.Length - 1].Trim();
+                        Observation.Text = tokens[tokens.Length - 1].Trim();
                     }
 
                     // Database errors are caught inside añadirManualmente, so they do not stop
