@@ -36,7 +36,7 @@ namespace HandSchematic_by_MelriTix
             dataGridView1.DataSource = null;
             dataGridView1.Columns.Clear();
 
-            string query = (Strings.Fn());
+            string query = Strings.Fn();
             var lista = new List<Dictionary<string, object>>();
 
             using (var conn = ConnectionFactory.CreateConnection())
@@ -130,7 +130,7 @@ namespace HandSchematic_by_MelriTix
             string textoBusqueda = txtBusqueda.Text.Trim();
 
             // Consulta
-            string query = (Strings.FO());
+            string query = Strings.FO();
 
             var dt = new DataTable();
 
