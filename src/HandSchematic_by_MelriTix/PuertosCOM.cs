@@ -203,7 +203,7 @@ namespace HandSchematic_by_MelriTix
                 if (this.comboBoxBaudRate.SelectedItem == null)
                 {
                     // Clearing here also removes the port name and connecting lines just written
-                    // by ButtonConectarArchivo.
+                    // by ButtonConectar_Click.
                     MessageBox.Show("Seleccione un Baud Rate válido.");
                     this.textBox1.Clear();
                     return;
@@ -277,7 +277,7 @@ namespace HandSchematic_by_MelriTix
         /// Handler for the connect button. It takes the port from the selected list entry and shows
         /// progress text before opening.
         /// </summary>
-        private void ButtonConectarArchivo(object sender, EventArgs e)
+        private void ButtonConectar_Click(object sender, EventArgs e)
         {
             this.veficar_tipo_placa = new System.Windows.Forms.Timer();
             this.veficar_tipo_placa.Interval = 2000;
@@ -297,7 +297,7 @@ namespace HandSchematic_by_MelriTix
         /// <summary>
         /// Handler for the close picture. Disposing removes this control from its parent.
         /// </summary>
-        private void ButtonDesconectarArchivo(object sender, EventArgs e)
+        private void PictureBoxCerrar_Click(object sender, EventArgs e)
         {
             this.Dispose();
         }
@@ -653,7 +653,7 @@ namespace HandSchematic_by_MelriTix
         /// Attached to Load in InitializeComponent, so it runs once when the control is shown. The
         /// admin-restart label is visible only when the process is not elevated.
         /// </summary>
-        private void LabelSchematicTeca_Click(object sender, EventArgs e)
+        private void PuertosCOM_Load(object sender, EventArgs e)
         {
             this.textBox1.AppendText(this.textoSchematic + ": " + AppText.DefaultText + Environment.NewLine);
             if (this.IsAdministrador())
@@ -869,7 +869,7 @@ namespace HandSchematic_by_MelriTix
                 this.textoSchematic = Strings.LV();
             }
         }
-        private void Richtextbox_TextChanged(object sender, EventArgs e)
+        private void TextBox1_TextChanged(object sender, EventArgs e)
         {
             if (this.textBox1.Lines.Length > 10 && !this.Verificar)
             { 
@@ -907,7 +907,7 @@ namespace HandSchematic_by_MelriTix
         /// Handler for the analyse button. It re-analyses whatever the text box holds, whether that
         /// is serial output, a loaded file or manual edits.
         /// </summary>
-        private void ButtonAtualizarRichtextbox(object sender, EventArgs e)
+        private void ButtonAnalizar_Click(object sender, EventArgs e)
         {
             string texto = this.textBox1.Text;
             this.clasificarPlaca(texto);
@@ -1041,7 +1041,7 @@ namespace HandSchematic_by_MelriTix
             this.pictureBoxCerrar.SizeMode = PictureBoxSizeMode.StretchImage;
             this.pictureBoxCerrar.TabIndex = 14;
             this.pictureBoxCerrar.TabStop = false;
-            this.pictureBoxCerrar.Click += new System.EventHandler(this.ButtonDesconectarArchivo);
+            this.pictureBoxCerrar.Click += new System.EventHandler(this.PictureBoxCerrar_Click);
             // 
             // labelVersion
             // 
@@ -1074,7 +1074,7 @@ namespace HandSchematic_by_MelriTix
             this.buttonConectar.Text = Strings.Kp();
             this.buttonConectar.TextColor = Color.Black;
             this.buttonConectar.UseVisualStyleBackColor = false;
-            this.buttonConectar.Click += new System.EventHandler(this.ButtonConectarArchivo);
+            this.buttonConectar.Click += new System.EventHandler(this.ButtonConectar_Click);
             // 
             // buttonActualizar
             // 
@@ -1498,7 +1498,7 @@ namespace HandSchematic_by_MelriTix
             this.buttonAnalizar.Text = Strings.Nu();
             this.buttonAnalizar.TextColor = Color.White;
             this.buttonAnalizar.UseVisualStyleBackColor = false;
-            this.buttonAnalizar.Click += new System.EventHandler(this.ButtonAtualizarRichtextbox);
+            this.buttonAnalizar.Click += new System.EventHandler(this.ButtonAnalizar_Click);
             // 
             // PuertosCOM
             // 
@@ -1552,7 +1552,7 @@ namespace HandSchematic_by_MelriTix
             this.Controls.Add(this.labelUC);
             this.Name = Strings.NV();
             this.Size = new Size(730, 436);
-            this.Load += new System.EventHandler(this.LabelSchematicTeca_Click);
+            this.Load += new System.EventHandler(this.PuertosCOM_Load);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxCerrar)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -45,7 +45,7 @@ namespace HandSchematic.Tests
 
                 Ui.Field<TextBox>(panel, "textBox1").Text =
                     string.Join("\r\n", new DataAccess().BuildDefaultCategories().Values.SelectMany(markers => markers));
-                Ui.Click(panel, "ButtonAtualizarRichtextbox");
+                Ui.Click(panel, "ButtonAnalizar_Click");
                 Assert.All(leds, name => Assert.True(Ui.Field<LedControl>(panel, name).IsOn, name));
                 Assert.Equal(Color.Lime, Ui.Field<LedControl>(panel, "ledFuenteControl4").LedColor);
                 Assert.Equal(": " + Strings.LW(), label("labelVoltageSourceControl2"));
@@ -54,7 +54,7 @@ namespace HandSchematic.Tests
                 Assert.Equal(1, popups());
 
                 Ui.Field<TextBox>(panel, "textBox1").Text = "boot 1\r\n";
-                Ui.Click(panel, "ButtonAtualizarRichtextbox");
+                Ui.Click(panel, "ButtonAnalizar_Click");
                 Assert.All(leds, name => Assert.False(Ui.Field<LedControl>(panel, name).IsOn, name));
                 Assert.Equal(Color.Red, Ui.Field<LedControl>(panel, "ledFuenteControl4").LedColor);
                 Assert.Equal(Strings.Lw(), label("labelVoltageSourceControl2"));
@@ -65,7 +65,7 @@ namespace HandSchematic.Tests
 
                 // A bases-positivo marker alone still lights the UC LED.
                 Ui.Field<TextBox>(panel, "textBox1").Text = Strings.kr() + "\r\n";
-                Ui.Click(panel, "ButtonAtualizarRichtextbox");
+                Ui.Click(panel, "ButtonAnalizar_Click");
                 Assert.True(Ui.Field<LedControl>(panel, "ledUController2").IsOn);
                 Assert.Equal(Color.Lime, Ui.Field<LedControl>(panel, "ledUController2").LedColor);
             }
@@ -138,12 +138,12 @@ namespace HandSchematic.Tests
             ComboBox ports = Ui.Field<ComboBox>(panel, "comboBoxPuertosCOM");
             ports.SelectedIndex = ports.Items.Add("COM99: ---");
             Ui.Field<ComboBox>(panel, "comboBoxBaudRate").SelectedIndex = 0;
-            Ui.ClosingDialogs(() => Ui.Click(panel, "ButtonConectarArchivo"));
+            Ui.ClosingDialogs(() => Ui.Click(panel, "ButtonConectar_Click"));
             Assert.True(held.Released);
 
             held = new HeldPort();
             Ui.SetField(panel, "serialPort", held);
-            Ui.Click(panel, "ButtonDesconectarArchivo");
+            Ui.Click(panel, "PictureBoxCerrar_Click");
             Assert.True(held.Released);
         }
 
