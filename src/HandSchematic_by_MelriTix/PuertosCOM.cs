@@ -35,7 +35,7 @@ namespace HandSchematic_by_MelriTix
         private string portosRF1;
         private string portosRF2;
         private string portosFonte5V180mA;
-        private System.Windows.Forms.Timer veficar_tipo_placa;
+        private System.Windows.Forms.Timer verificar_tipo_placa;
         private bool Verificar;
         private System.ComponentModel.IContainer components = null;
         private ComboBox comboBoxPuertosCOM;
@@ -279,9 +279,9 @@ namespace HandSchematic_by_MelriTix
         /// </summary>
         private void ButtonConectar_Click(object sender, EventArgs e)
         {
-            this.veficar_tipo_placa = new System.Windows.Forms.Timer();
-            this.veficar_tipo_placa.Interval = 2000;
-            this.veficar_tipo_placa.Tick += new System.EventHandler(this.VeficarTipoPlacaTick);
+            this.verificar_tipo_placa = new System.Windows.Forms.Timer();
+            this.verificar_tipo_placa.Interval = 2000;
+            this.verificar_tipo_placa.Tick += new System.EventHandler(this.VerificarTipoPlacaTick);
             if (this.comboBoxPuertosCOM.SelectedItem != null)
             {
                 string portaNome = this.comboBoxPuertosCOM.SelectedItem.ToString().Split(' ')[0].TrimEnd(':');
@@ -876,9 +876,9 @@ namespace HandSchematic_by_MelriTix
                 this.Verificar = true;
             }
         }
-        private void VeficarTipoPlacaTick(object sender, EventArgs e)
+        private void VerificarTipoPlacaTick(object sender, EventArgs e)
         {
-            this.veficar_tipo_placa.Stop();
+            this.verificar_tipo_placa.Stop();
             this.Verificar = false;
         }
 
