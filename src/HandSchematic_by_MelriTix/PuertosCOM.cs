@@ -362,11 +362,11 @@ namespace HandSchematic_by_MelriTix
         /// Returns true as soon as any marker occurs in the text; an empty marker list gives false.
         /// string.Contains is ordinal, so case and accents must match exactly.
         /// </summary>
-        private bool checkProductName(string texto_entrada, string[] sub_texto)
+        private bool ContainsAnyMarker(string texto_entrada, string[] marcadores)
         {
-            foreach (string sub_texto_texto in sub_texto)
+            foreach (string marcador in marcadores)
             {
-                if (texto_entrada.Contains(sub_texto_texto))
+                if (texto_entrada.Contains(marcador))
                 {
                     return true;
                 }
@@ -409,29 +409,29 @@ namespace HandSchematic_by_MelriTix
             // pattern matches.
             this.labelRFTXUnitControl2.Text = "---";
             this.labelVideoRFControl2.Text = "---";
-            bool falla_placa_bases_negativo = this.checkProductName(texto, this.portosFonteNegativaNoP1);
-            bool bases_positivo = this.checkProductName(texto, this.portosBasesPositivo);
-            bool p1_p2 = this.checkProductName(texto, this.portosBasesNegativo);
-            bool falla_g2 = this.checkProductName(texto, this.portosMosfetG2);
-            bool p1_p2_og = this.checkProductName(texto, this.portosMosfetP1P2);
-            bool falla_5v = this.checkProductName(texto, this.portosMosfet5V);
-            bool falla_atmel = this.checkProductName(texto, this.portosRegulador);
-            bool falla_g1 = this.checkProductName(texto, this.portosMosfetG1);
-            bool no_funciona_rf = this.checkProductName(texto, this.portaMosfetG1G2);
+            bool fonte_negativa_no_p1 = this.ContainsAnyMarker(texto, this.portosFonteNegativaNoP1);
+            bool bases_positivo = this.ContainsAnyMarker(texto, this.portosBasesPositivo);
+            bool bases_negativo = this.ContainsAnyMarker(texto, this.portosBasesNegativo);
+            bool falla_g2 = this.ContainsAnyMarker(texto, this.portosMosfetG2);
+            bool mosfet_p1_p2 = this.ContainsAnyMarker(texto, this.portosMosfetP1P2);
+            bool falla_5v = this.ContainsAnyMarker(texto, this.portosMosfet5V);
+            bool regulador = this.ContainsAnyMarker(texto, this.portosRegulador);
+            bool falla_g1 = this.ContainsAnyMarker(texto, this.portosMosfetG1);
+            bool mosfet_g1_g2 = this.ContainsAnyMarker(texto, this.portaMosfetG1G2);
             // These four patterns are matched against the entire log, and only the first match of
             // each is used.
             Match fuente_encedida = Regex.Match(texto, this.portosFonte5V180mA);
             Match partNumber = Regex.Match(texto, this.portosVideoRF1);
             Match partNumber1 = Regex.Match(texto, this.portosRF1);
             Match partNumber2 = Regex.Match(texto, this.portosRF2);
-            bool falla_placa_base_positivo = this.checkProductName(texto, this.portosFonteNegativaNoData);
+            bool fonte_negativa_no_data = this.ContainsAnyMarker(texto, this.portosFonteNegativaNoData);
             this.ledVideoControl2.IsOn = falla_5v;
-            this.ledUCControl2.IsOn = p1_p2_og;
-            this.ledAtmelControl3.IsOn = falla_placa_bases_negativo;
-            this.ledFuenteControl4.IsOn = falla_placa_base_positivo;
+            this.ledUCControl2.IsOn = mosfet_p1_p2;
+            this.ledAtmelControl3.IsOn = fonte_negativa_no_p1;
+            this.ledFuenteControl4.IsOn = fonte_negativa_no_data;
             // The colour is set whether or not the LED is on: lime when the marker is present, red
             // while it is off.
-            if (falla_placa_base_positivo)
+            if (fonte_negativa_no_data)
             {
                 this.ledFuenteControl4.LedColor = Color.Lime;
             }
@@ -439,7 +439,7 @@ namespace HandSchematic_by_MelriTix
             {
                 this.ledFuenteControl4.LedColor = Color.Red;
             }
-            if (falla_placa_bases_negativo)
+            if (fonte_negativa_no_p1)
             {
                 this.ledAtmelControl3.LedColor = Color.Lime;
             }
@@ -493,18 +493,18 @@ namespace HandSchematic_by_MelriTix
                 this.ledUController2.LedColor = Color.Orange;
                 // A new popup is added on every run that takes this branch, and this method never
                 // removes one.
-                UserControlErrors falha_atmmel_controle_error = new UserControlErrors(Strings.Lx(), Strings.DX());
-                this.Controls.Add(falha_atmmel_controle_error);
+                UserControlErrors falla_uc_error = new UserControlErrors(Strings.Lx(), Strings.DX());
+                this.Controls.Add(falla_uc_error);
                 // This centres the popup with integer division. For a 730-wide client area and a
                 // 300-wide popup, x = 365 - 150 = 215.
-                falha_atmmel_controle_error.Location = new Point(this.ClientSize.Width / 2 - falha_atmmel_controle_error.Size.Width / 2,this.ClientSize.Height / 2 - falha_atmmel_controle_error.Size.Height / 2);
-                falha_atmmel_controle_error.BringToFront();
+                falla_uc_error.Location = new Point(this.ClientSize.Width / 2 - falla_uc_error.Size.Width / 2,this.ClientSize.Height / 2 - falla_uc_error.Size.Height / 2);
+                falla_uc_error.BringToFront();
             }
             else
             {
                 this.ledUController2.IsOn = false;
             }
-            if (p1_p2)
+            if (bases_negativo)
             {
                 UserControlErrors falla_placa_bases_negativo_erro = new UserControlErrors(Strings.LY(), Strings.DX());
                 this.Controls.Add(falla_placa_bases_negativo_erro);
@@ -516,7 +516,7 @@ namespace HandSchematic_by_MelriTix
                 this.ledUController2.IsOn = false;
             }
             // FPGA
-            if (no_funciona_rf)
+            if (mosfet_g1_g2)
             {
                 this.ledFPGAControl1.IsOn = true;
                 this.ledFPGAControl1.LedColor = Color.Lime;
@@ -535,7 +535,7 @@ namespace HandSchematic_by_MelriTix
                 this.ledFPGAControl1.IsOn = false;
             }
 
-            if (falla_atmel)
+            if (regulador)
             {
                 this.ledUController2.IsOn = true;
                 this.ledUController2.LedColor = Color.Lime;
