@@ -139,8 +139,8 @@ namespace HandSchematic_by_MelriTix
             {
                 // This runs one WMI query per port, so a refresh with many ports can take a
                 // moment.
-                string portaCOM = this.ObterInformacaoFabricante(porta);
-                this.comboBoxPuertosCOM.Items.Add(porta + ": " + portaCOM);
+                string fabricante = this.ObterInformacaoFabricante(porta);
+                this.comboBoxPuertosCOM.Items.Add(porta + ": " + fabricante);
             }
             if (this.comboBoxPuertosCOM.Items.Count > 0) // que no esté vacío
             {
@@ -381,22 +381,22 @@ namespace HandSchematic_by_MelriTix
         /// </summary>
         private void CarregarConfiguracoes()
         {
-            Dictionary<string, List<string>> targets = this.dataAccess.LoadAllCategories();
-            this.portosBasesNegativo = targets[Strings.Ky()].ToArray();
-            this.portosMosfetG1 = targets[Strings.KZ()].ToArray();
-            this.portosMosfetG2 = targets[Strings.Kz()].ToArray();
-            this.portaMosfetG1G2 = targets[Strings.kA()].ToArray();
-            this.portosFonteNegativaNoData = targets[Strings.ka()].ToArray();
-            this.portosFonteNegativaNoP1 = targets[Strings.kB()].ToArray();
-            this.portosBasesPositivo = targets[Strings.kb()].ToArray();
-            this.portosRegulador = targets[Strings.kC()].ToArray();
-            this.portosMosfet5V = targets[Strings.kc()].ToArray();
-            this.portosMosfetP1P2 = targets[Strings.kD()].ToArray();
-            this.portosFonte = targets[Strings.kd()].ToArray();
-            this.portosVideoRF1 = targets[Strings.kE()].FirstOrDefault();
-            this.portosRF1 = targets[Strings.ke()].FirstOrDefault();
-            this.portosRF2 = targets[Strings.kF()].FirstOrDefault();
-            this.portosFonte5V180mA = targets[Strings.kf()].FirstOrDefault();
+            Dictionary<string, List<string>> categorias = this.dataAccess.LoadAllCategories();
+            this.portosBasesNegativo = categorias[Strings.Ky()].ToArray();
+            this.portosMosfetG1 = categorias[Strings.KZ()].ToArray();
+            this.portosMosfetG2 = categorias[Strings.Kz()].ToArray();
+            this.portaMosfetG1G2 = categorias[Strings.kA()].ToArray();
+            this.portosFonteNegativaNoData = categorias[Strings.ka()].ToArray();
+            this.portosFonteNegativaNoP1 = categorias[Strings.kB()].ToArray();
+            this.portosBasesPositivo = categorias[Strings.kb()].ToArray();
+            this.portosRegulador = categorias[Strings.kC()].ToArray();
+            this.portosMosfet5V = categorias[Strings.kc()].ToArray();
+            this.portosMosfetP1P2 = categorias[Strings.kD()].ToArray();
+            this.portosFonte = categorias[Strings.kd()].ToArray();
+            this.portosVideoRF1 = categorias[Strings.kE()].FirstOrDefault();
+            this.portosRF1 = categorias[Strings.ke()].FirstOrDefault();
+            this.portosRF2 = categorias[Strings.kF()].FirstOrDefault();
+            this.portosFonte5V180mA = categorias[Strings.kf()].FirstOrDefault();
         }
         /// <summary>
         /// Scans a whole log for fault markers, then sets the LEDs, the part and firmware labels,
