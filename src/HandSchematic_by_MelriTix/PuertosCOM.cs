@@ -461,8 +461,7 @@ namespace HandSchematic_by_MelriTix
             }
             if (partNumber.Success)
             {
-                string dateMark = partNumber.Groups[1].Value;
-                this.labelRFUnionUnitControl2.Text = dateMark ?? "---";
+                this.labelRFUnionUnitControl2.Text = partNumber.Groups[1].Value ?? "---";
             }
             else
             {
@@ -472,14 +471,12 @@ namespace HandSchematic_by_MelriTix
             {
                 // Unlike the two labels above, this one shows the whole match, not a capture
                 // group.
-                string partNumber1Value = partNumber1.Value;
-                this.labelRFTXUnitControl2.Text = partNumber1Value;
+                this.labelRFTXUnitControl2.Text = partNumber1.Value;
                 this.labelRFTXUnitControl2.Refresh();
             }
             if (partNumber2.Success)
             {
-                string partNumber2Value = partNumber2.Value;
-                this.labelVideoRFControl2.Text = partNumber2Value;
+                this.labelVideoRFControl2.Text = partNumber2.Value;
             }
             // UC 
             if (bases_positivo)
@@ -909,8 +906,7 @@ namespace HandSchematic_by_MelriTix
         /// </summary>
         private void ButtonAnalizar_Click(object sender, EventArgs e)
         {
-            string texto = this.textBox1.Text;
-            this.clasificarPlaca(texto);
+            this.clasificarPlaca(this.textBox1.Text);
         }
         protected override void Dispose(bool disposing)
         {
