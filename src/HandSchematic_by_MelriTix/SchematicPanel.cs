@@ -413,27 +413,27 @@ namespace HandSchematic_by_MelriTix
             {
                 //Selecciona los nodos padres del nodo seleccionado
                 //Si alguna de las ramas tienen otro nombre, se rompe esto.
-                TreeNode parentEmbarcacion = selectedNode.Parent; // Nodo embarcacion
-                TreeNode parentMaquina = parentEmbarcacion?.Parent; // Nodo nmaquina
-                TreeNode parentNumeroEmbarcacion = parentMaquina?.Parent; // Nodo IDmaquina
+                TreeNode parentNumeroEmbarcacion = selectedNode.Parent; // Nodo numero embarcacion
+                TreeNode parentMaquina = parentNumeroEmbarcacion?.Parent; // Nodo nmaquina
+                TreeNode parentIdMaquina = parentMaquina?.Parent; // Nodo IDmaquina
 
                 //Si los padres no son nulos, procede a extraer los datos
-                if (parentNumeroEmbarcacion != null && parentMaquina != null && parentEmbarcacion != null)
+                if (parentIdMaquina != null && parentMaquina != null && parentNumeroEmbarcacion != null)
                 {
                     //Extraer los datos
-                    string numeroEmbarcacion = parentNumeroEmbarcacion.Text;
+                    string idMaquina = parentIdMaquina.Text;
                     string maquina = parentMaquina.Text;
-                    string embarcacion = parentEmbarcacion.Text;
-                    string equipo = selectedNode.Text;
+                    string numeroEmbarcacion = parentNumeroEmbarcacion.Text;
+                    string embarcacion = selectedNode.Text;
 
                     //Comprobación de que el elemento de iteración es nulo o contiene datos
                     if (datosPlan98 != null &&
-                        datosPlan98.ContainsKey(numeroEmbarcacion) &&
-                        datosPlan98[numeroEmbarcacion].ContainsKey(maquina) &&
-                        datosPlan98[numeroEmbarcacion][maquina].ContainsKey(embarcacion) &&
-                        datosPlan98[numeroEmbarcacion][maquina][embarcacion].ContainsKey(equipo))
+                        datosPlan98.ContainsKey(idMaquina) &&
+                        datosPlan98[idMaquina].ContainsKey(maquina) &&
+                        datosPlan98[idMaquina][maquina].ContainsKey(numeroEmbarcacion) &&
+                        datosPlan98[idMaquina][maquina][numeroEmbarcacion].ContainsKey(embarcacion))
                     {
-                        List<string> listaStrings = datosPlan98[numeroEmbarcacion][maquina][embarcacion][equipo];
+                        List<string> listaStrings = datosPlan98[idMaquina][maquina][numeroEmbarcacion][embarcacion];
 
                         // Mostrar los strings en el TextBox
                         tb_destino_manual.Text = string.Join(Environment.NewLine, listaStrings);
