@@ -73,7 +73,7 @@ namespace HandSchematic_by_MelriTix
             pb_close.SizeMode = PictureBoxSizeMode.StretchImage;
             pb_close.TabIndex = 62;
             pb_close.TabStop = false;
-            pb_close.Click += label1_Click_1;
+            pb_close.Click += pb_close_Click;
             // 
             // lbl_scan
             // 
@@ -323,7 +323,7 @@ namespace HandSchematic_by_MelriTix
             pb_Logo.SizeMode = PictureBoxSizeMode.StretchImage;
             pb_Logo.TabIndex = 83;
             pb_Logo.TabStop = false;
-            pb_Logo.Click += pictureBox1_Click_1;
+            pb_Logo.Click += pb_Logo_Click;
             // 
             // lbl_version
             // 

@@ -292,7 +292,7 @@ namespace HandSchematic_by_MelriTix
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void label1_Click_1(object sender, EventArgs e)
+        private void pb_close_Click(object sender, EventArgs e)
         {
             this.Dispose();
         }
@@ -625,7 +625,7 @@ namespace HandSchematic_by_MelriTix
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void pictureBox1_Click_1(object sender, EventArgs e)
+        private void pb_Logo_Click(object sender, EventArgs e)
         {
 
         }
