@@ -270,8 +270,8 @@ namespace HandSchematic_by_MelriTix
                     tb_destino.AppendText(data + Environment.NewLine);
                     try
                     {
-                        string routeFile = File.ReadAllText(data);
-                        tb_destino.Text = routeFile;
+                        string contenidoArchivo = File.ReadAllText(data);
+                        tb_destino.Text = contenidoArchivo;
                     }
                     catch (Exception ex)
                     {
@@ -464,10 +464,10 @@ namespace HandSchematic_by_MelriTix
             // Obtiene los IDs de máquina, número de embarcación y embarcación del TextBox en una lista
 
             HashSet<string> lineasTb_destino = new HashSet<string>(tb_destino.Lines.Select(line => line.Trim()));
-            string[] lineasTextBox2 = tb_destino_manual.Lines;
+            string[] lineasTb_destino_manual = tb_destino_manual.Lines;
 
             tb_log.Clear();
-            foreach (string linea in lineasTextBox2)
+            foreach (string linea in lineasTb_destino_manual)
             {
                 //Esta lógica serviría para detectar parámetros: el nombre del equipo: entre paréntesis, está el id del equipo.
                 //Busca cualquier ( o ), y si los encuentra, dice el contenido entre parentesis
