@@ -480,15 +480,13 @@ namespace HandSchematic_by_MelriTix
                     if (lineasTb_destino.Contains(id))
                     {
                         //Añade en verde los nodos resultantes
-                        string nombre0 = nombre + Strings.dash + id + Strings.done;
-                        tb_log.AppendText(nombre0 + Environment.NewLine);
+                        tb_log.AppendText(nombre + Strings.dash + id + Strings.done + Environment.NewLine);
                     }
                     else
                     {
                         //Añade en rojo el que está mal
-                        string nombre1 = nombre + Strings.dash + id + Strings.notDone;
                         tb_log.SelectionColor = Color.Red;
-                        tb_log.AppendText(nombre1 + Environment.NewLine);
+                        tb_log.AppendText(nombre + Strings.dash + id + Strings.notDone + Environment.NewLine);
                         tb_log.SelectionColor = tb_log.ForeColor; // Volver al color original
                     }
 
