@@ -35,7 +35,7 @@ namespace HandSchematic_by_MelriTix
         private string portosRF1;
         private string portosRF2;
         private string portosFonte5V180mA;
-        private System.Windows.Forms.Timer veficar_tipo_placa;
+        private System.Windows.Forms.Timer verificar_tipo_placa;
         private bool Verificar;
         private System.ComponentModel.IContainer components = null;
         private ComboBox comboBoxPuertosCOM;
@@ -139,8 +139,8 @@ namespace HandSchematic_by_MelriTix
             {
                 // This runs one WMI query per port, so a refresh with many ports can take a
                 // moment.
-                string portaCOM = this.ObterInformacaoFabricante(porta);
-                this.comboBoxPuertosCOM.Items.Add(porta + ": " + portaCOM);
+                string fabricante = this.ObterInformacaoFabricante(porta);
+                this.comboBoxPuertosCOM.Items.Add(porta + ": " + fabricante);
             }
             if (this.comboBoxPuertosCOM.Items.Count > 0) // que no esté vacío
             {
@@ -203,7 +203,7 @@ namespace HandSchematic_by_MelriTix
                 if (this.comboBoxBaudRate.SelectedItem == null)
                 {
                     // Clearing here also removes the port name and connecting lines just written
-                    // by ButtonConectarArchivo.
+                    // by ButtonConectar_Click.
                     MessageBox.Show("Seleccione un Baud Rate válido.");
                     this.textBox1.Clear();
                     return;
@@ -277,11 +277,11 @@ namespace HandSchematic_by_MelriTix
         /// Handler for the connect button. It takes the port from the selected list entry and shows
         /// progress text before opening.
         /// </summary>
-        private void ButtonConectarArchivo(object sender, EventArgs e)
+        private void ButtonConectar_Click(object sender, EventArgs e)
         {
-            this.veficar_tipo_placa = new System.Windows.Forms.Timer();
-            this.veficar_tipo_placa.Interval = 2000;
-            this.veficar_tipo_placa.Tick += new System.EventHandler(this.VeficarTipoPlacaTick);
+            this.verificar_tipo_placa = new System.Windows.Forms.Timer();
+            this.verificar_tipo_placa.Interval = 2000;
+            this.verificar_tipo_placa.Tick += new System.EventHandler(this.VerificarTipoPlacaTick);
             if (this.comboBoxPuertosCOM.SelectedItem != null)
             {
                 string portaNome = this.comboBoxPuertosCOM.SelectedItem.ToString().Split(' ')[0].TrimEnd(':');
@@ -297,7 +297,7 @@ namespace HandSchematic_by_MelriTix
         /// <summary>
         /// Handler for the close picture. Disposing removes this control from its parent.
         /// </summary>
-        private void ButtonDesconectarArchivo(object sender, EventArgs e)
+        private void PictureBoxCerrar_Click(object sender, EventArgs e)
         {
             this.Dispose();
         }
@@ -362,11 +362,11 @@ namespace HandSchematic_by_MelriTix
         /// Returns true as soon as any marker occurs in the text; an empty marker list gives false.
         /// string.Contains is ordinal, so case and accents must match exactly.
         /// </summary>
-        private bool checkProductName(string texto_entrada, string[] sub_texto)
+        private bool ContainsAnyMarker(string texto_entrada, string[] marcadores)
         {
-            foreach (string sub_texto_texto in sub_texto)
+            foreach (string marcador in marcadores)
             {
-                if (texto_entrada.Contains(sub_texto_texto))
+                if (texto_entrada.Contains(marcador))
                 {
                     return true;
                 }
@@ -381,22 +381,22 @@ namespace HandSchematic_by_MelriTix
         /// </summary>
         private void CarregarConfiguracoes()
         {
-            Dictionary<string, List<string>> targets = this.dataAccess.LoadAllCategories();
-            this.portosBasesNegativo = targets[Strings.Ky()].ToArray();
-            this.portosMosfetG1 = targets[Strings.KZ()].ToArray();
-            this.portosMosfetG2 = targets[Strings.Kz()].ToArray();
-            this.portaMosfetG1G2 = targets[Strings.kA()].ToArray();
-            this.portosFonteNegativaNoData = targets[Strings.ka()].ToArray();
-            this.portosFonteNegativaNoP1 = targets[Strings.kB()].ToArray();
-            this.portosBasesPositivo = targets[Strings.kb()].ToArray();
-            this.portosRegulador = targets[Strings.kC()].ToArray();
-            this.portosMosfet5V = targets[Strings.kc()].ToArray();
-            this.portosMosfetP1P2 = targets[Strings.kD()].ToArray();
-            this.portosFonte = targets[Strings.kd()].ToArray();
-            this.portosVideoRF1 = targets[Strings.kE()].FirstOrDefault();
-            this.portosRF1 = targets[Strings.ke()].FirstOrDefault();
-            this.portosRF2 = targets[Strings.kF()].FirstOrDefault();
-            this.portosFonte5V180mA = targets[Strings.kf()].FirstOrDefault();
+            Dictionary<string, List<string>> categorias = this.dataAccess.LoadAllCategories();
+            this.portosBasesNegativo = categorias[Strings.Ky()].ToArray();
+            this.portosMosfetG1 = categorias[Strings.KZ()].ToArray();
+            this.portosMosfetG2 = categorias[Strings.Kz()].ToArray();
+            this.portaMosfetG1G2 = categorias[Strings.kA()].ToArray();
+            this.portosFonteNegativaNoData = categorias[Strings.ka()].ToArray();
+            this.portosFonteNegativaNoP1 = categorias[Strings.kB()].ToArray();
+            this.portosBasesPositivo = categorias[Strings.kb()].ToArray();
+            this.portosRegulador = categorias[Strings.kC()].ToArray();
+            this.portosMosfet5V = categorias[Strings.kc()].ToArray();
+            this.portosMosfetP1P2 = categorias[Strings.kD()].ToArray();
+            this.portosFonte = categorias[Strings.kd()].ToArray();
+            this.portosVideoRF1 = categorias[Strings.kE()].FirstOrDefault();
+            this.portosRF1 = categorias[Strings.ke()].FirstOrDefault();
+            this.portosRF2 = categorias[Strings.kF()].FirstOrDefault();
+            this.portosFonte5V180mA = categorias[Strings.kf()].FirstOrDefault();
         }
         /// <summary>
         /// Scans a whole log for fault markers, then sets the LEDs, the part and firmware labels,
@@ -409,29 +409,29 @@ namespace HandSchematic_by_MelriTix
             // pattern matches.
             this.labelRFTXUnitControl2.Text = "---";
             this.labelVideoRFControl2.Text = "---";
-            bool falla_placa_bases_negativo = this.checkProductName(texto, this.portosFonteNegativaNoP1);
-            bool bases_positivo = this.checkProductName(texto, this.portosBasesPositivo);
-            bool p1_p2 = this.checkProductName(texto, this.portosBasesNegativo);
-            bool falla_g2 = this.checkProductName(texto, this.portosMosfetG2);
-            bool p1_p2_og = this.checkProductName(texto, this.portosMosfetP1P2);
-            bool falla_5v = this.checkProductName(texto, this.portosMosfet5V);
-            bool falla_atmel = this.checkProductName(texto, this.portosRegulador);
-            bool falla_g1 = this.checkProductName(texto, this.portosMosfetG1);
-            bool no_funciona_rf = this.checkProductName(texto, this.portaMosfetG1G2);
+            bool fonte_negativa_no_p1 = this.ContainsAnyMarker(texto, this.portosFonteNegativaNoP1);
+            bool bases_positivo = this.ContainsAnyMarker(texto, this.portosBasesPositivo);
+            bool bases_negativo = this.ContainsAnyMarker(texto, this.portosBasesNegativo);
+            bool falla_g2 = this.ContainsAnyMarker(texto, this.portosMosfetG2);
+            bool mosfet_p1_p2 = this.ContainsAnyMarker(texto, this.portosMosfetP1P2);
+            bool falla_5v = this.ContainsAnyMarker(texto, this.portosMosfet5V);
+            bool regulador = this.ContainsAnyMarker(texto, this.portosRegulador);
+            bool falla_g1 = this.ContainsAnyMarker(texto, this.portosMosfetG1);
+            bool mosfet_g1_g2 = this.ContainsAnyMarker(texto, this.portaMosfetG1G2);
             // These four patterns are matched against the entire log, and only the first match of
             // each is used.
             Match fuente_encedida = Regex.Match(texto, this.portosFonte5V180mA);
             Match partNumber = Regex.Match(texto, this.portosVideoRF1);
             Match partNumber1 = Regex.Match(texto, this.portosRF1);
             Match partNumber2 = Regex.Match(texto, this.portosRF2);
-            bool falla_placa_base_positivo = this.checkProductName(texto, this.portosFonteNegativaNoData);
+            bool fonte_negativa_no_data = this.ContainsAnyMarker(texto, this.portosFonteNegativaNoData);
             this.ledVideoControl2.IsOn = falla_5v;
-            this.ledUCControl2.IsOn = p1_p2_og;
-            this.ledAtmelControl3.IsOn = falla_placa_bases_negativo;
-            this.ledFuenteControl4.IsOn = falla_placa_base_positivo;
+            this.ledUCControl2.IsOn = mosfet_p1_p2;
+            this.ledAtmelControl3.IsOn = fonte_negativa_no_p1;
+            this.ledFuenteControl4.IsOn = fonte_negativa_no_data;
             // The colour is set whether or not the LED is on: lime when the marker is present, red
             // while it is off.
-            if (falla_placa_base_positivo)
+            if (fonte_negativa_no_data)
             {
                 this.ledFuenteControl4.LedColor = Color.Lime;
             }
@@ -439,7 +439,7 @@ namespace HandSchematic_by_MelriTix
             {
                 this.ledFuenteControl4.LedColor = Color.Red;
             }
-            if (falla_placa_bases_negativo)
+            if (fonte_negativa_no_p1)
             {
                 this.ledAtmelControl3.LedColor = Color.Lime;
             }
@@ -461,8 +461,7 @@ namespace HandSchematic_by_MelriTix
             }
             if (partNumber.Success)
             {
-                string dateMark = partNumber.Groups[1].Value;
-                this.labelRFUnionUnitControl2.Text = dateMark ?? "---";
+                this.labelRFUnionUnitControl2.Text = partNumber.Groups[1].Value ?? "---";
             }
             else
             {
@@ -472,14 +471,12 @@ namespace HandSchematic_by_MelriTix
             {
                 // Unlike the two labels above, this one shows the whole match, not a capture
                 // group.
-                string partNumber1Value = partNumber1.Value;
-                this.labelRFTXUnitControl2.Text = partNumber1Value;
+                this.labelRFTXUnitControl2.Text = partNumber1.Value;
                 this.labelRFTXUnitControl2.Refresh();
             }
             if (partNumber2.Success)
             {
-                string partNumber2Value = partNumber2.Value;
-                this.labelVideoRFControl2.Text = partNumber2Value;
+                this.labelVideoRFControl2.Text = partNumber2.Value;
             }
             // UC 
             if (bases_positivo)
@@ -493,18 +490,18 @@ namespace HandSchematic_by_MelriTix
                 this.ledUController2.LedColor = Color.Orange;
                 // A new popup is added on every run that takes this branch, and this method never
                 // removes one.
-                UserControlErrors falha_atmmel_controle_error = new UserControlErrors(Strings.Lx(), Strings.DX());
-                this.Controls.Add(falha_atmmel_controle_error);
+                UserControlErrors falla_uc_error = new UserControlErrors(Strings.Lx(), Strings.DX());
+                this.Controls.Add(falla_uc_error);
                 // This centres the popup with integer division. For a 730-wide client area and a
                 // 300-wide popup, x = 365 - 150 = 215.
-                falha_atmmel_controle_error.Location = new Point(this.ClientSize.Width / 2 - falha_atmmel_controle_error.Size.Width / 2,this.ClientSize.Height / 2 - falha_atmmel_controle_error.Size.Height / 2);
-                falha_atmmel_controle_error.BringToFront();
+                falla_uc_error.Location = new Point(this.ClientSize.Width / 2 - falla_uc_error.Size.Width / 2,this.ClientSize.Height / 2 - falla_uc_error.Size.Height / 2);
+                falla_uc_error.BringToFront();
             }
             else
             {
                 this.ledUController2.IsOn = false;
             }
-            if (p1_p2)
+            if (bases_negativo)
             {
                 UserControlErrors falla_placa_bases_negativo_erro = new UserControlErrors(Strings.LY(), Strings.DX());
                 this.Controls.Add(falla_placa_bases_negativo_erro);
@@ -516,7 +513,7 @@ namespace HandSchematic_by_MelriTix
                 this.ledUController2.IsOn = false;
             }
             // FPGA
-            if (no_funciona_rf)
+            if (mosfet_g1_g2)
             {
                 this.ledFPGAControl1.IsOn = true;
                 this.ledFPGAControl1.LedColor = Color.Lime;
@@ -535,7 +532,7 @@ namespace HandSchematic_by_MelriTix
                 this.ledFPGAControl1.IsOn = false;
             }
 
-            if (falla_atmel)
+            if (regulador)
             {
                 this.ledUController2.IsOn = true;
                 this.ledUController2.LedColor = Color.Lime;
@@ -653,7 +650,7 @@ namespace HandSchematic_by_MelriTix
         /// Attached to Load in InitializeComponent, so it runs once when the control is shown. The
         /// admin-restart label is visible only when the process is not elevated.
         /// </summary>
-        private void LabelSchematicTeca_Click(object sender, EventArgs e)
+        private void PuertosCOM_Load(object sender, EventArgs e)
         {
             this.textBox1.AppendText(this.textoSchematic + ": " + AppText.DefaultText + Environment.NewLine);
             if (this.IsAdministrador())
@@ -869,16 +866,16 @@ namespace HandSchematic_by_MelriTix
                 this.textoSchematic = Strings.LV();
             }
         }
-        private void Richtextbox_TextChanged(object sender, EventArgs e)
+        private void TextBox1_TextChanged(object sender, EventArgs e)
         {
             if (this.textBox1.Lines.Length > 10 && !this.Verificar)
             { 
                 this.Verificar = true;
             }
         }
-        private void VeficarTipoPlacaTick(object sender, EventArgs e)
+        private void VerificarTipoPlacaTick(object sender, EventArgs e)
         {
-            this.veficar_tipo_placa.Stop();
+            this.verificar_tipo_placa.Stop();
             this.Verificar = false;
         }
 
@@ -907,10 +904,9 @@ namespace HandSchematic_by_MelriTix
         /// Handler for the analyse button. It re-analyses whatever the text box holds, whether that
         /// is serial output, a loaded file or manual edits.
         /// </summary>
-        private void ButtonAtualizarRichtextbox(object sender, EventArgs e)
+        private void ButtonAnalizar_Click(object sender, EventArgs e)
         {
-            string texto = this.textBox1.Text;
-            this.clasificarPlaca(texto);
+            this.clasificarPlaca(this.textBox1.Text);
         }
         protected override void Dispose(bool disposing)
         {
@@ -1041,7 +1037,7 @@ namespace HandSchematic_by_MelriTix
             this.pictureBoxCerrar.SizeMode = PictureBoxSizeMode.StretchImage;
             this.pictureBoxCerrar.TabIndex = 14;
             this.pictureBoxCerrar.TabStop = false;
-            this.pictureBoxCerrar.Click += new System.EventHandler(this.ButtonDesconectarArchivo);
+            this.pictureBoxCerrar.Click += new System.EventHandler(this.PictureBoxCerrar_Click);
             // 
             // labelVersion
             // 
@@ -1074,7 +1070,7 @@ namespace HandSchematic_by_MelriTix
             this.buttonConectar.Text = Strings.Kp();
             this.buttonConectar.TextColor = Color.Black;
             this.buttonConectar.UseVisualStyleBackColor = false;
-            this.buttonConectar.Click += new System.EventHandler(this.ButtonConectarArchivo);
+            this.buttonConectar.Click += new System.EventHandler(this.ButtonConectar_Click);
             // 
             // buttonActualizar
             // 
@@ -1498,7 +1494,7 @@ namespace HandSchematic_by_MelriTix
             this.buttonAnalizar.Text = Strings.Nu();
             this.buttonAnalizar.TextColor = Color.White;
             this.buttonAnalizar.UseVisualStyleBackColor = false;
-            this.buttonAnalizar.Click += new System.EventHandler(this.ButtonAtualizarRichtextbox);
+            this.buttonAnalizar.Click += new System.EventHandler(this.ButtonAnalizar_Click);
             // 
             // PuertosCOM
             // 
@@ -1552,7 +1548,7 @@ namespace HandSchematic_by_MelriTix
             this.Controls.Add(this.labelUC);
             this.Name = Strings.NV();
             this.Size = new Size(730, 436);
-            this.Load += new System.EventHandler(this.LabelSchematicTeca_Click);
+            this.Load += new System.EventHandler(this.PuertosCOM_Load);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxCerrar)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

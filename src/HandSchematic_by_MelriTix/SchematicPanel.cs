@@ -270,8 +270,8 @@ namespace HandSchematic_by_MelriTix
                     tb_destino.AppendText(data + Environment.NewLine);
                     try
                     {
-                        string routeFile = File.ReadAllText(data);
-                        tb_destino.Text = routeFile;
+                        string contenidoArchivo = File.ReadAllText(data);
+                        tb_destino.Text = contenidoArchivo;
                     }
                     catch (Exception ex)
                     {
@@ -292,7 +292,7 @@ namespace HandSchematic_by_MelriTix
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void label1_Click_1(object sender, EventArgs e)
+        private void pb_close_Click(object sender, EventArgs e)
         {
             this.Dispose();
         }
@@ -413,27 +413,27 @@ namespace HandSchematic_by_MelriTix
             {
                 //Selecciona los nodos padres del nodo seleccionado
                 //Si alguna de las ramas tienen otro nombre, se rompe esto.
-                TreeNode parentEmbarcacion = selectedNode.Parent; // Nodo embarcacion
-                TreeNode parentMaquina = parentEmbarcacion?.Parent; // Nodo nmaquina
-                TreeNode parentNumeroEmbarcacion = parentMaquina?.Parent; // Nodo IDmaquina
+                TreeNode parentNumeroEmbarcacion = selectedNode.Parent; // Nodo numero embarcacion
+                TreeNode parentMaquina = parentNumeroEmbarcacion?.Parent; // Nodo nmaquina
+                TreeNode parentIdMaquina = parentMaquina?.Parent; // Nodo IDmaquina
 
                 //Si los padres no son nulos, procede a extraer los datos
-                if (parentNumeroEmbarcacion != null && parentMaquina != null && parentEmbarcacion != null)
+                if (parentIdMaquina != null && parentMaquina != null && parentNumeroEmbarcacion != null)
                 {
                     //Extraer los datos
-                    string numeroEmbarcacion = parentNumeroEmbarcacion.Text;
+                    string idMaquina = parentIdMaquina.Text;
                     string maquina = parentMaquina.Text;
-                    string embarcacion = parentEmbarcacion.Text;
-                    string equipo = selectedNode.Text;
+                    string numeroEmbarcacion = parentNumeroEmbarcacion.Text;
+                    string embarcacion = selectedNode.Text;
 
                     //Comprobación de que el elemento de iteración es nulo o contiene datos
                     if (datosPlan98 != null &&
-                        datosPlan98.ContainsKey(numeroEmbarcacion) &&
-                        datosPlan98[numeroEmbarcacion].ContainsKey(maquina) &&
-                        datosPlan98[numeroEmbarcacion][maquina].ContainsKey(embarcacion) &&
-                        datosPlan98[numeroEmbarcacion][maquina][embarcacion].ContainsKey(equipo))
+                        datosPlan98.ContainsKey(idMaquina) &&
+                        datosPlan98[idMaquina].ContainsKey(maquina) &&
+                        datosPlan98[idMaquina][maquina].ContainsKey(numeroEmbarcacion) &&
+                        datosPlan98[idMaquina][maquina][numeroEmbarcacion].ContainsKey(embarcacion))
                     {
-                        List<string> listaStrings = datosPlan98[numeroEmbarcacion][maquina][embarcacion][equipo];
+                        List<string> listaStrings = datosPlan98[idMaquina][maquina][numeroEmbarcacion][embarcacion];
 
                         // Mostrar los strings en el TextBox
                         tb_destino_manual.Text = string.Join(Environment.NewLine, listaStrings);
@@ -464,10 +464,10 @@ namespace HandSchematic_by_MelriTix
             // Obtiene los IDs de máquina, número de embarcación y embarcación del TextBox en una lista
 
             HashSet<string> lineasTb_destino = new HashSet<string>(tb_destino.Lines.Select(line => line.Trim()));
-            string[] lineasTextBox2 = tb_destino_manual.Lines;
+            string[] lineasTb_destino_manual = tb_destino_manual.Lines;
 
             tb_log.Clear();
-            foreach (string linea in lineasTextBox2)
+            foreach (string linea in lineasTb_destino_manual)
             {
                 //Esta lógica serviría para detectar parámetros: el nombre del equipo: entre paréntesis, está el id del equipo.
                 //Busca cualquier ( o ), y si los encuentra, dice el contenido entre parentesis
@@ -480,15 +480,13 @@ namespace HandSchematic_by_MelriTix
                     if (lineasTb_destino.Contains(id))
                     {
                         //Añade en verde los nodos resultantes
-                        string nombre0 = nombre + Strings.dash + id + Strings.done;
-                        tb_log.AppendText(nombre0 + Environment.NewLine);
+                        tb_log.AppendText(nombre + Strings.dash + id + Strings.done + Environment.NewLine);
                     }
                     else
                     {
                         //Añade en rojo el que está mal
-                        string nombre1 = nombre + Strings.dash + id + Strings.notDone;
                         tb_log.SelectionColor = Color.Red;
-                        tb_log.AppendText(nombre1 + Environment.NewLine);
+                        tb_log.AppendText(nombre + Strings.dash + id + Strings.notDone + Environment.NewLine);
                         tb_log.SelectionColor = tb_log.ForeColor; // Volver al color original
                     }
 
@@ -625,7 +623,7 @@ namespace HandSchematic_by_MelriTix
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void pictureBox1_Click_1(object sender, EventArgs e)
+        private void pb_Logo_Click(object sender, EventArgs e)
         {
 
         }
