@@ -26,7 +26,7 @@ namespace HandSchematic_by_MelriTix
         private string titProduct = Strings.ProductTitle0();
         private bool soporte;
         private DiccionarioHS diccionarioHS;
-        private Microsoft.Web.WebView2.WinForms.WebView2 m;
+        private Microsoft.Web.WebView2.WinForms.WebView2 navegadorInicio;
 
         public Form7()
         {
@@ -82,7 +82,7 @@ namespace HandSchematic_by_MelriTix
             pdfViewer.ContextMenuStrip = null;
             pdfViewer.KeyAccelerators = false;
             // TabPages is indexed by Name here. The designer gives pestanya_Beta this name, so the
-            // manual shares that tab with m and with the panel from Form7_Load.
+            // manual shares that tab with navegadorInicio and with the panel from Form7_Load.
             tabControl1.TabPages[Strings.ManualTabName()].Controls.Add(pdfViewer);
             Button btnEditar = new Button();
             btnEditar.Text = Strings.HelpModeText();
@@ -168,7 +168,7 @@ namespace HandSchematic_by_MelriTix
                 label10.Text = Strings.OpenLabel7();
                 titProduct = Strings.ProductTitle7();
             }
-            CargarArbol();
+            CargarNavegadorInicio();
         }
         /// <summary>
         /// Dragging starts on the title strip picBarra. Both positions are kept in screen
@@ -248,17 +248,17 @@ namespace HandSchematic_by_MelriTix
             }
         }
         /// <summary>
-        /// This is async void, so the constructor does not wait for it. m is set before the await,
-        /// so later code sees it, but m joins pestanya_Beta only once CoreWebView2 is ready. An
-        /// exception from the await is not handled in this method.
+        /// This is async void, so the constructor does not wait for it. navegadorInicio is set
+        /// before the await, so later code sees it, but navegadorInicio joins pestanya_Beta only
+        /// once CoreWebView2 is ready. An exception from the await is not handled in this method.
         /// </summary>
-        private async void CargarArbol()
+        private async void CargarNavegadorInicio()
         {
-            m = new Microsoft.Web.WebView2.WinForms.WebView2();
-            m.Dock = DockStyle.Fill;
-            await m.EnsureCoreWebView2Async();
-            pestanya_Beta.Controls.Add(m);
-            m.BringToFront();
+            navegadorInicio = new Microsoft.Web.WebView2.WinForms.WebView2();
+            navegadorInicio.Dock = DockStyle.Fill;
+            await navegadorInicio.EnsureCoreWebView2Async();
+            pestanya_Beta.Controls.Add(navegadorInicio);
+            navegadorInicio.BringToFront();
         }
         /// <summary>
         /// Opens the item behind a tree node. It downloads the node's href, then chooses by the
@@ -795,9 +795,10 @@ namespace HandSchematic_by_MelriTix
         {
             try
             {
-                // m was assigned before the first await in CargarArbol, so it exists here. Its
-                // CoreWebView2 may still be initialising, and m may not be on the tab yet.
-                m.Source = new Uri(Strings.HomePageUrl());
+                // navegadorInicio was assigned before the first await in CargarNavegadorInicio, so it
+                // exists here. Its CoreWebView2 may still be initialising, and navegadorInicio may not
+                // be on the tab yet.
+                navegadorInicio.Source = new Uri(Strings.HomePageUrl());
                 Panel contenedorPanel = new Panel();
                 contenedorPanel.Dock = DockStyle.Fill;
                 contenedorPanel.AutoScroll = true;
@@ -876,8 +877,9 @@ namespace HandSchematic_by_MelriTix
                         nodesWithParentId.Add(new Tuple<string, TreeNode>(id_parent, node));
                     }
                 }
-                // The panel is brought to front here. m is brought to front in CargarArbol after
-                // its await, so whichever call runs last decides what pestanya_Beta shows.
+                // The panel is brought to front here. navegadorInicio is brought to front in
+                // CargarNavegadorInicio after its await, so whichever call runs last decides what
+                // pestanya_Beta shows.
                 contenedorPanel.BringToFront();
                 // This second pass runs after the reader is drained. A child whose id_parent
                 // matches no name in the map is never added to the tree, and nothing reports it.
