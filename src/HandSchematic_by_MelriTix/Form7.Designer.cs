@@ -145,7 +145,7 @@ namespace HandSchematic_by_MelriTix
             this.Ven.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.Ven.TabIndex = 32;
             this.Ven.TabStop = false;
-            this.Ven.Click += new System.EventHandler(this.LinkLabel2_LinkClicked);
+            this.Ven.Click += new System.EventHandler(this.Ven_Click);
             // 
             // TELEG
             // 
@@ -187,7 +187,7 @@ namespace HandSchematic_by_MelriTix
             this.Whats.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.Whats.TabIndex = 29;
             this.Whats.TabStop = false;
-            this.Whats.Click += new System.EventHandler(this.LinkLabel3_LinkClicked);
+            this.Whats.Click += new System.EventHandler(this.Whats_Click);
             // 
             // Hand
             // 
@@ -201,7 +201,7 @@ namespace HandSchematic_by_MelriTix
             this.Hand.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.Hand.TabIndex = 28;
             this.Hand.TabStop = false;
-            this.Hand.Click += new System.EventHandler(this.LinkLabel1_LinkClicked);
+            this.Hand.Click += new System.EventHandler(this.Hand_Click);
             // 
             // picSoporte
             // 
@@ -217,7 +217,7 @@ namespace HandSchematic_by_MelriTix
             this.picSoporte.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.picSoporte.TabIndex = 172;
             this.picSoporte.TabStop = false;
-            this.picSoporte.Click += new System.EventHandler(this.Form_Soporte);
+            this.picSoporte.Click += new System.EventHandler(this.PicSoporte_Click);
             // 
             // pic5
             // 

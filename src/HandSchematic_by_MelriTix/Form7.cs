@@ -906,9 +906,9 @@ namespace HandSchematic_by_MelriTix
 
         /// <summary>
         /// Starts BrowserCommand with the URL as its argument. A failure to start the process is
-        /// shown in a message box. LinkLabel3_LinkClicked opens the same URL.
+        /// shown in a message box. Whats_Click opens the same URL.
         /// </summary>
-        private void Form_Soporte(object sender, EventArgs e)
+        private void PicSoporte_Click(object sender, EventArgs e)
         {
             try
             {
@@ -925,7 +925,7 @@ namespace HandSchematic_by_MelriTix
                 MessageBox.Show(ex.Message);
             }
         }
-        private void LinkLabel3_LinkClicked(object sender, EventArgs e)
+        private void Whats_Click(object sender, EventArgs e)
         {
             try
             {
@@ -942,7 +942,7 @@ namespace HandSchematic_by_MelriTix
                 MessageBox.Show(ex.Message);
             }
         }
-        private void LinkLabel1_LinkClicked(object sender, EventArgs e)
+        private void Hand_Click(object sender, EventArgs e)
         {
             try
             {
@@ -959,7 +959,7 @@ namespace HandSchematic_by_MelriTix
                 MessageBox.Show(ex.Message);
             }
         }
-        private void LinkLabel2_LinkClicked(object sender, EventArgs e)
+        private void Ven_Click(object sender, EventArgs e)
         {
             try
             {
