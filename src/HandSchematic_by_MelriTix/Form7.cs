@@ -301,12 +301,12 @@ namespace HandSchematic_by_MelriTix
                         // Split view finds tabs through this Name, so each tab gets its own.
                         pestaña.Name = Strings.TabNamePrefix() + Guid.NewGuid();
 
-                        SumatraPDF.SumatraPDFControl pdfviewerr = new SumatraPDF.SumatraPDFControl();
-                        pdfviewerr.Dock = DockStyle.Fill;
-                        pdfviewerr.ContextMenuStrip = null;
-                        pdfviewerr.KeyAccelerators = false;
-                        pdfviewerr.PreviewKeyDown += new PreviewKeyDownEventHandler(Form7_KeyPreview);
-                        pdfviewerr.ContextMenuStrip = new ContextMenuStrip();
+                        SumatraPDF.SumatraPDFControl pdfViewer = new SumatraPDF.SumatraPDFControl();
+                        pdfViewer.Dock = DockStyle.Fill;
+                        pdfViewer.ContextMenuStrip = null;
+                        pdfViewer.KeyAccelerators = false;
+                        pdfViewer.PreviewKeyDown += new PreviewKeyDownEventHandler(pdfViewer_PreviewKeyDown);
+                        pdfViewer.ContextMenuStrip = new ContextMenuStrip();
 
                         ContextMenuStrip menuContextual = new ContextMenuStrip();
                         ToolStripMenuItem copiarItem = new ToolStripMenuItem(Strings.CopyText());
@@ -314,7 +314,7 @@ namespace HandSchematic_by_MelriTix
 
                         copiarItem.Click += (s, ev) =>
                         {
-                            pdfviewerr.CopySelection();
+                            pdfViewer.CopySelection();
                         };
 
                         buscarItem.Click += (s, ev) =>
@@ -322,14 +322,14 @@ namespace HandSchematic_by_MelriTix
                             // CopySelection must run before the clipboard is read, so the search
                             // uses the current selection. With no text on the clipboard, GetText
                             // returns an empty string.
-                            pdfviewerr.CopySelection();
+                            pdfViewer.CopySelection();
                             busqueda = System.Windows.Forms.Clipboard.GetText();
-                            pdfviewerr.TextSearch(busqueda, false);
+                            pdfViewer.TextSearch(busqueda, false);
                         };
                         menuContextual.Items.Add(copiarItem);
                         menuContextual.Items.Add(buscarItem);
-                        pdfviewerr.ContextMenuStrip = menuContextual;
-                        pdfviewerr.PreviewKeyDown += new PreviewKeyDownEventHandler(Form7_KeyPreview);
+                        pdfViewer.ContextMenuStrip = menuContextual;
+                        pdfViewer.PreviewKeyDown += new PreviewKeyDownEventHandler(pdfViewer_PreviewKeyDown);
 
                         Button botonCerrar = new Button();
                         // The text is HelpModeText so that the loop below and
@@ -342,7 +342,7 @@ namespace HandSchematic_by_MelriTix
                         botonCerrar.Height = 25;
                         botonCerrar.Click += (s, ev) =>
                         {
-                            pdfviewerr.KeyAccelerators = false;
+                            pdfViewer.KeyAccelerators = false;
                         };
 
                         Button botonBusqueda = new Button();
@@ -357,7 +357,7 @@ namespace HandSchematic_by_MelriTix
                         botonBusqueda.Height = 25;
                         botonBusqueda.Click += (s, ev) =>
                         {
-                            pdfviewerr.CopySelection();
+                            pdfViewer.CopySelection();
                         };
 
                         Button botonBuscarHandSchem = new Button();
@@ -370,9 +370,9 @@ namespace HandSchematic_by_MelriTix
                         botonBuscarHandSchem.Height = 25;
                         botonBuscarHandSchem.Click += (s, ev) =>
                         {
-                            pdfviewerr.CopySelection();
+                            pdfViewer.CopySelection();
                             busqueda = System.Windows.Forms.Clipboard.GetText();
-                            pdfviewerr.TextSearch(busqueda, false);
+                            pdfViewer.TextSearch(busqueda, false);
                         };
 
                         CheckBox vistaH = new CheckBox();
@@ -383,14 +383,14 @@ namespace HandSchematic_by_MelriTix
                         // boxes across every tab.
                         vistaH.CheckedChanged += checkBoxH_CheckedChanged;
 
-                        pdfviewerr.MouseWheel += new MouseEventHandler(pdfviewerr_MouseWheel);
-                        pdfviewerr.MouseClick += new MouseEventHandler(pdfviewerr_MouseClick);
+                        pdfViewer.MouseWheel += new MouseEventHandler(pdfViewer_MouseWheel);
+                        pdfViewer.MouseClick += new MouseEventHandler(pdfViewer_MouseClick);
 
                         // DocumentosPDF
                         string extension = Path.GetExtension(name).ToLower();
                         if (extension == Strings.ExtPdf())
                         {
-                            pdfviewerr.Invalidate();
+                            pdfViewer.Invalidate();
                             // Obtener la ruta temporal del sistema
                             string rutaTemporal = Path.GetTempPath();
 
@@ -409,9 +409,9 @@ namespace HandSchematic_by_MelriTix
                             // The viewer loads from a path, so the bytes go to disk first. Each
                             // download gets its own GUID folder, so two files never share a path.
                             File.WriteAllBytes(rutaArchivo, datos);
-                            pdfviewerr.Dock = DockStyle.Fill;
-                            pdfviewerr.LoadFile(rutaArchivo, 1, false);
-                            pestaña.Controls.Add(pdfviewerr);
+                            pdfViewer.Dock = DockStyle.Fill;
+                            pdfViewer.LoadFile(rutaArchivo, 1, false);
+                            pestaña.Controls.Add(pdfViewer);
                             pestaña.Controls.Add(botonCerrar);
                             pestaña.Controls.Add(botonBusqueda);
                             pestaña.Controls.Add(botonBuscarHandSchem);
@@ -570,7 +570,7 @@ namespace HandSchematic_by_MelriTix
                         }
                         else if (extension == Strings.ExtPdfFile())
                         {
-                            PdfViewer pdfViewerrr = new PdfViewer();
+                            PdfViewer pdfiumViewer = new PdfViewer();
                             PdfRenderer pdfRenderer = new PdfRenderer();
                             pdfRenderer.Dock = DockStyle.Fill;
                             MemoryStream memoryStream = new MemoryStream(datos);
@@ -783,7 +783,7 @@ namespace HandSchematic_by_MelriTix
             }
         }
 
-        private void Form7_KeyPreview(object sender, PreviewKeyDownEventArgs e)
+        private void pdfViewer_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
             if (e.KeyCode == Keys.ControlKey)
             {
@@ -1057,7 +1057,7 @@ namespace HandSchematic_by_MelriTix
         /// MouseClick args are not always HandledMouseEventArgs, hence a type test here instead of
         /// the cast used for MouseWheel. A left click re-applies KeyAccelerators = false.
         /// </summary>
-        private void pdfviewerr_MouseClick(object sender, MouseEventArgs e)
+        private void pdfViewer_MouseClick(object sender, MouseEventArgs e)
         {
             if (e is HandledMouseEventArgs handled)
             {
@@ -1068,7 +1068,7 @@ namespace HandSchematic_by_MelriTix
                 ((SumatraPDF.SumatraPDFControl)sender).KeyAccelerators = false;
             }
         }
-        private void pdfviewerr_MouseWheel(object sender, MouseEventArgs e)
+        private void pdfViewer_MouseWheel(object sender, MouseEventArgs e)
         {
             var pdfsender = (SumatraPDF.SumatraPDFControl)sender;
             ((HandledMouseEventArgs)e).Handled = true;
