@@ -84,19 +84,19 @@ namespace HandSchematic_by_MelriTix
             // TabPages is indexed by Name here. The designer gives pestanya_Beta this name, so the
             // manual shares that tab with navegadorInicio and with the panel from Form7_Load.
             tabControl1.TabPages[Strings.ManualTabName()].Controls.Add(pdfViewer);
-            Button btnEditar = new Button();
-            btnEditar.Text = Strings.HelpModeText();
-            btnEditar.Width = 50;
-            btnEditar.Height = 27;
-            btnEditar.FlatStyle = FlatStyle.Flat;
-            btnEditar.FlatAppearance.BorderSize = 0;
-            btnEditar.BackColor = Color.White;
-            btnEditar.Click += (s, ev) =>
+            Button btnHS = new Button();
+            btnHS.Text = Strings.HelpModeText();
+            btnHS.Width = 50;
+            btnHS.Height = 27;
+            btnHS.FlatStyle = FlatStyle.Flat;
+            btnHS.FlatAppearance.BorderSize = 0;
+            btnHS.BackColor = Color.White;
+            btnHS.Click += (s, ev) =>
             {
                 pdfViewer.KeyAccelerators = false;
             };
-            tabControl1.TabPages[Strings.ManualTabName()].Controls.Add(btnEditar);
-            btnEditar.BringToFront();
+            tabControl1.TabPages[Strings.ManualTabName()].Controls.Add(btnHS);
+            btnHS.BringToFront();
             string IdiomaActual = UserSettings.Default.Idioma;
             // Codes that match none of these keep the field initialisers: ProgressSuffix0 and
             // ProductTitle0, plus the labels set above. label10 then keeps its designer text. The
@@ -331,31 +331,31 @@ namespace HandSchematic_by_MelriTix
                         pdfViewer.ContextMenuStrip = menuContextual;
                         pdfViewer.PreviewKeyDown += new PreviewKeyDownEventHandler(pdfViewer_PreviewKeyDown);
 
-                        Button botonCerrar = new Button();
+                        Button botonHS = new Button();
                         // The text is HelpModeText so that the loop below and
                         // PerformClickOnHSButton can find this button and click it.
-                        botonCerrar.Text = Strings.HelpModeText();
-                        botonCerrar.FlatStyle = FlatStyle.Flat;
-                        botonCerrar.FlatAppearance.BorderSize = 0;
-                        botonCerrar.BackColor = Color.White;
-                        botonCerrar.Width = 50;
-                        botonCerrar.Height = 25;
-                        botonCerrar.Click += (s, ev) =>
+                        botonHS.Text = Strings.HelpModeText();
+                        botonHS.FlatStyle = FlatStyle.Flat;
+                        botonHS.FlatAppearance.BorderSize = 0;
+                        botonHS.BackColor = Color.White;
+                        botonHS.Width = 50;
+                        botonHS.Height = 25;
+                        botonHS.Click += (s, ev) =>
                         {
                             pdfViewer.KeyAccelerators = false;
                         };
 
-                        Button botonBusqueda = new Button();
-                        botonBusqueda.Text = Strings.CopyButtonText();
+                        Button botonCopiar = new Button();
+                        botonCopiar.Text = Strings.CopyButtonText();
                         // Ctrl+C finds this button through its Text in CopySelect, not through its
                         // Name, so the text must stay CopyButtonText.
-                        botonBusqueda.Name = Strings.CopyButtonText() + tabControl1.TabPages.Count;
-                        botonBusqueda.FlatStyle = FlatStyle.Flat;
-                        botonBusqueda.FlatAppearance.BorderSize = 0;
-                        botonBusqueda.BackColor = Color.White;
-                        botonBusqueda.Width = 50;
-                        botonBusqueda.Height = 25;
-                        botonBusqueda.Click += (s, ev) =>
+                        botonCopiar.Name = Strings.CopyButtonText() + tabControl1.TabPages.Count;
+                        botonCopiar.FlatStyle = FlatStyle.Flat;
+                        botonCopiar.FlatAppearance.BorderSize = 0;
+                        botonCopiar.BackColor = Color.White;
+                        botonCopiar.Width = 50;
+                        botonCopiar.Height = 25;
+                        botonCopiar.Click += (s, ev) =>
                         {
                             pdfViewer.CopySelection();
                         };
@@ -412,12 +412,12 @@ namespace HandSchematic_by_MelriTix
                             pdfViewer.Dock = DockStyle.Fill;
                             pdfViewer.LoadFile(rutaArchivo, 1, false);
                             pestaña.Controls.Add(pdfViewer);
-                            pestaña.Controls.Add(botonCerrar);
-                            pestaña.Controls.Add(botonBusqueda);
+                            pestaña.Controls.Add(botonHS);
+                            pestaña.Controls.Add(botonCopiar);
                             pestaña.Controls.Add(botonBuscarHandSchem);
                             pestaña.Controls.Add(vistaH);
-                            botonCerrar.BringToFront();
-                            botonBusqueda.BringToFront();
+                            botonHS.BringToFront();
+                            botonCopiar.BringToFront();
                             botonBuscarHandSchem.BringToFront();
                             vistaH.BringToFront();
                             // X is fixed when the tab is created, from the form width at that
@@ -580,25 +580,25 @@ namespace HandSchematic_by_MelriTix
                             MenuStrip menuStrip = new MenuStrip();
 
                             // Crear un elemento de menú de copiar
-                            ToolStripMenuItem copiarItemm = new ToolStripMenuItem(Strings.CopyMenuText());
+                            ToolStripMenuItem zoomInItem = new ToolStripMenuItem(Strings.CopyMenuText());
 
                             // Crear un elemento de menú de buscar
-                            ToolStripMenuItem buscarItemm = new ToolStripMenuItem(Strings.SearchMenuText());
-                            ToolStripMenuItem aINT = new ToolStripMenuItem(Strings.HelpMenuText());
+                            ToolStripMenuItem zoomOutItem = new ToolStripMenuItem(Strings.SearchMenuText());
+                            ToolStripMenuItem helpItem = new ToolStripMenuItem(Strings.HelpMenuText());
                             // Despite their copy and search labels, these items send the zoom-in
                             // and zoom-out key strings. SendKeys delivers them to whichever
                             // control has keyboard focus.
-                            copiarItemm.Click += (s, ev) =>
+                            zoomInItem.Click += (s, ev) =>
                             {
                                 System.Windows.Forms.SendKeys.Send(Strings.ZoomInKeys());
                             };
-                            buscarItemm.Click += (s, ev) =>
+                            zoomOutItem.Click += (s, ev) =>
                             {
                                 System.Windows.Forms.SendKeys.Send(Strings.ZoomOutKeys());
                             };
-                            menuStrip.Items.Add(copiarItemm);
-                            menuStrip.Items.Add(buscarItemm);
-                            menuStrip.Items.Add(aINT);
+                            menuStrip.Items.Add(zoomInItem);
+                            menuStrip.Items.Add(zoomOutItem);
+                            menuStrip.Items.Add(helpItem);
 
                             pestaña.Controls.Add(pdfRenderer);
                             pestaña.Controls.Add(menuStrip);
@@ -1157,11 +1157,11 @@ namespace HandSchematic_by_MelriTix
                     toolStrip.Dock = DockStyle.Top;
 
                     // Crear un elemento de menú
-                    ToolStripButton playToolStripMenuItem = new ToolStripButton();
-                    playToolStripMenuItem.Text = Strings.CloseText();
+                    ToolStripButton closeSplitButton = new ToolStripButton();
+                    closeSplitButton.Text = Strings.CloseText();
 
                     // Agregar el evento Click al elemento de menú
-                    playToolStripMenuItem.Click += (s, ev) =>
+                    closeSplitButton.Click += (s, ev) =>
                     {
                         // Agregar Pestañas nuevamente
                         while (panelIzquierda.Controls.Count > 0)
@@ -1200,7 +1200,7 @@ namespace HandSchematic_by_MelriTix
 
                     // Agregar el elemento de menú al menú strip
 
-                    toolStrip.Items.Add(playToolStripMenuItem);
+                    toolStrip.Items.Add(closeSplitButton);
 
                     tabPanel.Controls.Add(toolStrip);
                     tabPanel.Controls.Add(panelIzquierda);
