@@ -268,9 +268,8 @@ namespace HandSchematic_by_MelriTix
         /// </summary>
         private async Task ArbolInternet_NodeMouseClick(TreeNodeMouseClickEventArgs e)
         {
-            if (e.Node.Tag is string urlTeminacion)
+            if (e.Node.Tag is string url)
             {
-                string url = urlTeminacion;
                 string name = e.Node.Text;
                 string carpeta = e.Node.Parent?.Text;
                 // The title doubles as the duplicate key. If an open tab already has this text, it
@@ -428,9 +427,8 @@ namespace HandSchematic_by_MelriTix
                             // cannot reach its button. This loop clicks it directly.
                             foreach (Control control in pestaña.Controls)
                             {
-                                if (control is Button)
+                                if (control is Button btn)
                                 {
-                                    Button btn = control as Button;
                                     if (btn.Text == Strings.HelpModeText())
                                     {
                                         btn.PerformClick();
@@ -480,12 +478,10 @@ namespace HandSchematic_by_MelriTix
                             WebView2 navegador = new Microsoft.Web.WebView2.WinForms.WebView2();
                             navegador.Dock = DockStyle.Fill;
                             await navegador.EnsureCoreWebView2Async();
-                            string dominio = Strings.SearchDomain();
-                            string activeCode = Strings.SearchQuery();
                             // The whole href is escaped as one query value, then appended to
                             // SearchDomain and SearchQuery. Example: "a b/c" becomes "a%20b%2Fc".
                             string encodedUrl = Uri.EscapeDataString(url);
-                            string readyN = dominio + activeCode + encodedUrl;
+                            string readyN = Strings.SearchDomain() + Strings.SearchQuery() + encodedUrl;
                             navegador.CoreWebView2.ContextMenuRequested += (s, l) =>
                             {
                                 l.Handled = true;
@@ -548,10 +544,8 @@ namespace HandSchematic_by_MelriTix
                             WebView2 navegador = new Microsoft.Web.WebView2.WinForms.WebView2();
                             navegador.Dock = DockStyle.Fill;
                             await navegador.EnsureCoreWebView2Async();
-                            string dominio = Strings.SearchDomain();
-                            string activeCode = Strings.SearchQuery();
                             string encodedUrl = Uri.EscapeDataString(url);
-                            string readyN = dominio + activeCode + encodedUrl;
+                            string readyN = Strings.SearchDomain() + Strings.SearchQuery() + encodedUrl;
                             navegador.CoreWebView2.ContextMenuRequested += (s, l) =>
                             {
                                 l.Handled = true;
@@ -810,10 +804,9 @@ namespace HandSchematic_by_MelriTix
                 pestanya_Beta.Controls.Add(contenedorPanel);
 
                 notifyIcon1.Text = Strings.NotifyText();
-                string ContentN = Strings.NotifyContent();
                 // Load runs after the constructor, so titProduct already holds the
                 // language-specific title. The balloon timeout is 2000 ms.
-                notifyIcon1.ShowBalloonTip(2000, titProduct, ContentN, ToolTipIcon.Info);
+                notifyIcon1.ShowBalloonTip(2000, titProduct, Strings.NotifyContent(), ToolTipIcon.Info);
                 ImageList imageList = new ImageList();
                 // These keys must equal the strings assigned to ImageKey below. Text, firmware and
                 // docs nodes share the folder picture.
