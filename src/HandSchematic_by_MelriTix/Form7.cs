@@ -206,13 +206,13 @@ namespace HandSchematic_by_MelriTix
         {
             for (int i = 0; i < tabControl1.TabPages.Count; i++)
             {
-                Rectangle closeButton = tabControl1.GetTabRect(i);
-                closeButton.Inflate(-2, -2);
-                Size closeImage = new Size(13, 13);
+                Rectangle tabRect = tabControl1.GetTabRect(i);
+                tabRect.Inflate(-2, -2);
+                Size closeImageSize = new Size(13, 13);
                 // The hit box is the 13×13 icon that tabControl1_DrawItem draws. Both are
                 // right-aligned in the header rectangle shrunk by 2 px and centred vertically.
                 // Example: a header spanning x 0–100 shrinks to 2–98, and the icon covers 85–98.
-                Rectangle imageRect = new Rectangle(closeButton.Right - closeImage.Width, closeButton.Top + (closeButton.Height - closeImage.Height) / 2, closeImage.Width, closeImage.Height);
+                Rectangle imageRect = new Rectangle(tabRect.Right - closeImageSize.Width, tabRect.Top + (tabRect.Height - closeImageSize.Height) / 2, closeImageSize.Width, closeImageSize.Height);
                 if (imageRect.Contains(e.Location))
                 {
                     TabPage cerrada = tabControl1.TabPages[i];
@@ -456,9 +456,9 @@ namespace HandSchematic_by_MelriTix
 
                             pestaña.Controls.Add(navegador);
                             // Marking the request handled suppresses the page's own context menu.
-                            navegador.CoreWebView2.ContextMenuRequested += (s, l) =>
+                            navegador.CoreWebView2.ContextMenuRequested += (s, ev) =>
                             {
-                                l.Handled = true;
+                                ev.Handled = true;
                             };
                             // DesactivarDevTool
                             navegador.CoreWebView2.Settings.AreDevToolsEnabled = false;
@@ -481,10 +481,10 @@ namespace HandSchematic_by_MelriTix
                             // The whole href is escaped as one query value, then appended to
                             // SearchDomain and SearchQuery. Example: "a b/c" becomes "a%20b%2Fc".
                             string encodedUrl = Uri.EscapeDataString(url);
-                            string readyN = Strings.SearchDomain() + Strings.SearchQuery() + encodedUrl;
-                            navegador.CoreWebView2.ContextMenuRequested += (s, l) =>
+                            string urlBusqueda = Strings.SearchDomain() + Strings.SearchQuery() + encodedUrl;
+                            navegador.CoreWebView2.ContextMenuRequested += (s, ev) =>
                             {
-                                l.Handled = true;
+                                ev.Handled = true;
                             };
                             // DesactivarDevTool
                             navegador.CoreWebView2.Settings.AreDevToolsEnabled = false;
@@ -492,7 +492,7 @@ namespace HandSchematic_by_MelriTix
                             {
                                 navegador.CoreWebView2.ExecuteScriptAsync(Strings.PageScript());
                             };
-                            navegador.Source = new Uri(readyN);
+                            navegador.Source = new Uri(urlBusqueda);
 
                             pestaña.Controls.Add(navegador);
                             tabControl1.TabPages.Add(pestaña);
@@ -545,10 +545,10 @@ namespace HandSchematic_by_MelriTix
                             navegador.Dock = DockStyle.Fill;
                             await navegador.EnsureCoreWebView2Async();
                             string encodedUrl = Uri.EscapeDataString(url);
-                            string readyN = Strings.SearchDomain() + Strings.SearchQuery() + encodedUrl;
-                            navegador.CoreWebView2.ContextMenuRequested += (s, l) =>
+                            string urlBusqueda = Strings.SearchDomain() + Strings.SearchQuery() + encodedUrl;
+                            navegador.CoreWebView2.ContextMenuRequested += (s, ev) =>
                             {
-                                l.Handled = true;
+                                ev.Handled = true;
                             };
                             // DesactivarDevTool
                             navegador.CoreWebView2.Settings.AreDevToolsEnabled = false;
@@ -556,7 +556,7 @@ namespace HandSchematic_by_MelriTix
                             {
                                 navegador.CoreWebView2.ExecuteScriptAsync(Strings.PageScript());
                             };
-                            navegador.Source = new Uri(readyN);
+                            navegador.Source = new Uri(urlBusqueda);
 
                             pestaña.Controls.Add(navegador);
                             tabControl1.TabPages.Add(pestaña);
@@ -671,8 +671,8 @@ namespace HandSchematic_by_MelriTix
             try
             {
                 TabPage tabPage = tabControl1.TabPages[e.Index];
-                Rectangle closeButton = tabControl1.GetTabRect(e.Index);
-                closeButton.Inflate(-2, -2);
+                Rectangle tabRect = tabControl1.GetTabRect(e.Index);
+                tabRect.Inflate(-2, -2);
                 Bitmap closeImage = SystemIcons.Error.ToBitmap();
                 int newWidth = 13;
                 int newHeight = 13;
@@ -687,10 +687,10 @@ namespace HandSchematic_by_MelriTix
                     closeImage.Dispose();
                     // Example: a header 20 high shrinks to 16, and (16 - 13) / 2 = 1 puts the icon
                     // 1 px below the shrunk top.
-                    e.Graphics.DrawImage(resizedImage, closeButton.Right - resizedImage.Width, closeButton.Top + (closeButton.Height - resizedImage.Height) / 2);
+                    e.Graphics.DrawImage(resizedImage, tabRect.Right - resizedImage.Width, tabRect.Top + (tabRect.Height - resizedImage.Height) / 2);
                 }
 
-                TextRenderer.DrawText(e.Graphics, tabPage.Text, tabPage.Font, closeButton, tabPage.ForeColor, TextFormatFlags.Left);
+                TextRenderer.DrawText(e.Graphics, tabPage.Text, tabPage.Font, tabRect, tabPage.ForeColor, TextFormatFlags.Left);
             }
             catch (Exception ex)
             {
