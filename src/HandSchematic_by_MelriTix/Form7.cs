@@ -26,7 +26,7 @@ namespace HandSchematic_by_MelriTix
         private string titProduct = Strings.ProductTitle0();
         private bool soporte;
         private DiccionarioHS diccionarioHS;
-        private Microsoft.Web.WebView2.WinForms.WebView2 m;
+        private Microsoft.Web.WebView2.WinForms.WebView2 navegadorInicio;
 
         public Form7()
         {
@@ -82,21 +82,21 @@ namespace HandSchematic_by_MelriTix
             pdfViewer.ContextMenuStrip = null;
             pdfViewer.KeyAccelerators = false;
             // TabPages is indexed by Name here. The designer gives pestanya_Beta this name, so the
-            // manual shares that tab with m and with the panel from Form7_Load.
+            // manual shares that tab with navegadorInicio and with the panel from Form7_Load.
             tabControl1.TabPages[Strings.ManualTabName()].Controls.Add(pdfViewer);
-            Button btnEditar = new Button();
-            btnEditar.Text = Strings.HelpModeText();
-            btnEditar.Width = 50;
-            btnEditar.Height = 27;
-            btnEditar.FlatStyle = FlatStyle.Flat;
-            btnEditar.FlatAppearance.BorderSize = 0;
-            btnEditar.BackColor = Color.White;
-            btnEditar.Click += (s, ev) =>
+            Button btnHS = new Button();
+            btnHS.Text = Strings.HelpModeText();
+            btnHS.Width = 50;
+            btnHS.Height = 27;
+            btnHS.FlatStyle = FlatStyle.Flat;
+            btnHS.FlatAppearance.BorderSize = 0;
+            btnHS.BackColor = Color.White;
+            btnHS.Click += (s, ev) =>
             {
                 pdfViewer.KeyAccelerators = false;
             };
-            tabControl1.TabPages[Strings.ManualTabName()].Controls.Add(btnEditar);
-            btnEditar.BringToFront();
+            tabControl1.TabPages[Strings.ManualTabName()].Controls.Add(btnHS);
+            btnHS.BringToFront();
             string IdiomaActual = UserSettings.Default.Idioma;
             // Codes that match none of these keep the field initialisers: ProgressSuffix0 and
             // ProductTitle0, plus the labels set above. label10 then keeps its designer text. The
@@ -168,7 +168,7 @@ namespace HandSchematic_by_MelriTix
                 label10.Text = Strings.OpenLabel7();
                 titProduct = Strings.ProductTitle7();
             }
-            CargarArbol();
+            CargarNavegadorInicio();
         }
         /// <summary>
         /// Dragging starts on the title strip picBarra. Both positions are kept in screen
@@ -206,13 +206,13 @@ namespace HandSchematic_by_MelriTix
         {
             for (int i = 0; i < tabControl1.TabPages.Count; i++)
             {
-                Rectangle closeButton = tabControl1.GetTabRect(i);
-                closeButton.Inflate(-2, -2);
-                Size closeImage = new Size(13, 13);
+                Rectangle tabRect = tabControl1.GetTabRect(i);
+                tabRect.Inflate(-2, -2);
+                Size closeImageSize = new Size(13, 13);
                 // The hit box is the 13×13 icon that tabControl1_DrawItem draws. Both are
                 // right-aligned in the header rectangle shrunk by 2 px and centred vertically.
                 // Example: a header spanning x 0–100 shrinks to 2–98, and the icon covers 85–98.
-                Rectangle imageRect = new Rectangle(closeButton.Right - closeImage.Width, closeButton.Top + (closeButton.Height - closeImage.Height) / 2, closeImage.Width, closeImage.Height);
+                Rectangle imageRect = new Rectangle(tabRect.Right - closeImageSize.Width, tabRect.Top + (tabRect.Height - closeImageSize.Height) / 2, closeImageSize.Width, closeImageSize.Height);
                 if (imageRect.Contains(e.Location))
                 {
                     TabPage cerrada = tabControl1.TabPages[i];
@@ -248,17 +248,17 @@ namespace HandSchematic_by_MelriTix
             }
         }
         /// <summary>
-        /// This is async void, so the constructor does not wait for it. m is set before the await,
-        /// so later code sees it, but m joins pestanya_Beta only once CoreWebView2 is ready. An
-        /// exception from the await is not handled in this method.
+        /// This is async void, so the constructor does not wait for it. navegadorInicio is set
+        /// before the await, so later code sees it, but navegadorInicio joins pestanya_Beta only
+        /// once CoreWebView2 is ready. An exception from the await is not handled in this method.
         /// </summary>
-        private async void CargarArbol()
+        private async void CargarNavegadorInicio()
         {
-            m = new Microsoft.Web.WebView2.WinForms.WebView2();
-            m.Dock = DockStyle.Fill;
-            await m.EnsureCoreWebView2Async();
-            pestanya_Beta.Controls.Add(m);
-            m.BringToFront();
+            navegadorInicio = new Microsoft.Web.WebView2.WinForms.WebView2();
+            navegadorInicio.Dock = DockStyle.Fill;
+            await navegadorInicio.EnsureCoreWebView2Async();
+            pestanya_Beta.Controls.Add(navegadorInicio);
+            navegadorInicio.BringToFront();
         }
         /// <summary>
         /// Opens the item behind a tree node. It downloads the node's href, then chooses by the
@@ -268,9 +268,8 @@ namespace HandSchematic_by_MelriTix
         /// </summary>
         private async Task ArbolInternet_NodeMouseClick(TreeNodeMouseClickEventArgs e)
         {
-            if (e.Node.Tag is string urlTeminacion)
+            if (e.Node.Tag is string url)
             {
-                string url = urlTeminacion;
                 string name = e.Node.Text;
                 string carpeta = e.Node.Parent?.Text;
                 // The title doubles as the duplicate key. If an open tab already has this text, it
@@ -301,12 +300,12 @@ namespace HandSchematic_by_MelriTix
                         // Split view finds tabs through this Name, so each tab gets its own.
                         pestaña.Name = Strings.TabNamePrefix() + Guid.NewGuid();
 
-                        SumatraPDF.SumatraPDFControl pdfviewerr = new SumatraPDF.SumatraPDFControl();
-                        pdfviewerr.Dock = DockStyle.Fill;
-                        pdfviewerr.ContextMenuStrip = null;
-                        pdfviewerr.KeyAccelerators = false;
-                        pdfviewerr.PreviewKeyDown += new PreviewKeyDownEventHandler(Form7_KeyPreview);
-                        pdfviewerr.ContextMenuStrip = new ContextMenuStrip();
+                        SumatraPDF.SumatraPDFControl pdfViewer = new SumatraPDF.SumatraPDFControl();
+                        pdfViewer.Dock = DockStyle.Fill;
+                        pdfViewer.ContextMenuStrip = null;
+                        pdfViewer.KeyAccelerators = false;
+                        pdfViewer.PreviewKeyDown += new PreviewKeyDownEventHandler(pdfViewer_PreviewKeyDown);
+                        pdfViewer.ContextMenuStrip = new ContextMenuStrip();
 
                         ContextMenuStrip menuContextual = new ContextMenuStrip();
                         ToolStripMenuItem copiarItem = new ToolStripMenuItem(Strings.CopyText());
@@ -314,7 +313,7 @@ namespace HandSchematic_by_MelriTix
 
                         copiarItem.Click += (s, ev) =>
                         {
-                            pdfviewerr.CopySelection();
+                            pdfViewer.CopySelection();
                         };
 
                         buscarItem.Click += (s, ev) =>
@@ -322,42 +321,42 @@ namespace HandSchematic_by_MelriTix
                             // CopySelection must run before the clipboard is read, so the search
                             // uses the current selection. With no text on the clipboard, GetText
                             // returns an empty string.
-                            pdfviewerr.CopySelection();
+                            pdfViewer.CopySelection();
                             busqueda = System.Windows.Forms.Clipboard.GetText();
-                            pdfviewerr.TextSearch(busqueda, false);
+                            pdfViewer.TextSearch(busqueda, false);
                         };
                         menuContextual.Items.Add(copiarItem);
                         menuContextual.Items.Add(buscarItem);
-                        pdfviewerr.ContextMenuStrip = menuContextual;
-                        pdfviewerr.PreviewKeyDown += new PreviewKeyDownEventHandler(Form7_KeyPreview);
+                        pdfViewer.ContextMenuStrip = menuContextual;
+                        pdfViewer.PreviewKeyDown += new PreviewKeyDownEventHandler(pdfViewer_PreviewKeyDown);
 
-                        Button botonCerrar = new Button();
+                        Button botonHS = new Button();
                         // The text is HelpModeText so that the loop below and
                         // PerformClickOnHSButton can find this button and click it.
-                        botonCerrar.Text = Strings.HelpModeText();
-                        botonCerrar.FlatStyle = FlatStyle.Flat;
-                        botonCerrar.FlatAppearance.BorderSize = 0;
-                        botonCerrar.BackColor = Color.White;
-                        botonCerrar.Width = 50;
-                        botonCerrar.Height = 25;
-                        botonCerrar.Click += (s, ev) =>
+                        botonHS.Text = Strings.HelpModeText();
+                        botonHS.FlatStyle = FlatStyle.Flat;
+                        botonHS.FlatAppearance.BorderSize = 0;
+                        botonHS.BackColor = Color.White;
+                        botonHS.Width = 50;
+                        botonHS.Height = 25;
+                        botonHS.Click += (s, ev) =>
                         {
-                            pdfviewerr.KeyAccelerators = false;
+                            pdfViewer.KeyAccelerators = false;
                         };
 
-                        Button botonBusqueda = new Button();
-                        botonBusqueda.Text = Strings.CopyButtonText();
+                        Button botonCopiar = new Button();
+                        botonCopiar.Text = Strings.CopyButtonText();
                         // Ctrl+C finds this button through its Text in CopySelect, not through its
                         // Name, so the text must stay CopyButtonText.
-                        botonBusqueda.Name = Strings.CopyButtonText() + tabControl1.TabPages.Count;
-                        botonBusqueda.FlatStyle = FlatStyle.Flat;
-                        botonBusqueda.FlatAppearance.BorderSize = 0;
-                        botonBusqueda.BackColor = Color.White;
-                        botonBusqueda.Width = 50;
-                        botonBusqueda.Height = 25;
-                        botonBusqueda.Click += (s, ev) =>
+                        botonCopiar.Name = Strings.CopyButtonText() + tabControl1.TabPages.Count;
+                        botonCopiar.FlatStyle = FlatStyle.Flat;
+                        botonCopiar.FlatAppearance.BorderSize = 0;
+                        botonCopiar.BackColor = Color.White;
+                        botonCopiar.Width = 50;
+                        botonCopiar.Height = 25;
+                        botonCopiar.Click += (s, ev) =>
                         {
-                            pdfviewerr.CopySelection();
+                            pdfViewer.CopySelection();
                         };
 
                         Button botonBuscarHandSchem = new Button();
@@ -370,9 +369,9 @@ namespace HandSchematic_by_MelriTix
                         botonBuscarHandSchem.Height = 25;
                         botonBuscarHandSchem.Click += (s, ev) =>
                         {
-                            pdfviewerr.CopySelection();
+                            pdfViewer.CopySelection();
                             busqueda = System.Windows.Forms.Clipboard.GetText();
-                            pdfviewerr.TextSearch(busqueda, false);
+                            pdfViewer.TextSearch(busqueda, false);
                         };
 
                         CheckBox vistaH = new CheckBox();
@@ -383,14 +382,14 @@ namespace HandSchematic_by_MelriTix
                         // boxes across every tab.
                         vistaH.CheckedChanged += checkBoxH_CheckedChanged;
 
-                        pdfviewerr.MouseWheel += new MouseEventHandler(pdfviewerr_MouseWheel);
-                        pdfviewerr.MouseClick += new MouseEventHandler(pdfviewerr_MouseClick);
+                        pdfViewer.MouseWheel += new MouseEventHandler(pdfViewer_MouseWheel);
+                        pdfViewer.MouseClick += new MouseEventHandler(pdfViewer_MouseClick);
 
                         // DocumentosPDF
                         string extension = Path.GetExtension(name).ToLower();
                         if (extension == Strings.ExtPdf())
                         {
-                            pdfviewerr.Invalidate();
+                            pdfViewer.Invalidate();
                             // Obtener la ruta temporal del sistema
                             string rutaTemporal = Path.GetTempPath();
 
@@ -409,15 +408,15 @@ namespace HandSchematic_by_MelriTix
                             // The viewer loads from a path, so the bytes go to disk first. Each
                             // download gets its own GUID folder, so two files never share a path.
                             File.WriteAllBytes(rutaArchivo, datos);
-                            pdfviewerr.Dock = DockStyle.Fill;
-                            pdfviewerr.LoadFile(rutaArchivo, 1, false);
-                            pestaña.Controls.Add(pdfviewerr);
-                            pestaña.Controls.Add(botonCerrar);
-                            pestaña.Controls.Add(botonBusqueda);
+                            pdfViewer.Dock = DockStyle.Fill;
+                            pdfViewer.LoadFile(rutaArchivo, 1, false);
+                            pestaña.Controls.Add(pdfViewer);
+                            pestaña.Controls.Add(botonHS);
+                            pestaña.Controls.Add(botonCopiar);
                             pestaña.Controls.Add(botonBuscarHandSchem);
                             pestaña.Controls.Add(vistaH);
-                            botonCerrar.BringToFront();
-                            botonBusqueda.BringToFront();
+                            botonHS.BringToFront();
+                            botonCopiar.BringToFront();
                             botonBuscarHandSchem.BringToFront();
                             vistaH.BringToFront();
                             // X is fixed when the tab is created, from the form width at that
@@ -428,9 +427,8 @@ namespace HandSchematic_by_MelriTix
                             // cannot reach its button. This loop clicks it directly.
                             foreach (Control control in pestaña.Controls)
                             {
-                                if (control is Button)
+                                if (control is Button btn)
                                 {
-                                    Button btn = control as Button;
                                     if (btn.Text == Strings.HelpModeText())
                                     {
                                         btn.PerformClick();
@@ -458,9 +456,9 @@ namespace HandSchematic_by_MelriTix
 
                             pestaña.Controls.Add(navegador);
                             // Marking the request handled suppresses the page's own context menu.
-                            navegador.CoreWebView2.ContextMenuRequested += (s, l) =>
+                            navegador.CoreWebView2.ContextMenuRequested += (s, ev) =>
                             {
-                                l.Handled = true;
+                                ev.Handled = true;
                             };
                             // DesactivarDevTool
                             navegador.CoreWebView2.Settings.AreDevToolsEnabled = false;
@@ -480,15 +478,13 @@ namespace HandSchematic_by_MelriTix
                             WebView2 navegador = new Microsoft.Web.WebView2.WinForms.WebView2();
                             navegador.Dock = DockStyle.Fill;
                             await navegador.EnsureCoreWebView2Async();
-                            string dominio = Strings.SearchDomain();
-                            string activeCode = Strings.SearchQuery();
                             // The whole href is escaped as one query value, then appended to
                             // SearchDomain and SearchQuery. Example: "a b/c" becomes "a%20b%2Fc".
                             string encodedUrl = Uri.EscapeDataString(url);
-                            string readyN = dominio + activeCode + encodedUrl;
-                            navegador.CoreWebView2.ContextMenuRequested += (s, l) =>
+                            string urlBusqueda = Strings.SearchDomain() + Strings.SearchQuery() + encodedUrl;
+                            navegador.CoreWebView2.ContextMenuRequested += (s, ev) =>
                             {
-                                l.Handled = true;
+                                ev.Handled = true;
                             };
                             // DesactivarDevTool
                             navegador.CoreWebView2.Settings.AreDevToolsEnabled = false;
@@ -496,7 +492,7 @@ namespace HandSchematic_by_MelriTix
                             {
                                 navegador.CoreWebView2.ExecuteScriptAsync(Strings.PageScript());
                             };
-                            navegador.Source = new Uri(readyN);
+                            navegador.Source = new Uri(urlBusqueda);
 
                             pestaña.Controls.Add(navegador);
                             tabControl1.TabPages.Add(pestaña);
@@ -548,13 +544,11 @@ namespace HandSchematic_by_MelriTix
                             WebView2 navegador = new Microsoft.Web.WebView2.WinForms.WebView2();
                             navegador.Dock = DockStyle.Fill;
                             await navegador.EnsureCoreWebView2Async();
-                            string dominio = Strings.SearchDomain();
-                            string activeCode = Strings.SearchQuery();
                             string encodedUrl = Uri.EscapeDataString(url);
-                            string readyN = dominio + activeCode + encodedUrl;
-                            navegador.CoreWebView2.ContextMenuRequested += (s, l) =>
+                            string urlBusqueda = Strings.SearchDomain() + Strings.SearchQuery() + encodedUrl;
+                            navegador.CoreWebView2.ContextMenuRequested += (s, ev) =>
                             {
-                                l.Handled = true;
+                                ev.Handled = true;
                             };
                             // DesactivarDevTool
                             navegador.CoreWebView2.Settings.AreDevToolsEnabled = false;
@@ -562,7 +556,7 @@ namespace HandSchematic_by_MelriTix
                             {
                                 navegador.CoreWebView2.ExecuteScriptAsync(Strings.PageScript());
                             };
-                            navegador.Source = new Uri(readyN);
+                            navegador.Source = new Uri(urlBusqueda);
 
                             pestaña.Controls.Add(navegador);
                             tabControl1.TabPages.Add(pestaña);
@@ -570,7 +564,7 @@ namespace HandSchematic_by_MelriTix
                         }
                         else if (extension == Strings.ExtPdfFile())
                         {
-                            PdfViewer pdfViewerrr = new PdfViewer();
+                            PdfViewer pdfiumViewer = new PdfViewer();
                             PdfRenderer pdfRenderer = new PdfRenderer();
                             pdfRenderer.Dock = DockStyle.Fill;
                             MemoryStream memoryStream = new MemoryStream(datos);
@@ -580,25 +574,25 @@ namespace HandSchematic_by_MelriTix
                             MenuStrip menuStrip = new MenuStrip();
 
                             // Crear un elemento de menú de copiar
-                            ToolStripMenuItem copiarItemm = new ToolStripMenuItem(Strings.CopyMenuText());
+                            ToolStripMenuItem zoomInItem = new ToolStripMenuItem(Strings.CopyMenuText());
 
                             // Crear un elemento de menú de buscar
-                            ToolStripMenuItem buscarItemm = new ToolStripMenuItem(Strings.SearchMenuText());
-                            ToolStripMenuItem aINT = new ToolStripMenuItem(Strings.HelpMenuText());
+                            ToolStripMenuItem zoomOutItem = new ToolStripMenuItem(Strings.SearchMenuText());
+                            ToolStripMenuItem helpItem = new ToolStripMenuItem(Strings.HelpMenuText());
                             // Despite their copy and search labels, these items send the zoom-in
                             // and zoom-out key strings. SendKeys delivers them to whichever
                             // control has keyboard focus.
-                            copiarItemm.Click += (s, ev) =>
+                            zoomInItem.Click += (s, ev) =>
                             {
                                 System.Windows.Forms.SendKeys.Send(Strings.ZoomInKeys());
                             };
-                            buscarItemm.Click += (s, ev) =>
+                            zoomOutItem.Click += (s, ev) =>
                             {
                                 System.Windows.Forms.SendKeys.Send(Strings.ZoomOutKeys());
                             };
-                            menuStrip.Items.Add(copiarItemm);
-                            menuStrip.Items.Add(buscarItemm);
-                            menuStrip.Items.Add(aINT);
+                            menuStrip.Items.Add(zoomInItem);
+                            menuStrip.Items.Add(zoomOutItem);
+                            menuStrip.Items.Add(helpItem);
 
                             pestaña.Controls.Add(pdfRenderer);
                             pestaña.Controls.Add(menuStrip);
@@ -677,8 +671,8 @@ namespace HandSchematic_by_MelriTix
             try
             {
                 TabPage tabPage = tabControl1.TabPages[e.Index];
-                Rectangle closeButton = tabControl1.GetTabRect(e.Index);
-                closeButton.Inflate(-2, -2);
+                Rectangle tabRect = tabControl1.GetTabRect(e.Index);
+                tabRect.Inflate(-2, -2);
                 Bitmap closeImage = SystemIcons.Error.ToBitmap();
                 int newWidth = 13;
                 int newHeight = 13;
@@ -693,10 +687,10 @@ namespace HandSchematic_by_MelriTix
                     closeImage.Dispose();
                     // Example: a header 20 high shrinks to 16, and (16 - 13) / 2 = 1 puts the icon
                     // 1 px below the shrunk top.
-                    e.Graphics.DrawImage(resizedImage, closeButton.Right - resizedImage.Width, closeButton.Top + (closeButton.Height - resizedImage.Height) / 2);
+                    e.Graphics.DrawImage(resizedImage, tabRect.Right - resizedImage.Width, tabRect.Top + (tabRect.Height - resizedImage.Height) / 2);
                 }
 
-                TextRenderer.DrawText(e.Graphics, tabPage.Text, tabPage.Font, closeButton, tabPage.ForeColor, TextFormatFlags.Left);
+                TextRenderer.DrawText(e.Graphics, tabPage.Text, tabPage.Font, tabRect, tabPage.ForeColor, TextFormatFlags.Left);
             }
             catch (Exception ex)
             {
@@ -783,7 +777,7 @@ namespace HandSchematic_by_MelriTix
             }
         }
 
-        private void Form7_KeyPreview(object sender, PreviewKeyDownEventArgs e)
+        private void pdfViewer_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
             if (e.KeyCode == Keys.ControlKey)
             {
@@ -795,9 +789,10 @@ namespace HandSchematic_by_MelriTix
         {
             try
             {
-                // m was assigned before the first await in CargarArbol, so it exists here. Its
-                // CoreWebView2 may still be initialising, and m may not be on the tab yet.
-                m.Source = new Uri(Strings.HomePageUrl());
+                // navegadorInicio was assigned before the first await in CargarNavegadorInicio, so it
+                // exists here. Its CoreWebView2 may still be initialising, and navegadorInicio may not
+                // be on the tab yet.
+                navegadorInicio.Source = new Uri(Strings.HomePageUrl());
                 Panel contenedorPanel = new Panel();
                 contenedorPanel.Dock = DockStyle.Fill;
                 contenedorPanel.AutoScroll = true;
@@ -809,10 +804,9 @@ namespace HandSchematic_by_MelriTix
                 pestanya_Beta.Controls.Add(contenedorPanel);
 
                 notifyIcon1.Text = Strings.NotifyText();
-                string ContentN = Strings.NotifyContent();
                 // Load runs after the constructor, so titProduct already holds the
                 // language-specific title. The balloon timeout is 2000 ms.
-                notifyIcon1.ShowBalloonTip(2000, titProduct, ContentN, ToolTipIcon.Info);
+                notifyIcon1.ShowBalloonTip(2000, titProduct, Strings.NotifyContent(), ToolTipIcon.Info);
                 ImageList imageList = new ImageList();
                 // These keys must equal the strings assigned to ImageKey below. Text, firmware and
                 // docs nodes share the folder picture.
@@ -876,8 +870,9 @@ namespace HandSchematic_by_MelriTix
                         nodesWithParentId.Add(new Tuple<string, TreeNode>(id_parent, node));
                     }
                 }
-                // The panel is brought to front here. m is brought to front in CargarArbol after
-                // its await, so whichever call runs last decides what pestanya_Beta shows.
+                // The panel is brought to front here. navegadorInicio is brought to front in
+                // CargarNavegadorInicio after its await, so whichever call runs last decides what
+                // pestanya_Beta shows.
                 contenedorPanel.BringToFront();
                 // This second pass runs after the reader is drained. A child whose id_parent
                 // matches no name in the map is never added to the tree, and nothing reports it.
@@ -904,9 +899,9 @@ namespace HandSchematic_by_MelriTix
 
         /// <summary>
         /// Starts BrowserCommand with the URL as its argument. A failure to start the process is
-        /// shown in a message box. LinkLabel3_LinkClicked opens the same URL.
+        /// shown in a message box. Whats_Click opens the same URL.
         /// </summary>
-        private void Form_Soporte(object sender, EventArgs e)
+        private void PicSoporte_Click(object sender, EventArgs e)
         {
             try
             {
@@ -923,7 +918,7 @@ namespace HandSchematic_by_MelriTix
                 MessageBox.Show(ex.Message);
             }
         }
-        private void LinkLabel3_LinkClicked(object sender, EventArgs e)
+        private void Whats_Click(object sender, EventArgs e)
         {
             try
             {
@@ -940,7 +935,7 @@ namespace HandSchematic_by_MelriTix
                 MessageBox.Show(ex.Message);
             }
         }
-        private void LinkLabel1_LinkClicked(object sender, EventArgs e)
+        private void Hand_Click(object sender, EventArgs e)
         {
             try
             {
@@ -957,7 +952,7 @@ namespace HandSchematic_by_MelriTix
                 MessageBox.Show(ex.Message);
             }
         }
-        private void LinkLabel2_LinkClicked(object sender, EventArgs e)
+        private void Ven_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1055,7 +1050,7 @@ namespace HandSchematic_by_MelriTix
         /// MouseClick args are not always HandledMouseEventArgs, hence a type test here instead of
         /// the cast used for MouseWheel. A left click re-applies KeyAccelerators = false.
         /// </summary>
-        private void pdfviewerr_MouseClick(object sender, MouseEventArgs e)
+        private void pdfViewer_MouseClick(object sender, MouseEventArgs e)
         {
             if (e is HandledMouseEventArgs handled)
             {
@@ -1066,7 +1061,7 @@ namespace HandSchematic_by_MelriTix
                 ((SumatraPDF.SumatraPDFControl)sender).KeyAccelerators = false;
             }
         }
-        private void pdfviewerr_MouseWheel(object sender, MouseEventArgs e)
+        private void pdfViewer_MouseWheel(object sender, MouseEventArgs e)
         {
             var pdfsender = (SumatraPDF.SumatraPDFControl)sender;
             ((HandledMouseEventArgs)e).Handled = true;
@@ -1155,11 +1150,11 @@ namespace HandSchematic_by_MelriTix
                     toolStrip.Dock = DockStyle.Top;
 
                     // Crear un elemento de menú
-                    ToolStripButton playToolStripMenuItem = new ToolStripButton();
-                    playToolStripMenuItem.Text = Strings.CloseText();
+                    ToolStripButton closeSplitButton = new ToolStripButton();
+                    closeSplitButton.Text = Strings.CloseText();
 
                     // Agregar el evento Click al elemento de menú
-                    playToolStripMenuItem.Click += (s, ev) =>
+                    closeSplitButton.Click += (s, ev) =>
                     {
                         // Agregar Pestañas nuevamente
                         while (panelIzquierda.Controls.Count > 0)
@@ -1198,7 +1193,7 @@ namespace HandSchematic_by_MelriTix
 
                     // Agregar el elemento de menú al menú strip
 
-                    toolStrip.Items.Add(playToolStripMenuItem);
+                    toolStrip.Items.Add(closeSplitButton);
 
                     tabPanel.Controls.Add(toolStrip);
                     tabPanel.Controls.Add(panelIzquierda);
