@@ -15,7 +15,7 @@ namespace HandSchematic_by_MelriTix
     {
         private sealed partial class MouseLayerView
         {
-            internal void HandleMouseMove(object sender, MouseEventArgs w)
+            internal void HandleMouseMove(object sender, MouseEventArgs e)
             {
                 float width = Canvas.ClientSize.Width;
                 float height = Canvas.ClientSize.Height;
@@ -29,18 +29,18 @@ namespace HandSchematic_by_MelriTix
                 // X 100.
                 float scale = Math.Min(scaleX, scaleY) * Owner.Parent.Form.zoomFactor;
 
-                float boardX = (w.X - Owner.Parent.Form.panOffset.X) / scale;
-                float boardY = (w.Y - Owner.Parent.Form.panOffset.Y) / scale;
+                float boardX = (e.X - Owner.Parent.Form.panOffset.X) / scale;
+                float boardY = (e.Y - Owner.Parent.Form.panOffset.Y) / scale;
                 if (Owner.Parent.Form.isPanning)
                 {
                     float speed = Owner.Parent.Form.defaultZoom * Owner.Parent.Form.zoomFactor;
                     // The zoomFactor division and the speed multiplication cancel, so each drag
                     // pixel moves the offset by defaultZoom pixels.
-                    Owner.Parent.Form.panOffset.X = Owner.Parent.Form.panOffset.X + (w.X - Owner.Parent.Form.panStartPoint.X) / Owner.Parent.Form.zoomFactor * speed;
-                    Owner.Parent.Form.panOffset.Y = Owner.Parent.Form.panOffset.Y + (w.Y - Owner.Parent.Form.panStartPoint.Y) / Owner.Parent.Form.zoomFactor * speed;
+                    Owner.Parent.Form.panOffset.X = Owner.Parent.Form.panOffset.X + (e.X - Owner.Parent.Form.panStartPoint.X) / Owner.Parent.Form.zoomFactor * speed;
+                    Owner.Parent.Form.panOffset.Y = Owner.Parent.Form.panOffset.Y + (e.Y - Owner.Parent.Form.panStartPoint.Y) / Owner.Parent.Form.zoomFactor * speed;
                     // Resetting the start point makes every move event apply only the delta since
                     // the previous event.
-                    Owner.Parent.Form.panStartPoint = w.Location;
+                    Owner.Parent.Form.panStartPoint = e.Location;
                     Redraw();
                 }
                 else
@@ -60,7 +60,7 @@ namespace HandSchematic_by_MelriTix
                             // a circle of radius 8, so hover can hit a corner that a click misses.
                             if (boardX >= padX - radius && boardX <= padX + radius && boardY >= padY - radius && boardY <= padY + radius)
                             {
-                                Owner.Parent.Form.tabCloseToolTip.Show($"{Strings.PJ()}{padX}{Strings.aC()}{padY}{Strings.x()}", Canvas, w.Location);
+                                Owner.Parent.Form.tabCloseToolTip.Show($"{Strings.PJ()}{padX}{Strings.aC()}{padY}{Strings.x()}", Canvas, e.Location);
 
                                 found = true;
                                 foreach (var item in NetNames)
@@ -89,13 +89,13 @@ namespace HandSchematic_by_MelriTix
                 Owner.Parent.Form.cursorPositionLabel.Text = $"{Strings.Pj()}{boardX.ToString(Strings.ab())}{Strings.aC()}{boardY.ToString(Strings.ab())}{Strings.x()}";
             }
 
-            internal void HandleMouseWheel(object sender, MouseEventArgs w)
+            internal void HandleMouseWheel(object sender, MouseEventArgs e)
             {
-                Point location = w.Location;
+                Point location = e.Location;
                 float boardX = (location.X - Owner.Parent.Form.panOffset.X) / Owner.Parent.Form.zoomFactor;
                 float boardY = (location.Y - Owner.Parent.Form.panOffset.Y) / Owner.Parent.Form.zoomFactor;
 
-                if (w.Delta > 0)
+                if (e.Delta > 0)
                 {
                     Owner.Parent.Form.zoomFactor = Owner.Parent.Form.zoomFactor + Owner.Parent.Form.zoomStep;
                 }
@@ -116,16 +116,16 @@ namespace HandSchematic_by_MelriTix
                 Redraw();
             }
 
-            internal void HandleMouseDown(object sender, MouseEventArgs w)
+            internal void HandleMouseDown(object sender, MouseEventArgs e)
             {
-                if (w.Button == MouseButtons.Right)
+                if (e.Button == MouseButtons.Right)
                 {
                     Owner.Parent.Form.Cursor = Cursors.Hand;
 
                     Owner.Parent.Form.isPanning = true;
-                    Owner.Parent.Form.panStartPoint = w.Location;
+                    Owner.Parent.Form.panStartPoint = e.Location;
                 }
-                if (w.Button == MouseButtons.Left)
+                if (e.Button == MouseButtons.Left)
                 {
                     float width = Canvas.ClientSize.Width;
                     float height = Canvas.ClientSize.Height;
@@ -135,8 +135,8 @@ namespace HandSchematic_by_MelriTix
                     float scaleY = height / boardHeight;
                     float scale = Math.Min(scaleX, scaleY) * Owner.Parent.Form.zoomFactor;
 
-                    float boardX = (w.X - Owner.Parent.Form.panOffset.X) / scale;
-                    float boardY = (w.Y - Owner.Parent.Form.panOffset.Y) / scale;
+                    float boardX = (e.X - Owner.Parent.Form.panOffset.X) / scale;
+                    float boardY = (e.Y - Owner.Parent.Form.panOffset.Y) / scale;
 
                     foreach (var comp in Pads)
                     {
@@ -148,7 +148,7 @@ namespace HandSchematic_by_MelriTix
                         {
                             if (Math.Sqrt(Math.Pow(boardX - padX, 2) + Math.Pow(boardY - padY, 2)) <= radius)
                             {
-                                Owner.Parent.Form.tabCloseToolTip.Show($"{Strings.PJ()}{padX}{Strings.aC()}{padY}{Strings.x()}", Canvas, w.Location);
+                                Owner.Parent.Form.tabCloseToolTip.Show($"{Strings.PJ()}{padX}{Strings.aC()}{padY}{Strings.x()}", Canvas, e.Location);
                                 foreach (var item in NetNames)
                                 {
                                     if (item.Item1.ToString() == comp.Item3.ToString())
@@ -166,26 +166,26 @@ namespace HandSchematic_by_MelriTix
                 }
             }
 
-            internal void OnTopSideChecked(object sender, EventArgs w)
+            internal void OnTopSideChecked(object sender, EventArgs e)
             {
                 IsTopSide = true;
                 // Redraw is needed because pad drawing and hit tests both depend on IsTopSide.
                 Redraw();
             }
 
-            internal void OnBottomSideChecked(object sender, EventArgs w)
+            internal void OnBottomSideChecked(object sender, EventArgs e)
             {
                 IsTopSide = false;
                 Redraw();
             }
 
-            internal void OnZoomIn(object sender, EventArgs w)
+            internal void OnZoomIn(object sender, EventArgs e)
             {
                 Owner.Parent.Form.zoomFactor = Owner.Parent.Form.zoomFactor + Owner.Parent.Form.zoomStep;
                 Redraw();
             }
 
-            internal void OnZoomOut(object sender, EventArgs w)
+            internal void OnZoomOut(object sender, EventArgs e)
             {
                 Owner.Parent.Form.zoomFactor = Math.Max(Owner.Parent.Form.zoomStep, Owner.Parent.Form.zoomFactor - Owner.Parent.Form.zoomStep);
                 Redraw();
@@ -196,7 +196,7 @@ namespace HandSchematic_by_MelriTix
         {
             public WebView2 WebView;
 
-            internal void OnDomContentLoaded(object sender, CoreWebView2DOMContentLoadedEventArgs w)
+            internal void OnDomContentLoaded(object sender, CoreWebView2DOMContentLoadedEventArgs e)
             {
                 // Runs the script on the page that has just loaded, once per load.
                 WebView.CoreWebView2.ExecuteScriptAsync(Strings.PI());
@@ -220,9 +220,9 @@ namespace HandSchematic_by_MelriTix
                 PdfViewer.ZoomFactor = PdfViewer.ZoomFactor - 0.1f;
             }
 
-            internal void HandleZoomWheel(object sender, MouseEventArgs v)
+            internal void HandleZoomWheel(object sender, MouseEventArgs e)
             {
-                ((HandledMouseEventArgs)v).Handled = true;
+                ((HandledMouseEventArgs)e).Handled = true;
 
                 if (PdfViewer.Parent is ScrollableControl parent)
                 {
@@ -230,9 +230,9 @@ namespace HandSchematic_by_MelriTix
 
                     double oldZoom = PdfViewer.ZoomFactor;
 
-                    if (v.Delta > 0)
+                    if (e.Delta > 0)
                         PdfViewer.ZoomFactor = Math.Min(PdfViewer.ZoomFactor + 0.1f, PdfViewer.ZoomMax);
-                    else if (v.Delta < 0)
+                    else if (e.Delta < 0)
                         PdfViewer.ZoomFactor = Math.Max(PdfViewer.ZoomFactor - 0.1f, PdfViewer.ZoomMin);
 
                     double newZoom = PdfViewer.ZoomFactor;
@@ -254,7 +254,7 @@ namespace HandSchematic_by_MelriTix
                 }
             }
 
-            internal void OnSearchRequested(object s, EventArgs v)
+            internal void OnSearchRequested(object sender, EventArgs e)
             {
                 string use = SearchBox.Text;
                 // Blank or whitespace-only text starts no search.
@@ -309,12 +309,12 @@ namespace HandSchematic_by_MelriTix
                 }
             }
 
-            internal void OnCloseButtonClick(object s, EventArgs w)
+            internal void OnCloseButtonClick(object sender, EventArgs e)
             {
                 CloseHandler();
             }
 
-            internal void OnCloseMenuClick(object s, EventArgs w)
+            internal void OnCloseMenuClick(object sender, EventArgs e)
             {
                 CloseHandler();
             }
@@ -370,13 +370,13 @@ namespace HandSchematic_by_MelriTix
                 send();
             }
 
-            internal void OnComponentPicked(object s, EventArgs w)
+            internal void OnComponentPicked(object sender, EventArgs e)
             {
                 string name = GetSelectedComponentName();
                 CenterComponent(name);
             }
 
-            internal void OnShowComponentRequested(object s, EventArgs w)
+            internal void OnShowComponentRequested(object sender, EventArgs e)
             {
                 string name = GetSelectedComponentName();
                 ShowComponent(name);
@@ -444,7 +444,7 @@ namespace HandSchematic_by_MelriTix
                 SendKeys.SendWait(Strings.PK());
             }
 
-            internal void RestoreTabsAndClose(object s, EventArgs w)
+            internal void RestoreTabsAndClose(object sender, EventArgs e)
             {
                 foreach (Control control in LeftTabs.TabPages[0].Controls)
                 {
