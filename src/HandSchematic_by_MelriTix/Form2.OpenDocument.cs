@@ -30,8 +30,8 @@ namespace HandSchematic_by_MelriTix {
 				string fileName2 = e.Node.Text;
 				// Only nodes with a parent are expected to carry a URL string. This read is
 				// outside the try, so an exception here does not reach the message box.
-				link.ComponentName = e.Node.Parent.Text;
-				string text = link.ComponentName + Strings.Pl() + fileName2 + Strings.PM();
+				link.FolderName = e.Node.Parent.Text;
+				string text = link.FolderName + Strings.Pl() + fileName2 + Strings.PM();
 				// The title is added on every click, including when the tab already exists and the
 				// method returns early, so the list can hold the same title more than once.
 				pendingDeletes.Add(text);
@@ -73,7 +73,7 @@ namespace HandSchematic_by_MelriTix {
 						ToolStripMenuItem menuItem3 = new ToolStripMenuItem(Strings.PN());
 						ToolStripMenuItem copyBtn = new ToolStripMenuItem(Strings.cd());
 						menuItem3.Click += tab.OnCopyClick;
-						copyBtn.Click += tab.OnCopyTextClick;
+						copyBtn.Click += tab.OnSearchSelectionClick;
 						contextMenu1.Items.Add(menuItem3);
 						contextMenu1.Items.Add(copyBtn);
 						tab.Viewer.ContextMenuStrip = contextMenu1;
@@ -84,7 +84,7 @@ namespace HandSchematic_by_MelriTix {
 						backButton.BackColor = System.Drawing.Color.White;
 						backButton.Width = 50;
 						backButton.Height = 25;
-						backButton.Click += tab.OnOpenClick;
+						backButton.Click += tab.DisableKeyAccelerators;
 						Button viewForwardButton = new Button();
 						viewForwardButton.Text = Strings.iH();
 						viewForwardButton.Name = Strings.iH() + mainTabControl.TabPages.Count;
@@ -93,7 +93,7 @@ namespace HandSchematic_by_MelriTix {
 						viewForwardButton.BackColor = System.Drawing.Color.White;
 						viewForwardButton.Width = 50;
 						viewForwardButton.Height = 25;
-						viewForwardButton.Click += tab.OnExportClick;
+						viewForwardButton.Click += tab.OnCopyButtonClick;
 						Button pcbCloseButton = new Button();
 						pcbCloseButton.Text = Strings.ih();
 						pcbCloseButton.Name = Strings.ih();
@@ -102,12 +102,12 @@ namespace HandSchematic_by_MelriTix {
 						pcbCloseButton.BackColor = System.Drawing.Color.White;
 						pcbCloseButton.Width = 50;
 						pcbCloseButton.Height = 25;
-						pcbCloseButton.Click += tab.OnPrintClick;
-						tab.HideBox = new CheckBox();
-						tab.HideBox.Text = labelTextB;
-						tab.HideBox.Name = Strings.Pn() + mainTabControl.TabPages.Count;
-						tab.HideBox.BackColor = System.Drawing.Color.White;
-						tab.HideBox.CheckedChanged += tab.Link.OnHideToggled;
+						pcbCloseButton.Click += tab.OnSearchButtonClick;
+						tab.CompareBox = new CheckBox();
+						tab.CompareBox.Text = labelTextB;
+						tab.CompareBox.Name = Strings.Pn() + mainTabControl.TabPages.Count;
+						tab.CompareBox.BackColor = System.Drawing.Color.White;
+						tab.CompareBox.CheckedChanged += tab.Link.OnCompareToggled;
 						tab.Viewer.MouseWheel += OnPdfMouseWheel;
 						tab.Viewer.MouseMove += ShowMouseLocation;
 						tab.Viewer.MouseClick += OnPdfMouseDown;
@@ -139,18 +139,18 @@ namespace HandSchematic_by_MelriTix {
 							backButton.BringToFront();
 							viewForwardButton.BringToFront();
 							pcbCloseButton.BringToFront();
-							tab.Page.Controls.Add(tab.HideBox);
-							tab.HideBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+							tab.Page.Controls.Add(tab.CompareBox);
+							tab.CompareBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 							// This is computed before the page is in mainTabControl, so it uses
 							// the page's size at that moment. The Top|Right anchor and
 							// OnPdfPageResize keep the box near the right edge afterwards. For
 							// example, a width of 800 and a box width of 100 give x = 690.
-							tab.HideBox.Location = new System.Drawing.Point(tab.Page.ClientSize.Width - tab.HideBox.Width - 10, 1);
-							tab.HideBox.BringToFront();
+							tab.CompareBox.Location = new System.Drawing.Point(tab.Page.ClientSize.Width - tab.CompareBox.Width - 10, 1);
+							tab.CompareBox.BringToFront();
 							tab.Page.Resize += tab.OnPdfPageResize;
 							// Buttons are matched by Text, so every button on the page titled
 							// Strings.IR() is clicked. Here that is backButton, which runs
-							// tab.OnOpenClick once on load.
+							// tab.DisableKeyAccelerators once on load.
 							foreach (Control i in tab.Page.Controls) {
 								if (i is Button) {
 									Button b = i as Button;
@@ -183,17 +183,17 @@ namespace HandSchematic_by_MelriTix {
 							// Source is set only after the handlers are attached, so the first
 							// DOMContentLoaded is not missed.
 							viewer.WebView.Source = new Uri(fileUrl);
-							tab.Page.Controls.Add(tab.HideBox);
-							tab.HideBox.BackColor = System.Drawing.Color.FromArgb(20, 20, 20);
-							tab.HideBox.ForeColor = System.Drawing.Color.White;
-							tab.HideBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-							tab.HideBox.Location = new System.Drawing.Point(tab.Page.ClientSize.Width - tab.HideBox.Width - 20, 5);
-							tab.HideBox.BringToFront();
+							tab.Page.Controls.Add(tab.CompareBox);
+							tab.CompareBox.BackColor = System.Drawing.Color.FromArgb(20, 20, 20);
+							tab.CompareBox.ForeColor = System.Drawing.Color.White;
+							tab.CompareBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+							tab.CompareBox.Location = new System.Drawing.Point(tab.Page.ClientSize.Width - tab.CompareBox.Width - 20, 5);
+							tab.CompareBox.BringToFront();
 							tab.Page.Resize += tab.OnDarkPageResize;
 							viewer.WebView.BringToFront();
 							// The check box is brought to front again after the WebView so it
 							// stays above the docked browser.
-							tab.HideBox.BringToFront();
+							tab.CompareBox.BringToFront();
 							mainTabControl.TabPages.Add(tab.Page);
 							mainTabControl.SelectedTab = tab.Page;
 							Cursor.Current = Cursors.Default;
@@ -235,10 +235,10 @@ namespace HandSchematic_by_MelriTix {
 							webBrowser2.Source = new Uri(docxOfficeOnlineUrl);
 							tab.Page.Controls.Add(menuStrip2);
 							tab.Page.Controls.Add(webBrowser2);
-							tab.Page.Controls.Add(tab.HideBox);
-							tab.HideBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-							tab.HideBox.Location = new System.Drawing.Point(tab.Page.ClientSize.Width - tab.HideBox.Width - 10, 5);
-							tab.HideBox.BringToFront();
+							tab.Page.Controls.Add(tab.CompareBox);
+							tab.CompareBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+							tab.CompareBox.Location = new System.Drawing.Point(tab.Page.ClientSize.Width - tab.CompareBox.Width - 10, 5);
+							tab.CompareBox.BringToFront();
 							tab.Page.Resize += tab.OnDocumentPageResize;
 							mainTabControl.TabPages.Add(tab.Page);
 							mainTabControl.SelectedTab = tab.Page;
@@ -261,10 +261,10 @@ namespace HandSchematic_by_MelriTix {
 							webBrowser2.Source = new Uri(pptOfficeOnlineUrl);
 							tab.Page.Controls.Add(menuStrip2);
 							tab.Page.Controls.Add(webBrowser2);
-							tab.Page.Controls.Add(tab.HideBox);
-							tab.HideBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-							tab.HideBox.Location = new System.Drawing.Point(tab.Page.ClientSize.Width - tab.HideBox.Width - 10, 5);
-							tab.HideBox.BringToFront();
+							tab.Page.Controls.Add(tab.CompareBox);
+							tab.CompareBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+							tab.CompareBox.Location = new System.Drawing.Point(tab.Page.ClientSize.Width - tab.CompareBox.Width - 10, 5);
+							tab.CompareBox.BringToFront();
 							tab.Page.Resize += tab.OnSlidesPageResize;
 							mainTabControl.TabPages.Add(tab.Page);
 							mainTabControl.SelectedTab = tab.Page;
@@ -286,10 +286,10 @@ namespace HandSchematic_by_MelriTix {
 							webBrowser2.Source = new Uri(xlsOfficeOnlineUrl);
 							tab.Page.Controls.Add(menuStrip2);
 							tab.Page.Controls.Add(webBrowser2);
-							tab.Page.Controls.Add(tab.HideBox);
-							tab.HideBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-							tab.HideBox.Location = new System.Drawing.Point(tab.Page.ClientSize.Width - tab.HideBox.Width - 10, 5);
-							tab.HideBox.BringToFront();
+							tab.Page.Controls.Add(tab.CompareBox);
+							tab.CompareBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+							tab.CompareBox.Location = new System.Drawing.Point(tab.Page.ClientSize.Width - tab.CompareBox.Width - 10, 5);
+							tab.CompareBox.BringToFront();
 							tab.Page.Resize += tab.OnSheetPageResize;
 							mainTabControl.TabPages.Add(tab.Page);
 							mainTabControl.SelectedTab = tab.Page;
@@ -304,7 +304,7 @@ namespace HandSchematic_by_MelriTix {
 							// A Progress<int> created on the UI thread posts OnLoadProgress back
 							// to that thread, so the handler can touch controls.
 							var progress = new Progress<int>(OnLoadProgress);
-							await PCBViewerLocal.PCBIntegration.LoadPcbToTabAsync(fileUrl, mainTabControl, tab.Page, tab.HideBox, progress);
+							await PCBViewerLocal.PCBIntegration.LoadPcbToTabAsync(fileUrl, mainTabControl, tab.Page, tab.CompareBox, progress);
 						} else if (ext == Strings.PT()) {
 							ViewerPanelState panel = new ViewerPanelState();
 							webClient.CancelAsync();
@@ -413,7 +413,7 @@ namespace HandSchematic_by_MelriTix {
 							ToolStripButton ref1 = new ToolStripButton(Strings.cQ());
 							ToolStripButton save = new ToolStripButton(Strings.PZ());
 							ToolStripButton close = new ToolStripButton(Strings.Pz());
-							on.ItemSelector = new ComboBox();
+							on.NetSelector = new ComboBox();
 							string tempFilePathName = Path.GetTempFileName();
 							await File.WriteAllBytesAsync(tempFilePathName, fileBytes);
 							// The temp file is deleted as soon as the reader closes, so a load that fails
@@ -508,9 +508,9 @@ namespace HandSchematic_by_MelriTix {
 									}
 								}
 								// There is one entry per NetNames item, in list order, so an
-								// ItemSelector index is also an index into NetNames.
+								// NetSelector index is also an index into NetNames.
 								foreach (var label in on.NetNames) {
-									on.ItemSelector.Items.Add($"{label.Item1}{Strings.CS()}{label.Item2}");
+									on.NetSelector.Items.Add($"{label.Item1}{Strings.CS()}{label.Item2}");
 								}
 							}
 							on.Canvas = new PictureBox {
@@ -524,23 +524,23 @@ namespace HandSchematic_by_MelriTix {
 								System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.SetProperty,
 								null, on.Canvas, new object[] { true });
 							on.IsTopSide = true;
-							on.ItemSelector.SelectedIndexChanged += on.OnNetSelected;
+							on.NetSelector.SelectedIndexChanged += on.OnNetSelected;
 							on.Canvas.MouseMove += on.HandleMouseMove;
 							on.Canvas.MouseWheel += on.HandleMouseWheel;
 							on.Canvas.MouseDown += on.HandleMouseDown;
 							on.Canvas.MouseUp += OnCanvasMouseUp;
-							back.Click += on.OnTopSideChecked;
-							forw.Click += on.OnBottomSideChecked;
+							back.Click += on.OnTopSideClick;
+							forw.Click += on.OnBottomSideClick;
 							ref1.Click += ContextMenuHandlerCache.Instance.OnSearchClick;
 							save.Click += on.OnZoomIn;
 							close.Click += on.OnZoomOut;
 							on.Owner.Page.Controls.Add(on.Canvas);
 							on.Owner.Page.Controls.Add(toolStrip);
-							on.Owner.Page.Controls.Add(on.Owner.HideBox);
-							on.Owner.HideBox.BringToFront();
+							on.Owner.Page.Controls.Add(on.Owner.CompareBox);
+							on.Owner.CompareBox.BringToFront();
 							// The position is taken from the form's Width, not the page's. For
 							// example, a width of 1200 and a box width of 100 give x = 860.
-							on.Owner.HideBox.Location = new System.Drawing.Point(Width - on.Owner.HideBox.Width - 240, 0);
+							on.Owner.CompareBox.Location = new System.Drawing.Point(Width - on.Owner.CompareBox.Width - 240, 0);
 							toolStrip.Items.Add(save);
 							toolStrip.Items.Add(close);
 							toolStrip.Items.Add(back);
@@ -548,11 +548,11 @@ namespace HandSchematic_by_MelriTix {
 							versionLabel = new ToolStripLabel();
 							toolStrip.Items.Add(versionLabel);
 							versionLabel.Text = Strings.pc();
-							ToolStripControlHost controlHost = new ToolStripControlHost(on.ItemSelector);
+							ToolStripControlHost controlHost = new ToolStripControlHost(on.NetSelector);
 							toolStrip.Items.Add(controlHost);
 							mainTabControl.TabPages.Add(on.Owner.Page);
 							mainTabControl.SelectedTab = on.Owner.Page;
-							// This runs on.OnBottomSideChecked once after the page is shown and
+							// This runs on.OnBottomSideClick once after the page is shown and
 							// before the first Redraw.
 							forw.PerformClick();
 							Cursor.Current = Cursors.Default;
@@ -579,10 +579,10 @@ namespace HandSchematic_by_MelriTix {
 							loader.WebView.CoreWebView2.Settings.AreDevToolsEnabled = false;
 							loader.WebView.CoreWebView2.DOMContentLoaded += loader.OnDomContentLoaded;
 							loader.WebView.Source = new Uri(pdfOfficeOnlineUrl);
-							tab.Page.Controls.Add(tab.HideBox);
-							tab.HideBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-							tab.HideBox.Location = new System.Drawing.Point(tab.Page.ClientSize.Width - tab.HideBox.Width - 10, 5);
-							tab.HideBox.BringToFront();
+							tab.Page.Controls.Add(tab.CompareBox);
+							tab.CompareBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+							tab.CompareBox.Location = new System.Drawing.Point(tab.Page.ClientSize.Width - tab.CompareBox.Width - 10, 5);
+							tab.CompareBox.BringToFront();
 							tab.Page.Resize += tab.OnLoaderPageResize;
 							tab.Page.Controls.Add(loader.WebView);
 							mainTabControl.TabPages.Add(tab.Page);
@@ -604,8 +604,8 @@ namespace HandSchematic_by_MelriTix {
 							pdfTab.SearchBox = new ToolStripTextBox { Width = 200 };
 							ToolStripMenuItem searchItem = new ToolStripMenuItem(Strings.cd());
 							ToolStripMenuItem thirdItem = new ToolStripMenuItem(Strings.pF());
-							firstItem.Click += ContextMenuHandlerCache.Instance.OnPdfFirstMenuClick;
-							secondItem.Click += ContextMenuHandlerCache.Instance.OnPdfSecondMenuClick;
+							firstItem.Click += ContextMenuHandlerCache.Instance.OnZoomInClick;
+							secondItem.Click += ContextMenuHandlerCache.Instance.OnZoomOutClick;
 							pdfMenu.Items.Add(firstItem);
 							pdfMenu.Items.Add(secondItem);
 							pdfMenu.Items.Add(thirdItem);
@@ -616,9 +616,9 @@ namespace HandSchematic_by_MelriTix {
 							tab.Page.Controls.Add(pdfMenu);
 							pdfTab.PdfViewer.MouseWheel += pdfTab.HandleZoomWheel;
 							searchItem.Click += pdfTab.OnSearchRequested;
-							tab.Page.Controls.Add(tab.HideBox);
-							tab.HideBox.BringToFront();
-							tab.HideBox.Location = new System.Drawing.Point(Width - tab.HideBox.Width - 240, 0);
+							tab.Page.Controls.Add(tab.CompareBox);
+							tab.CompareBox.BringToFront();
+							tab.CompareBox.Location = new System.Drawing.Point(Width - tab.CompareBox.Width - 240, 0);
 							mainTabControl.TabPages.Add(tab.Page);
 							mainTabControl.SelectedTab = tab.Page;
 							Cursor.Current = Cursors.Default;

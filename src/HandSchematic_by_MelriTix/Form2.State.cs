@@ -170,13 +170,13 @@ namespace HandSchematic_by_MelriTix
         private sealed class LinkContext
         {
             public Form2 Owner;
-            public string ComponentName;
+            public string FolderName;
 
             public Form2 Form => Owner;
 
-            internal void OnHideToggled(object sender, EventArgs e)
+            internal void OnCompareToggled(object sender, EventArgs e)
             {
-                Owner.OpenComparisonView(ComponentName);
+                Owner.OpenComparisonView(FolderName);
             }
         }
 
@@ -188,7 +188,7 @@ namespace HandSchematic_by_MelriTix
             public LinkContext Link;
             public TabPage Page;
             public SumatraPDFControl Viewer;
-            public CheckBox HideBox;
+            public CheckBox CompareBox;
 
             public LinkContext Parent => Link;
 
@@ -197,22 +197,22 @@ namespace HandSchematic_by_MelriTix
                 Viewer.CopySelection();
             }
 
-            internal void OnCopyTextClick(object sender, EventArgs e)
+            internal void OnSearchSelectionClick(object sender, EventArgs e)
             {
                 SearchSelection();
             }
 
-            internal void OnOpenClick(object sender, EventArgs e)
+            internal void DisableKeyAccelerators(object sender, EventArgs e)
             {
                 Viewer.KeyAccelerators = false;
             }
 
-            internal void OnExportClick(object sender, EventArgs e)
+            internal void OnCopyButtonClick(object sender, EventArgs e)
             {
                 Viewer.CopySelection();
             }
 
-            internal void OnPrintClick(object sender, EventArgs e)
+            internal void OnSearchButtonClick(object sender, EventArgs e)
             {
                 SearchSelection();
             }
@@ -223,21 +223,21 @@ namespace HandSchematic_by_MelriTix
                 Viewer.TextSearch(System.Windows.Forms.Clipboard.GetText(), false);
             }
 
-            internal void OnPdfPageResize(object sender, EventArgs e) => PlaceHideBox(10, 1);
+            internal void OnPdfPageResize(object sender, EventArgs e) => PlaceCompareBox(10, 1);
 
-            internal void OnDarkPageResize(object sender, EventArgs e) => PlaceHideBox(20, 5);
+            internal void OnDarkPageResize(object sender, EventArgs e) => PlaceCompareBox(20, 5);
 
-            internal void OnDocumentPageResize(object sender, EventArgs e) => PlaceHideBox(10, 5);
+            internal void OnDocumentPageResize(object sender, EventArgs e) => PlaceCompareBox(10, 5);
 
-            internal void OnSlidesPageResize(object sender, EventArgs e) => PlaceHideBox(10, 5);
+            internal void OnSlidesPageResize(object sender, EventArgs e) => PlaceCompareBox(10, 5);
 
-            internal void OnSheetPageResize(object sender, EventArgs e) => PlaceHideBox(10, 5);
+            internal void OnSheetPageResize(object sender, EventArgs e) => PlaceCompareBox(10, 5);
 
-            internal void OnLoaderPageResize(object sender, EventArgs e) => PlaceHideBox(10, 5);
+            internal void OnLoaderPageResize(object sender, EventArgs e) => PlaceCompareBox(10, 5);
 
-            private void PlaceHideBox(int rightMargin, int top)
+            private void PlaceCompareBox(int rightMargin, int top)
             {
-                HideBox.Location = new Point(Page.ClientSize.Width - HideBox.Width - rightMargin, top);
+                CompareBox.Location = new Point(Page.ClientSize.Width - CompareBox.Width - rightMargin, top);
             }
         }
 
@@ -273,9 +273,9 @@ namespace HandSchematic_by_MelriTix
 
             internal void OnSearchClick(object sender, EventArgs e) => SendKeys.Send(Strings.Pk());
 
-            internal void OnPdfFirstMenuClick(object sender, EventArgs e) => SendKeys.Send(Strings.ZoomInKeys());
+            internal void OnZoomInClick(object sender, EventArgs e) => SendKeys.Send(Strings.ZoomInKeys());
 
-            internal void OnPdfSecondMenuClick(object sender, EventArgs e) => SendKeys.Send(Strings.ZoomOutKeys());
+            internal void OnZoomOutClick(object sender, EventArgs e) => SendKeys.Send(Strings.ZoomOutKeys());
         }
 
         /// <summary>
@@ -283,12 +283,12 @@ namespace HandSchematic_by_MelriTix
         /// </summary>
         private sealed class PageState
         {
-            public WebView2 akt;
-            public string aku;
+            public WebView2 WebView;
+            public string UserName;
 
-            internal void A(object sender, CoreWebView2DOMContentLoadedEventArgs e)
+            internal void OnDomContentLoaded(object sender, CoreWebView2DOMContentLoadedEventArgs e)
             {
-                akt.CoreWebView2.ExecuteScriptAsync(Strings.PI());
+                WebView.CoreWebView2.ExecuteScriptAsync(Strings.PI());
             }
         }
 
@@ -297,12 +297,12 @@ namespace HandSchematic_by_MelriTix
         /// </summary>
         private sealed class NavigationState
         {
-            public WebView2 akz;
-            public string ala;
+            public WebView2 WebView;
+            public string UserName;
 
-            internal void A(object sender, CoreWebView2NavigationCompletedEventArgs e)
+            internal void OnNavigationCompleted(object sender, CoreWebView2NavigationCompletedEventArgs e)
             {
-                akz.CoreWebView2.ExecuteScriptAsync(Strings.PI());
+                WebView.CoreWebView2.ExecuteScriptAsync(Strings.PI());
             }
         }
 
@@ -320,7 +320,7 @@ namespace HandSchematic_by_MelriTix
             public List<(int, int, int, int)> Pads;
             public List<(int, int, int, int, int)> Images;
             public Bitmap Surface;
-            public ComboBox ItemSelector;
+            public ComboBox NetSelector;
             public bool IsTopSide;
 
             internal void OnNetSelected(object sender, EventArgs e)
@@ -338,7 +338,7 @@ namespace HandSchematic_by_MelriTix
                 float width = Canvas.ClientSize.Width;
                 float height = Canvas.ClientSize.Height;
                 float scale = Math.Min(width / form.panX, height / form.panY) * form.zoomFactor;
-                int selected = ItemSelector.SelectedIndex;
+                int selected = NetSelector.SelectedIndex;
                 string net = selected >= 0 && selected < NetNames.Count ? NetNames[selected].Item1.ToString() : null;
 
                 using (Graphics graphics = Graphics.FromImage(Surface))

@@ -70,7 +70,7 @@ namespace HandSchematic_by_MelriTix
                                     // wins.
                                     if (item.Item1.ToString() == comp.Item3.ToString())
                                     {
-                                        ItemSelector.SelectedItem = $"{item.Item1}{Strings.CS()}{item.Item2}";
+                                        NetSelector.SelectedItem = $"{item.Item1}{Strings.CS()}{item.Item2}";
                                         break;
                                     }
                                 }
@@ -153,7 +153,7 @@ namespace HandSchematic_by_MelriTix
                                 {
                                     if (item.Item1.ToString() == comp.Item3.ToString())
                                     {
-                                        ItemSelector.SelectedItem = $"{item.Item1}{Strings.CS()}{item.Item2}";
+                                        NetSelector.SelectedItem = $"{item.Item1}{Strings.CS()}{item.Item2}";
                                         // Both exits stop at the first pad hit, whether or not a
                                         // net matched.
                                         return;
@@ -166,14 +166,14 @@ namespace HandSchematic_by_MelriTix
                 }
             }
 
-            internal void OnTopSideChecked(object sender, EventArgs e)
+            internal void OnTopSideClick(object sender, EventArgs e)
             {
                 IsTopSide = true;
                 // Redraw is needed because pad drawing and hit tests both depend on IsTopSide.
                 Redraw();
             }
 
-            internal void OnBottomSideChecked(object sender, EventArgs e)
+            internal void OnBottomSideClick(object sender, EventArgs e)
             {
                 IsTopSide = false;
                 Redraw();
@@ -272,7 +272,7 @@ namespace HandSchematic_by_MelriTix
             public int TopOffset;
             public int BottomOffset;
             public SplitContainer Splitter;
-            public Action CloseHandler;
+            public Action LayoutHandler;
             public ToolStripTextBox ComponentBox;
             public PCBViewerLocal.PCBViewerControl PrimaryViewer;
             public PCBViewerLocal.PCBViewerControl SecondaryViewer;
@@ -309,14 +309,14 @@ namespace HandSchematic_by_MelriTix
                 }
             }
 
-            internal void OnCloseButtonClick(object sender, EventArgs e)
+            internal void OnFormResize(object sender, EventArgs e)
             {
-                CloseHandler();
+                LayoutHandler();
             }
 
-            internal void OnCloseMenuClick(object sender, EventArgs e)
+            internal void OnOverlaySizeChanged(object sender, EventArgs e)
             {
-                CloseHandler();
+                LayoutHandler();
             }
 
             internal string GetSelectedComponentName()

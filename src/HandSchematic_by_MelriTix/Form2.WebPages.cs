@@ -184,11 +184,11 @@ namespace HandSchematic_by_MelriTix
             toTabWebview.Dock = DockStyle.Fill;
             await toTabWebview.EnsureCoreWebView2Async(null);
             PageState pageState = new PageState();
-            pageState.akt = toTabWebview;
-            pageState.aku = global::Clipboard.AppSettings.UserName;
+            pageState.WebView = toTabWebview;
+            pageState.UserName = global::Clipboard.AppSettings.UserName;
             // The handler gets the view and the current user name. It is attached before Source
             // is set, so the first page's DOMContentLoaded is not missed.
-            toTabWebview.CoreWebView2.DOMContentLoaded += pageState.A;
+            toTabWebview.CoreWebView2.DOMContentLoaded += pageState.OnDomContentLoaded;
             toTabWebview.Source = new Uri(Localization.Strings.pp());
             toTabWebview.CoreWebView2.Settings.AreDevToolsEnabled = false;
             toTabWebview.CoreWebView2.Settings.AreDefaultContextMenusEnabled = false;
@@ -228,11 +228,11 @@ namespace HandSchematic_by_MelriTix
             mainTabControl.SelectedTab = tabPage;
 
             NavigationState navigationState = new NavigationState();
-            navigationState.akz = webView;
-            navigationState.ala = global::Clipboard.AppSettings.UserName;
+            navigationState.WebView = webView;
+            navigationState.UserName = global::Clipboard.AppSettings.UserName;
             // The handler gets the view and the current user name and fires on every completed
             // navigation of this view.
-            webView.CoreWebView2.NavigationCompleted += navigationState.A;
+            webView.CoreWebView2.NavigationCompleted += navigationState.OnNavigationCompleted;
         }
 
         private async void OnTreeNodeClicked(object sender, TreeNodeMouseClickEventArgs e)

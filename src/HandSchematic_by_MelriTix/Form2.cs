@@ -375,9 +375,9 @@ namespace HandSchematic_by_MelriTix
             state.Splitter.Panel2.Controls.Add(state.RightTabs);
 
             // Agregar eventos a componentes
-            state.CloseHandler = state.LayoutOverlay;
-            state.ResizeHandler = state.OnCloseButtonClick;
-            state.SizeChangedHandler = state.OnCloseMenuClick;
+            state.LayoutHandler = state.LayoutOverlay;
+            state.ResizeHandler = state.OnFormResize;
+            state.SizeChangedHandler = state.OnOverlaySizeChanged;
             this.Resize += state.ResizeHandler;
             state.OverlayPanel.SizeChanged += state.SizeChangedHandler;
             btnLeft.Click += state.OnComponentPicked;
@@ -397,7 +397,7 @@ namespace HandSchematic_by_MelriTix
             state.OverlayPanel.PerformLayout();
             // Called once by hand after PerformLayout, so the sizes it reads already include the
             // docked splitter and toolbar.
-            state.CloseHandler.Invoke();
+            state.LayoutHandler.Invoke();
             state.OverlayPanel.BringToFront();
             this.isBusy = true;
             // Recorrer todos los controles del TabPage

@@ -218,7 +218,7 @@ namespace HandSchematic.Tests
                 Ui.SetField(view, "Owner", tab);
                 Ui.SetField(view, "Canvas", canvas);
                 Ui.SetField(view, "Surface", new Bitmap(100, 100));
-                Ui.SetField(view, "ItemSelector", selector);
+                Ui.SetField(view, "NetSelector", selector);
                 Ui.SetField(view, "IsTopSide", true);
                 Ui.SetField(view, "NetNames", new List<(int, string)> { (7, "GND"), (9, "VCC") });
                 Ui.SetField(view, "Pads", new List<(int, int, int, int)> { (20, 20, 7, 1), (80, 80, 9, 1), (50, 50, 9, 2) });
