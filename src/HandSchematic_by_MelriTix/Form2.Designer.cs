@@ -150,7 +150,7 @@ namespace HandSchematic_by_MelriTix
             this.logoBox2.SizeMode = PictureBoxSizeMode.StretchImage;
             this.logoBox2.TabIndex = 5;
             this.logoBox2.TabStop = false;
-            this.logoBox2.Click += this.ToggleMaximize2;
+            this.logoBox2.Click += this.RefreshAndToggleMaximize;
             this.logoBox3.Anchor = AnchorStyles.Right | AnchorStyles.Top;
             this.logoBox3.BackColor = SystemColors.Control;
             this.logoBox3.Cursor = Cursors.Hand;
@@ -189,7 +189,7 @@ namespace HandSchematic_by_MelriTix
             this.branchLabel.TabIndex = 11;
             this.branchLabel.Text = Strings.fK();
             this.branchLabel.TextAlign = ContentAlignment.MiddleCenter;
-            this.branchLabel.Click += this.OnUserControlEmpty;
+            this.branchLabel.Click += this.OnBranchLabelClick;
             this.titleLabel.Anchor = AnchorStyles.Left | AnchorStyles.Bottom;
             this.titleLabel.AutoSize = true;
             this.titleLabel.Location = new Point(1, 582);
@@ -231,7 +231,7 @@ namespace HandSchematic_by_MelriTix
             this.dragPictureBox.SizeMode = PictureBoxSizeMode.StretchImage;
             this.dragPictureBox.TabIndex = 21;
             this.dragPictureBox.TabStop = false;
-            this.dragPictureBox.Click += this.OnPortsEmpty;
+            this.dragPictureBox.Click += this.OnDragPictureBoxClick;
             this.modeLabel.Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Bottom;
             this.modeLabel.AutoSize = true;
             this.modeLabel.Location = new Point(511, 582);
@@ -272,7 +272,7 @@ namespace HandSchematic_by_MelriTix
             this.dateLabel.TabIndex = 31;
             this.dateLabel.Text = Strings.iU();
             this.dateLabel.TextAlign = ContentAlignment.MiddleLeft;
-            this.dateLabel.Click += this.OnDivisorTensionEmpty;
+            this.dateLabel.Click += this.OnDateLabelClick;
             this.statusLabel.Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Bottom;
             this.statusLabel.AutoSize = true;
             this.statusLabel.Location = new Point(459, 582);
@@ -306,7 +306,7 @@ namespace HandSchematic_by_MelriTix
             this.trayIcon.Icon = (Icon)resources.GetObject(Strings.iv());
             this.trayIcon.Text = Strings.eX();
             this.trayIcon.Visible = true;
-            this.trayIcon.MouseDoubleClick += this.HandleMouseAsync;
+            this.trayIcon.MouseDoubleClick += this.CheckConnection;
             this.toolTipIconD.Anchor = AnchorStyles.Right | AnchorStyles.Top;
             this.toolTipIconD.BackColor = Color.Gold;
             this.toolTipIconD.BackgroundImageLayout = ImageLayout.None;
@@ -332,7 +332,7 @@ namespace HandSchematic_by_MelriTix
             this.toolTipIconE.SizeMode = PictureBoxSizeMode.StretchImage;
             this.toolTipIconE.TabIndex = 156;
             this.toolTipIconE.TabStop = false;
-            this.toolTipIconE.Click += this.HandleAsyncClick;
+            this.toolTipIconE.Click += this.ShowToolTipPage;
             this.toolTipIconF.Anchor = AnchorStyles.Right | AnchorStyles.Top;
             this.toolTipIconF.BackColor = Color.Gold;
             this.toolTipIconF.BackgroundImageLayout = ImageLayout.None;
@@ -345,7 +345,7 @@ namespace HandSchematic_by_MelriTix
             this.toolTipIconF.SizeMode = PictureBoxSizeMode.StretchImage;
             this.toolTipIconF.TabIndex = 156;
             this.toolTipIconF.TabStop = false;
-            this.toolTipIconF.Click += this.RunAsyncClick;
+            this.toolTipIconF.Click += this.ShowRequestCount;
             this.cursorPositionLabel.Anchor = AnchorStyles.Left | AnchorStyles.Bottom;
             this.cursorPositionLabel.AutoSize = true;
             this.cursorPositionLabel.Location = new Point(815, 581);
@@ -353,7 +353,7 @@ namespace HandSchematic_by_MelriTix
             this.cursorPositionLabel.Size = new Size(24, 15);
             this.cursorPositionLabel.TabIndex = 158;
             this.cursorPositionLabel.Text = Strings.iX();
-            this.cursorPositionLabel.Click += this.OnIicEmpty;
+            this.cursorPositionLabel.Click += this.OnCursorPositionLabelClick;
             this.toolTipIconG.Anchor = AnchorStyles.Right | AnchorStyles.Top;
             this.toolTipIconG.BackColor = Color.Gold;
             this.toolTipIconG.BackgroundImageLayout = ImageLayout.None;
@@ -457,7 +457,7 @@ namespace HandSchematic_by_MelriTix
             this.hintLabel.Text = Strings.JD();
             this.hintLabel.TextAlign = ContentAlignment.MiddleCenter;
             this.hintLabel.UseMnemonic = false;
-            this.hintLabel.Click += this.OnExitEmpty;
+            this.hintLabel.Click += this.OnHintLabelClick;
             this.adminIconB.Anchor = AnchorStyles.Right | AnchorStyles.Top;
             this.adminIconB.BackColor = Color.Gold;
             this.adminIconB.BackgroundImageLayout = ImageLayout.None;

@@ -110,7 +110,7 @@ namespace HandSchematic_by_MelriTix {
 						tab.CompareBox.CheckedChanged += tab.Link.OnCompareToggled;
 						tab.Viewer.MouseWheel += OnPdfMouseWheel;
 						tab.Viewer.MouseMove += ShowMouseLocation;
-						tab.Viewer.MouseClick += OnPdfMouseDown;
+						tab.Viewer.MouseClick += OnPdfMouseClick;
 						// Only the first branch whose value equals ext runs. An extension that
 						// matches none of them gets a text box holding Strings.pf().
 						string ext = Path.GetExtension(fileName2).ToLower();

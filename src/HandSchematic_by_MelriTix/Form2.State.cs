@@ -102,7 +102,7 @@ namespace HandSchematic_by_MelriTix
         /// <summary>
         /// The board view on the tab, or null when the tab holds none.
         /// </summary>
-        private PCBViewerControl CalcularColumnas(TabPage tab)
+        private PCBViewerControl FindBoardViewer(TabPage tab)
         {
             return tab.Controls.OfType<PCBViewerControl>().FirstOrDefault();
         }
@@ -143,7 +143,7 @@ namespace HandSchematic_by_MelriTix
             }
         }
 
-        private void HandleAsyncClick(object sender, EventArgs e)
+        private void ShowToolTipPage(object sender, EventArgs e)
         {
             OpenToolTipPage();
         }

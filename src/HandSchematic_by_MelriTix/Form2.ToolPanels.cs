@@ -64,7 +64,7 @@ namespace HandSchematic_by_MelriTix
 
 
 
-        private void OnUserControlEmpty(object sender, EventArgs e)
+        private void OnBranchLabelClick(object sender, EventArgs e)
         {
 
 
@@ -101,7 +101,7 @@ namespace HandSchematic_by_MelriTix
             }
         }
 
-        private void OnDivisorTensionEmpty(object sender, EventArgs e)
+        private void OnDateLabelClick(object sender, EventArgs e)
         {
 
         }
@@ -141,7 +141,7 @@ namespace HandSchematic_by_MelriTix
             Cursor.Current = Cursors.Arrow;
         }
         //para la comprobacion de la conexion
-        private async void HandleMouseAsync(object sender, MouseEventArgs e)
+        private async void CheckConnection(object sender, MouseEventArgs e)
         {
             // The internet check runs before the MySQL check, so an offline machine gets the
             // network warning instead of a database error.
@@ -168,7 +168,7 @@ namespace HandSchematic_by_MelriTix
                 MessageBox.Show(Localization.Strings.iJ(), Localization.Strings.ja(), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
-        private async void RunAsyncClick(object sender, EventArgs e)
+        private async void ShowRequestCount(object sender, EventArgs e)
         {
             // The label shows the count returned for AppSettings.c.
             label2.Text = (await GetCountAsync(global::Clipboard.AppSettings.c)).ToString();
@@ -285,12 +285,12 @@ namespace HandSchematic_by_MelriTix
             }
         }
 
-        private void OnPortsEmpty(object sender, EventArgs e)
+        private void OnDragPictureBoxClick(object sender, EventArgs e)
         {
 
         }
 
-        private void OnIicEmpty(object sender, EventArgs e)
+        private void OnCursorPositionLabelClick(object sender, EventArgs e)
         {
 
         }
@@ -551,7 +551,7 @@ namespace HandSchematic_by_MelriTix
             visor.Show();
         }
 
-        private void OnExitEmpty(object sender, EventArgs e)
+        private void OnHintLabelClick(object sender, EventArgs e)
         {
 
         }

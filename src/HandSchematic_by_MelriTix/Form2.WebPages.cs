@@ -120,7 +120,7 @@ namespace HandSchematic_by_MelriTix
             }
         }
 
-        private async void PanelChangeToMaximaze()
+        private async void MaximizeWindow()
         {
 
 
@@ -160,7 +160,7 @@ namespace HandSchematic_by_MelriTix
             mainTabControl.SelectedTab = tabPage;
         }
 
-        private async void DoubleClickOpenOpenWebView2Toremotepath()
+        private async void OpenRemotePathPage()
         {
             string remotepath = Localization.Strings.pP();
             foreach (TabPage page in mainTabControl.TabPages)

@@ -336,7 +336,7 @@ namespace HandSchematic_by_MelriTix
             this.documentsTab = state.DetachedTabs[1].Tab;
             this.pdfViewerMain = this.documentsTab.Controls.OfType<SumatraPDF.SumatraPDFControl>().FirstOrDefault();
             this.browserMain = this.documentsTab.Controls.OfType<Microsoft.Web.WebView2.WinForms.WebView2>().FirstOrDefault();
-            state.PrimaryViewer = CalcularColumnas(this.documentsTab);
+            state.PrimaryViewer = FindBoardViewer(this.documentsTab);
 
             // Panel Derecha
             state.RightTabs = new TabControl
@@ -348,7 +348,7 @@ namespace HandSchematic_by_MelriTix
             this.firstTabPage = state.DetachedTabs[0].Tab;
             this.firstPdfViewer = this.firstTabPage.Controls.OfType<SumatraPDF.SumatraPDFControl>().FirstOrDefault();
             this.browserSecondary = this.firstTabPage.Controls.OfType<Microsoft.Web.WebView2.WinForms.WebView2>().FirstOrDefault();
-            state.SecondaryViewer = CalcularColumnas(this.firstTabPage);
+            state.SecondaryViewer = FindBoardViewer(this.firstTabPage);
 
             // Ajustar componentes
             if (this.pdfViewerMain != null)
@@ -423,7 +423,7 @@ namespace HandSchematic_by_MelriTix
 
         #region Clase Contenedor
         #region PDF Zoom
-        private void OnPdfMouseDown(object sender, MouseEventArgs e)
+        private void OnPdfMouseClick(object sender, MouseEventArgs e)
         {
             // Anula el controlador por el predeterminado del control. The viewer's MouseClick,
             // which this handler is wired to, gives plain MouseEventArgs with nothing to mark.
@@ -663,7 +663,7 @@ namespace HandSchematic_by_MelriTix
                 Application.Exit();
             }
         }
-        private void ToggleMaximize2(object sender, EventArgs e)
+        private void RefreshAndToggleMaximize(object sender, EventArgs e)
         {
             if (this.WindowState == FormWindowState.Normal)
             {

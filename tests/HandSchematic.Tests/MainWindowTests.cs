@@ -170,7 +170,7 @@ namespace HandSchematic.Tests
             using (Form2 form = ShowMainWindow())
             {
                 var viewer = new SumatraPDF.SumatraPDFControl();
-                viewer.MouseClick += (MouseEventHandler)Delegate.CreateDelegate(typeof(MouseEventHandler), form, "OnPdfMouseDown");
+                viewer.MouseClick += (MouseEventHandler)Delegate.CreateDelegate(typeof(MouseEventHandler), form, "OnPdfMouseClick");
 
                 Ui.Call(viewer, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
 
