@@ -34,7 +34,7 @@ namespace HandSchematic_by_MelriTix {
 				string text = link.FolderName + Strings.Pl() + fileName2 + Strings.PM();
 				// The title is added on every click, including when the tab already exists and the
 				// method returns early, so the list can hold the same title more than once.
-				pendingDeletes.Add(text);
+				openedTitles.Add(text);
 				WebClient webClient = new WebClient();
 				// The client is disposed on every exit from this block, including the early return
 				// and exceptions.
@@ -430,8 +430,8 @@ namespace HandSchematic_by_MelriTix {
 											// are read with the invariant culture. A token
 											// that does not parse throws, and the error ends in
 											// the message box.
-											panX = float.Parse(x, System.Globalization.CultureInfo.InvariantCulture);
-											panY = float.Parse(y, System.Globalization.CultureInfo.InvariantCulture);
+											boardWidth = float.Parse(x, System.Globalization.CultureInfo.InvariantCulture);
+											boardHeight = float.Parse(y, System.Globalization.CultureInfo.InvariantCulture);
 										}
 										// The next five lines are always consumed as matrix rows,
 										// whether or not they parse, and rows that are not two

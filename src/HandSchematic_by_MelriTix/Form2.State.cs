@@ -19,18 +19,18 @@ namespace HandSchematic_by_MelriTix
     public partial class Form2 : Form
     {
         private WebView2 helpWebView;
-        private WebView2 browserMain;
-        private WebView2 browserSecondary;
-        private TabPage documentsTab;
-        private TabPage firstTabPage;
-        private SumatraPDFControl pdfViewerMain;
-        private SumatraPDFControl firstPdfViewer;
-        private bool isBusy;
+        private WebView2 leftBrowser;
+        private WebView2 rightBrowser;
+        private TabPage leftTab;
+        private TabPage rightTab;
+        private SumatraPDFControl leftPdfViewer;
+        private SumatraPDFControl rightPdfViewer;
+        private bool isComparing;
         private bool isDragging;
-        private bool isSearchOpen;
+        private bool toolPanelShown;
         private bool divisorTensionShown;
         private bool dictionaryShown;
-        private bool isHelpLoaded;
+        private bool comPortsShown;
         private bool iicShown;
         private bool isPanning;
         private Point dragStartCursor;
@@ -42,17 +42,17 @@ namespace HandSchematic_by_MelriTix
         private DivisorTension divisorTension;
         private DiccionarioHS dictionary;
         private PuertosCOM comPortSelector;
-        private SchematicPanel chipLibrary;
+        private SchematicPanel schematicPanel;
         private TreeNode lastHighlightedNode;
-        private List<string> pendingDeletes = new List<string>();
+        private List<string> openedTitles = new List<string>();
         private List<string> tempFiles = new List<string>();
         private ToolStripLabel versionLabel = new ToolStripLabel();
         private Button button1 = new Button();
         private Label label2 = new Label();
 
         // Board size of the open board view, its zoom and its pan.
-        private float panX;
-        private float panY;
+        private float boardWidth;
+        private float boardHeight;
         private float zoomFactor = 1f;
         private float zoomStep = 0.1f;
         private float defaultZoom = 1f;
@@ -337,7 +337,7 @@ namespace HandSchematic_by_MelriTix
                 Form2 form = Owner.Parent.Form;
                 float width = Canvas.ClientSize.Width;
                 float height = Canvas.ClientSize.Height;
-                float scale = Math.Min(width / form.panX, height / form.panY) * form.zoomFactor;
+                float scale = Math.Min(width / form.boardWidth, height / form.boardHeight) * form.zoomFactor;
                 int selected = NetSelector.SelectedIndex;
                 string net = selected >= 0 && selected < NetNames.Count ? NetNames[selected].Item1.ToString() : null;
 

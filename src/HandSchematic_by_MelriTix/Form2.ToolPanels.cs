@@ -25,11 +25,11 @@ namespace HandSchematic_by_MelriTix
         private void ToggleUserControl(object sender, EventArgs e)
 
         {
-            if (isSearchOpen)
+            if (toolPanelShown)
             {
                 Controls.Remove(toolPanel);
                 toolPanel.Dispose();
-                isSearchOpen = false;
+                toolPanelShown = false;
             }
             else
             {
@@ -55,7 +55,7 @@ namespace HandSchematic_by_MelriTix
                 // Controls.Add places the new control at the back of the z-order, so it must be
                 // raised to appear above the existing controls.
                 toolPanel.BringToFront();
-                isSearchOpen = true;
+                toolPanelShown = true;
 
             }
 
@@ -299,12 +299,12 @@ namespace HandSchematic_by_MelriTix
         {
             Cursor.Current = Cursors.WaitCursor;
 
-            // isHelpLoaded is the open flag for the serial-port panel.
-            if (isHelpLoaded)
+            // comPortsShown is the open flag for the serial-port panel.
+            if (comPortsShown)
             {
                 Controls.Remove(comPortSelector);
                 comPortSelector.Dispose();
-                isHelpLoaded = false;
+                comPortsShown = false;
             }
             else
             {
@@ -324,7 +324,7 @@ namespace HandSchematic_by_MelriTix
                 Resize += keepCentered;
                 comPortSelector.Disposed += (s, ev) => Resize -= keepCentered;
                 comPortSelector.BringToFront();
-                isHelpLoaded = true;
+                comPortsShown = true;
             }
             Cursor.Current = Cursors.Arrow;
         }
@@ -335,28 +335,28 @@ namespace HandSchematic_by_MelriTix
 
             if (iicShown)
             {
-                Controls.Remove(chipLibrary);
-                chipLibrary.Dispose();
+                Controls.Remove(schematicPanel);
+                schematicPanel.Dispose();
                 iicShown = false;
             }
             else
             {
-                chipLibrary = new SchematicPanel();
-                Controls.Add(chipLibrary);
-                chipLibrary.Location = new Point(
-                    (ClientSize.Width / 2) - (chipLibrary.Size.Width / 2),
-                    (ClientSize.Height / 2) - (chipLibrary.Size.Height / 2)
+                schematicPanel = new SchematicPanel();
+                Controls.Add(schematicPanel);
+                schematicPanel.Location = new Point(
+                    (ClientSize.Width / 2) - (schematicPanel.Size.Width / 2),
+                    (ClientSize.Height / 2) - (schematicPanel.Size.Height / 2)
                 );
                 EventHandler keepCentered = (s, ev) =>
                 {
-                    chipLibrary.Location = new Point(
-                        (ClientSize.Width / 2) - (chipLibrary.Size.Width / 2),
-                        (ClientSize.Height / 2) - (chipLibrary.Size.Height / 2)
+                    schematicPanel.Location = new Point(
+                        (ClientSize.Width / 2) - (schematicPanel.Size.Width / 2),
+                        (ClientSize.Height / 2) - (schematicPanel.Size.Height / 2)
                     );
                 };
                 Resize += keepCentered;
-                chipLibrary.Disposed += (s, ev) => Resize -= keepCentered;
-                chipLibrary.BringToFront();
+                schematicPanel.Disposed += (s, ev) => Resize -= keepCentered;
+                schematicPanel.BringToFront();
                 iicShown = true;
             }
             Cursor.Current = Cursors.Arrow;

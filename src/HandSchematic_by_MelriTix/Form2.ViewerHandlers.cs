@@ -19,11 +19,11 @@ namespace HandSchematic_by_MelriTix
             {
                 float width = Canvas.ClientSize.Width;
                 float height = Canvas.ClientSize.Height;
-                float boardWidth = Owner.Parent.Form.panX;
-                float boardHeight = Owner.Parent.Form.panY;
+                float boardWidth = Owner.Parent.Form.boardWidth;
+                float boardHeight = Owner.Parent.Form.boardHeight;
                 float scaleX = width / boardWidth;
                 float scaleY = height / boardHeight;
-                // The base scale fits the whole panX by panY board into the canvas on its tighter
+                // The base scale fits the whole boardWidth by boardHeight board into the canvas on its tighter
                 // axis, then applies the zoom. Example: 800x600 canvas, 400x200 board gives min(2,
                 // 3) = 2; at zoom 1.5 the scale is 3, so mouse X 310 with offset 10 maps to board
                 // X 100.
@@ -129,8 +129,8 @@ namespace HandSchematic_by_MelriTix
                 {
                     float width = Canvas.ClientSize.Width;
                     float height = Canvas.ClientSize.Height;
-                    float boardWidth = Owner.Parent.Form.panX;
-                    float boardHeight = Owner.Parent.Form.panY;
+                    float boardWidth = Owner.Parent.Form.boardWidth;
+                    float boardHeight = Owner.Parent.Form.boardHeight;
                     float scaleX = width / boardWidth;
                     float scaleY = height / boardHeight;
                     float scale = Math.Min(scaleX, scaleY) * Owner.Parent.Form.zoomFactor;
@@ -423,21 +423,21 @@ namespace HandSchematic_by_MelriTix
 
             internal void FocusAndCopy()
             {
-                if (Form.browserMain != null)
+                if (Form.leftBrowser != null)
                 {
-                    Form.browserMain.Focus();
+                    Form.leftBrowser.Focus();
                 }
-                else if (Form.browserSecondary != null)
+                else if (Form.rightBrowser != null)
                 {
-                    Form.browserSecondary.Focus();
+                    Form.rightBrowser.Focus();
                 }
-                else if (Form.pdfViewerMain != null)
+                else if (Form.leftPdfViewer != null)
                 {
-                    Form.pdfViewerMain.Focus();
+                    Form.leftPdfViewer.Focus();
                 }
-                else if (Form.firstPdfViewer != null)
+                else if (Form.rightPdfViewer != null)
                 {
-                    Form.firstPdfViewer.Focus();
+                    Form.rightPdfViewer.Focus();
                 }
                 // The keys are sent even when no view exists, so they go to whichever control has
                 // focus.
@@ -492,7 +492,7 @@ namespace HandSchematic_by_MelriTix
                 }
                 Form.Controls.Remove(OverlayPanel);
                 // Cleared last, after the overlay is removed and the handlers are detached.
-                Form.isBusy = false;
+                Form.isComparing = false;
             }
         }
 
@@ -503,38 +503,38 @@ namespace HandSchematic_by_MelriTix
 
             internal void SendSearchKeys()
             {
-                // The first open view wins, in the same order FocusAndCopy uses: main browser,
-                // second browser, main PDF, first PDF.
+                // The first open view wins, in the same order FocusAndCopy uses: left browser,
+                // right browser, left PDF, right PDF.
                 // SendKeys reads +, ^, %, ~, braces, brackets and parentheses as key codes, so each
                 // is wrapped in braces to be sent as literal text.
                 string keys = System.Text.RegularExpressions.Regex.Replace(SearchText, @"[+^%~(){}\[\]]", "{$0}");
-                if (Overlay.Form.browserMain != null)
+                if (Overlay.Form.leftBrowser != null)
                 {
-                    Overlay.Form.browserMain.Focus();
+                    Overlay.Form.leftBrowser.Focus();
                     SendKeys.SendWait(Strings.Pk());
                     SendKeys.SendWait(keys);
                     SendKeys.SendWait(Strings.PL());
                     return;
                 }
-                if (Overlay.Form.browserSecondary != null)
+                if (Overlay.Form.rightBrowser != null)
                 {
-                    Overlay.Form.browserSecondary.Focus();
+                    Overlay.Form.rightBrowser.Focus();
                     SendKeys.SendWait(Strings.Pk());
                     SendKeys.SendWait(keys);
                     SendKeys.SendWait(Strings.PL());
                     return;
                 }
-                if (Overlay.Form.pdfViewerMain != null)
+                if (Overlay.Form.leftPdfViewer != null)
                 {
-                    Overlay.Form.pdfViewerMain.Focus();
+                    Overlay.Form.leftPdfViewer.Focus();
                     SendKeys.SendWait(Strings.Pk());
                     SendKeys.SendWait(keys);
                     SendKeys.SendWait(Strings.PL());
                     return;
                 }
-                if (Overlay.Form.firstPdfViewer != null)
+                if (Overlay.Form.rightPdfViewer != null)
                 {
-                    Overlay.Form.firstPdfViewer.Focus();
+                    Overlay.Form.rightPdfViewer.Focus();
                     SendKeys.SendWait(Strings.Pk());
                     SendKeys.SendWait(keys);
                     SendKeys.SendWait(Strings.PL());

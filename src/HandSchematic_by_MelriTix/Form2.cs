@@ -332,11 +332,11 @@ namespace HandSchematic_by_MelriTix
             };
             state.LeftTabs.TabPages.Add(state.DetachedTabs[1].Tab);
             // These form fields now point at the left panel's tab and its viewers, so later code
-            // using documentsTab, pdfViewerMain or browserMain works on that file.
-            this.documentsTab = state.DetachedTabs[1].Tab;
-            this.pdfViewerMain = this.documentsTab.Controls.OfType<SumatraPDF.SumatraPDFControl>().FirstOrDefault();
-            this.browserMain = this.documentsTab.Controls.OfType<Microsoft.Web.WebView2.WinForms.WebView2>().FirstOrDefault();
-            state.PrimaryViewer = FindBoardViewer(this.documentsTab);
+            // using leftTab, leftPdfViewer or leftBrowser works on that file.
+            this.leftTab = state.DetachedTabs[1].Tab;
+            this.leftPdfViewer = this.leftTab.Controls.OfType<SumatraPDF.SumatraPDFControl>().FirstOrDefault();
+            this.leftBrowser = this.leftTab.Controls.OfType<Microsoft.Web.WebView2.WinForms.WebView2>().FirstOrDefault();
+            state.PrimaryViewer = FindBoardViewer(this.leftTab);
 
             // Panel Derecha
             state.RightTabs = new TabControl
@@ -345,29 +345,29 @@ namespace HandSchematic_by_MelriTix
             };
             state.RightTabs.TabPages.Add(state.DetachedTabs[0].Tab);
             // Likewise these fields now point at the right panel's tab and its viewers.
-            this.firstTabPage = state.DetachedTabs[0].Tab;
-            this.firstPdfViewer = this.firstTabPage.Controls.OfType<SumatraPDF.SumatraPDFControl>().FirstOrDefault();
-            this.browserSecondary = this.firstTabPage.Controls.OfType<Microsoft.Web.WebView2.WinForms.WebView2>().FirstOrDefault();
-            state.SecondaryViewer = FindBoardViewer(this.firstTabPage);
+            this.rightTab = state.DetachedTabs[0].Tab;
+            this.rightPdfViewer = this.rightTab.Controls.OfType<SumatraPDF.SumatraPDFControl>().FirstOrDefault();
+            this.rightBrowser = this.rightTab.Controls.OfType<Microsoft.Web.WebView2.WinForms.WebView2>().FirstOrDefault();
+            state.SecondaryViewer = FindBoardViewer(this.rightTab);
 
             // Ajustar componentes
-            if (this.pdfViewerMain != null)
+            if (this.leftPdfViewer != null)
             {
                 // Viewers fill their tab so they follow the split panels' size. A tab without a
                 // PDF viewer or browser skips its step.
-                this.pdfViewerMain.Dock = DockStyle.Fill;
+                this.leftPdfViewer.Dock = DockStyle.Fill;
             }
-            if (this.browserMain != null)
+            if (this.leftBrowser != null)
             {
-                this.browserMain.Dock = DockStyle.Fill;
+                this.leftBrowser.Dock = DockStyle.Fill;
             }
-            if (this.firstPdfViewer != null)
+            if (this.rightPdfViewer != null)
             {
-                this.firstPdfViewer.Dock = DockStyle.Fill;
+                this.rightPdfViewer.Dock = DockStyle.Fill;
             }
-            if (this.browserSecondary != null)
+            if (this.rightBrowser != null)
             {
-                this.browserSecondary.Dock = DockStyle.Fill;
+                this.rightBrowser.Dock = DockStyle.Fill;
             }
 
             // Agregar controles al panel
@@ -399,7 +399,7 @@ namespace HandSchematic_by_MelriTix
             // docked splitter and toolbar.
             state.LayoutHandler.Invoke();
             state.OverlayPanel.BringToFront();
-            this.isBusy = true;
+            this.isComparing = true;
             // Recorrer todos los controles del TabPage
             foreach (var control in state.LeftTabs.TabPages[0].Controls)
             {

@@ -224,8 +224,8 @@ namespace HandSchematic.Tests
                 Ui.SetField(view, "Pads", new List<(int, int, int, int)> { (20, 20, 7, 1), (80, 80, 9, 1), (50, 50, 9, 2) });
                 Ui.SetField(view, "Wires", new List<(string, int, int, int, int, int, int)>());
                 Ui.SetField(view, "Images", new List<(int, int, int, int, int)>());
-                Ui.SetField(form, "panX", 100f);
-                Ui.SetField(form, "panY", 100f);
+                Ui.SetField(form, "boardWidth", 100f);
+                Ui.SetField(form, "boardHeight", 100f);
                 selector.Items.AddRange(new object[] { "7 GND", "9 VCC" });
                 selector.SelectedIndexChanged += (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), view, "OnNetSelected");
 
