@@ -298,8 +298,8 @@ namespace HandSchematic_by_MelriTix {
 							webBrowser2 = null;
 
 						} else if (ext == Strings.IV()) {
-							titleLabel.Text = toolTipTextA;
-							titleLabel.Text = Strings.Ps();
+							loadStatusLabel.Text = toolTipTextA;
+							loadStatusLabel.Text = Strings.Ps();
 							Cursor.Current = Cursors.WaitCursor;
 							// A Progress<int> created on the UI thread posts OnLoadProgress back
 							// to that thread, so the handler can touch controls.
@@ -634,10 +634,10 @@ namespace HandSchematic_by_MelriTix {
 						}
 						// This is reached only on success; a caught exception sets footerLabelText
 						// instead.
-						titleLabel.Text = headerLabelText;
+						loadStatusLabel.Text = headerLabelText;
 						tab = null;
 					} catch (Exception ex) {
-						titleLabel.Text = footerLabelText;
+						loadStatusLabel.Text = footerLabelText;
 						MessageBox.Show(ex.Message + Strings.pG());
 					}
 				}
@@ -645,7 +645,7 @@ namespace HandSchematic_by_MelriTix {
 				// The default title returns one second after either outcome. The early return for
 				// an already open tab skips this.
 				await Task.Delay(1000);
-				titleLabel.Text = global::Clipboard.AppText.DefaultText;
+				loadStatusLabel.Text = global::Clipboard.AppText.DefaultText;
 				fileUrl = null;
 			}
 		}

@@ -155,7 +155,7 @@ namespace HandSchematic_by_MelriTix
 
         private void OnLoadProgress(int percent)
         {
-            titleLabel.Text = percent + Strings.ProgressText();
+            loadStatusLabel.Text = percent + Strings.ProgressText();
         }
 
         private void OnCanvasMouseUp(object sender, MouseEventArgs e)

@@ -399,7 +399,7 @@ namespace HandSchematic_by_MelriTix
         private void SearchTreeNodes(object sender, EventArgs e)
         {
             // An empty or blank search returns early and leaves the current highlight as it is.
-            string searchText = pathTextBox.Text.Trim();
+            string searchText = treeSearchBox.Text.Trim();
             if (string.IsNullOrEmpty(searchText))
             {
                 return;

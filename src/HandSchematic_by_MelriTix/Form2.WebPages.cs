@@ -58,7 +58,7 @@ namespace HandSchematic_by_MelriTix
             // CoreWebView2 is available only once this completes, so the control is added to the
             // tab afterwards.
             await helpWebView.EnsureCoreWebView2Async(null);
-            treeTabPage.Controls.Add(helpWebView);
+            startTabPage.Controls.Add(helpWebView);
             helpWebView.BringToFront();
         }
 

@@ -33,7 +33,7 @@ namespace HandSchematic_by_MelriTix
                     Image = ImageResources.HandSchematic_Tools1,
                 };
                 ap.Controls.Add(ad);
-                this.treeTabPage.Controls.Add(ap);
+                this.startTabPage.Controls.Add(ap);
                 #endregion
 
                 // Nombre de la notificación
@@ -706,8 +706,8 @@ namespace HandSchematic_by_MelriTix
         #region Busqueda TreeView
         private void FilterTree(object sender, EventArgs e)
         {
-            this.pathTextBox.BackColor = Color.White;
-            string searchText = this.pathTextBox.Text;
+            this.treeSearchBox.BackColor = Color.White;
+            string searchText = this.treeSearchBox.Text;
             // Earlier matches lose their yellow first, so only the latest match is marked.
             void ClearMatches(TreeNodeCollection nodes)
             {
@@ -728,7 +728,7 @@ namespace HandSchematic_by_MelriTix
             }
             // Pink marks a search with no match. The box is reset to white at the start of each
             // search, so the colour always reflects the latest text.
-            this.pathTextBox.BackColor = Color.LightPink;
+            this.treeSearchBox.BackColor = Color.LightPink;
         }
         private bool FindNodeByText(TreeNode node, string text)
         {

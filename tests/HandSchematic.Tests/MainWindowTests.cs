@@ -53,9 +53,9 @@ namespace HandSchematic.Tests
         {
             using (Form2 form = ShowMainWindow())
             {
-                ClickIcon(form, "toolTipIconC");
+                ClickIcon(form, "divisorTensionIcon");
                 Assert.Single(form.Controls.OfType<DivisorTension>());
-                ClickIcon(form, "toolTipIconC");
+                ClickIcon(form, "divisorTensionIcon");
                 Assert.Empty(form.Controls.OfType<DivisorTension>());
 
                 AppSettings.UserRole = 1;
@@ -76,7 +76,7 @@ namespace HandSchematic.Tests
                 TreeNode folder = tree.Nodes.Add("Laptops");
                 TreeNode board = folder.Nodes.Add("Board 820-3437");
 
-                Ui.Field<TextBox>(form, "pathTextBox").Text = "820-34";
+                Ui.Field<TextBox>(form, "treeSearchBox").Text = "820-34";
 
                 Assert.Same(board, tree.SelectedNode);
                 Assert.True(folder.IsExpanded);
