@@ -27,19 +27,19 @@ namespace HandSchematic_by_MelriTix {
 			if (e.Node.Tag is string fileUrl) {
 				LinkContext link = new LinkContext();
 				link.Owner = this;
-				string fileName2 = e.Node.Text;
+				string fileName = e.Node.Text;
 				// Only nodes with a parent are expected to carry a URL string. This read is
 				// outside the try, so an exception here does not reach the message box.
 				link.FolderName = e.Node.Parent.Text;
-				string text = link.FolderName + Strings.Pl() + fileName2 + Strings.PM();
+				string title = link.FolderName + Strings.Pl() + fileName + Strings.PM();
 				// The title is added on every click, including when the tab already exists and the
 				// method returns early, so the list can hold the same title more than once.
-				openedTitles.Add(text);
+				openedTitles.Add(title);
 				WebClient webClient = new WebClient();
 				// The client is disposed on every exit from this block, including the early return
 				// and exceptions.
 				using (webClient) {
-					string fileExt = Path.GetExtension(fileName2).ToLower();
+					string fileExt = Path.GetExtension(fileName).ToLower();
 					if (fileExt == Strings.IV() || fileExt == Strings.IW() || fileExt == Strings.IU() || fileExt == Strings.Iu() || fileExt == Strings.ia() || fileExt == Strings.Iw())
 						webClient.CancelAsync();
 					webClient.DownloadProgressChanged += OnDownloadProgressChanged;
@@ -52,14 +52,14 @@ namespace HandSchematic_by_MelriTix {
 						// click on the same node while the first is still loading finds no match
 						// and builds a second tab.
 						foreach (TabPage tabPage in mainTabControl.TabPages) {
-							if (tabPage.Text == text) {
+							if (tabPage.Text == title) {
 								webClient.CancelAsync();
 								mainTabControl.SelectedTab = tabPage;
 								return;
 							}
 						}
 						tab.Page = new TabPage();
-						tab.Page.Text = text;
+						tab.Page.Text = title;
 						// Count is read before this page is added, so the first page gets suffix
 						// 0. After pages are closed, a suffix can repeat.
 						tab.Page.Name = Strings.Pm() + mainTabControl.TabPages.Count;
@@ -69,40 +69,40 @@ namespace HandSchematic_by_MelriTix {
 						tab.Viewer.KeyAccelerators = false;
 						tab.Viewer.PreviewKeyDown += OnPdfPreviewKeyDown;
 						tab.Viewer.ContextMenuStrip = new ContextMenuStrip();
-						ContextMenuStrip contextMenu1 = new ContextMenuStrip();
-						ToolStripMenuItem menuItem3 = new ToolStripMenuItem(Strings.PN());
-						ToolStripMenuItem copyBtn = new ToolStripMenuItem(Strings.cd());
-						menuItem3.Click += tab.OnCopyClick;
-						copyBtn.Click += tab.OnSearchSelectionClick;
-						contextMenu1.Items.Add(menuItem3);
-						contextMenu1.Items.Add(copyBtn);
-						tab.Viewer.ContextMenuStrip = contextMenu1;
-						Button backButton = new Button();
-						backButton.Text = Strings.IR();
-						backButton.FlatStyle = FlatStyle.Flat;
-						backButton.FlatAppearance.BorderSize = 0;
-						backButton.BackColor = System.Drawing.Color.White;
-						backButton.Width = 50;
-						backButton.Height = 25;
-						backButton.Click += tab.DisableKeyAccelerators;
-						Button viewForwardButton = new Button();
-						viewForwardButton.Text = Strings.iH();
-						viewForwardButton.Name = Strings.iH() + mainTabControl.TabPages.Count;
-						viewForwardButton.FlatStyle = FlatStyle.Flat;
-						viewForwardButton.FlatAppearance.BorderSize = 0;
-						viewForwardButton.BackColor = System.Drawing.Color.White;
-						viewForwardButton.Width = 50;
-						viewForwardButton.Height = 25;
-						viewForwardButton.Click += tab.OnCopyButtonClick;
-						Button pcbCloseButton = new Button();
-						pcbCloseButton.Text = Strings.ih();
-						pcbCloseButton.Name = Strings.ih();
-						pcbCloseButton.FlatStyle = FlatStyle.Flat;
-						pcbCloseButton.FlatAppearance.BorderSize = 0;
-						pcbCloseButton.BackColor = System.Drawing.Color.White;
-						pcbCloseButton.Width = 50;
-						pcbCloseButton.Height = 25;
-						pcbCloseButton.Click += tab.OnSearchButtonClick;
+						ContextMenuStrip contextMenu = new ContextMenuStrip();
+						ToolStripMenuItem copyItem = new ToolStripMenuItem(Strings.PN());
+						ToolStripMenuItem searchSelectionItem = new ToolStripMenuItem(Strings.cd());
+						copyItem.Click += tab.OnCopyClick;
+						searchSelectionItem.Click += tab.OnSearchSelectionClick;
+						contextMenu.Items.Add(copyItem);
+						contextMenu.Items.Add(searchSelectionItem);
+						tab.Viewer.ContextMenuStrip = contextMenu;
+						Button acceleratorsButton = new Button();
+						acceleratorsButton.Text = Strings.IR();
+						acceleratorsButton.FlatStyle = FlatStyle.Flat;
+						acceleratorsButton.FlatAppearance.BorderSize = 0;
+						acceleratorsButton.BackColor = System.Drawing.Color.White;
+						acceleratorsButton.Width = 50;
+						acceleratorsButton.Height = 25;
+						acceleratorsButton.Click += tab.DisableKeyAccelerators;
+						Button copyButton = new Button();
+						copyButton.Text = Strings.iH();
+						copyButton.Name = Strings.iH() + mainTabControl.TabPages.Count;
+						copyButton.FlatStyle = FlatStyle.Flat;
+						copyButton.FlatAppearance.BorderSize = 0;
+						copyButton.BackColor = System.Drawing.Color.White;
+						copyButton.Width = 50;
+						copyButton.Height = 25;
+						copyButton.Click += tab.OnCopyButtonClick;
+						Button searchButton = new Button();
+						searchButton.Text = Strings.ih();
+						searchButton.Name = Strings.ih();
+						searchButton.FlatStyle = FlatStyle.Flat;
+						searchButton.FlatAppearance.BorderSize = 0;
+						searchButton.BackColor = System.Drawing.Color.White;
+						searchButton.Width = 50;
+						searchButton.Height = 25;
+						searchButton.Click += tab.OnSearchButtonClick;
 						tab.CompareBox = new CheckBox();
 						tab.CompareBox.Text = labelTextB;
 						tab.CompareBox.Name = Strings.Pn() + mainTabControl.TabPages.Count;
@@ -113,7 +113,7 @@ namespace HandSchematic_by_MelriTix {
 						tab.Viewer.MouseClick += OnPdfMouseClick;
 						// Only the first branch whose value equals ext runs. An extension that
 						// matches none of them gets a text box holding Strings.pf().
-						string ext = Path.GetExtension(fileName2).ToLower();
+						string ext = Path.GetExtension(fileName).ToLower();
 						if (ext == Strings.IT() || ext == Strings.It() || ext == Strings.IU()) {
 							var fileBytes = await webClient.DownloadDataTaskAsync(new Uri(fileUrl));
 							tab.Viewer.Invalidate();
@@ -132,13 +132,13 @@ namespace HandSchematic_by_MelriTix {
 							tab.Viewer.Dock = DockStyle.Fill;
 							tab.Viewer.LoadFile(path, 1, false);
 							tab.Page.Controls.Add(tab.Viewer);
-							tab.Page.Controls.Add(backButton);
-							tab.Page.Controls.Add(viewForwardButton);
-							tab.Page.Controls.Add(pcbCloseButton);
-							pcbCloseButton.Left = viewForwardButton.Right;
-							backButton.BringToFront();
-							viewForwardButton.BringToFront();
-							pcbCloseButton.BringToFront();
+							tab.Page.Controls.Add(acceleratorsButton);
+							tab.Page.Controls.Add(copyButton);
+							tab.Page.Controls.Add(searchButton);
+							searchButton.Left = copyButton.Right;
+							acceleratorsButton.BringToFront();
+							copyButton.BringToFront();
+							searchButton.BringToFront();
 							tab.Page.Controls.Add(tab.CompareBox);
 							tab.CompareBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 							// This is computed before the page is in mainTabControl, so it uses
@@ -149,13 +149,13 @@ namespace HandSchematic_by_MelriTix {
 							tab.CompareBox.BringToFront();
 							tab.Page.Resize += tab.OnPdfPageResize;
 							// Buttons are matched by Text, so every button on the page titled
-							// Strings.IR() is clicked. Here that is backButton, which runs
+							// Strings.IR() is clicked. Here that is acceleratorsButton, which runs
 							// tab.DisableKeyAccelerators once on load.
-							foreach (Control i in tab.Page.Controls) {
-								if (i is Button) {
-									Button b = i as Button;
-									if (b.Text == Strings.IR())
-										b.PerformClick();
+							foreach (Control control in tab.Page.Controls) {
+								if (control is Button) {
+									Button button = control as Button;
+									if (button.Text == Strings.IR())
+										button.PerformClick();
 								}
 							}
 							PerformClickOnHSButton(this);
@@ -202,39 +202,39 @@ namespace HandSchematic_by_MelriTix {
 							this.WindowState = FormWindowState.Maximized;
 							this.Refresh();
 							webClient.CancelAsync();
-							WebView2 webBrowser2 = new WebView2();
-							webBrowser2.Dock = DockStyle.Fill;
-							await webBrowser2.EnsureCoreWebView2Async();
+							WebView2 webView = new WebView2();
+							webView.Dock = DockStyle.Fill;
+							await webView.EnsureCoreWebView2Async();
 							string officeOnlineUrl = Strings.Po();
-							string officeViewText2 = Strings.PP();
+							string officeViewText = Strings.PP();
 							// The file URL becomes a query value, so its own '?' and '&' must be
 							// escaped. For example, "a b&c" becomes "a%20b%26c".
-							string officeFileUrl2 = Uri.EscapeDataString(fileUrl);
-							string xlsOfficeOnlineUrl = officeOnlineUrl + officeViewText2 + officeFileUrl2;
-							webBrowser2.CoreWebView2.ContextMenuRequested += ContextMenuHandlerCache.Instance.OnPresentationContextMenu;
-							webBrowser2.CoreWebView2.Settings.AreDevToolsEnabled = false;
-							webBrowser2.Source = new Uri(xlsOfficeOnlineUrl);
-							tab.Page.Controls.Add(webBrowser2);
+							string officeFileUrl = Uri.EscapeDataString(fileUrl);
+							string xlsOfficeOnlineUrl = officeOnlineUrl + officeViewText + officeFileUrl;
+							webView.CoreWebView2.ContextMenuRequested += ContextMenuHandlerCache.Instance.OnPresentationContextMenu;
+							webView.CoreWebView2.Settings.AreDevToolsEnabled = false;
+							webView.Source = new Uri(xlsOfficeOnlineUrl);
+							tab.Page.Controls.Add(webView);
 							mainTabControl.TabPages.Add(tab.Page);
 							mainTabControl.SelectedTab = tab.Page;
 							Cursor.Current = Cursors.Default;
-							webBrowser2 = null;
+							webView = null;
 						} else if (ext == Strings.Iw()) {
-							MenuStrip menuStrip2 = new MenuStrip();
-							menuStrip2.BackColor = System.Drawing.Color.White;
-							menuStrip2.ImageScalingSize = new System.Drawing.Size(24, 24);
-							WebView2 webBrowser2 = new WebView2();
-							webBrowser2.Dock = DockStyle.Fill;
-							await webBrowser2.EnsureCoreWebView2Async();
+							MenuStrip menuStrip = new MenuStrip();
+							menuStrip.BackColor = System.Drawing.Color.White;
+							menuStrip.ImageScalingSize = new System.Drawing.Size(24, 24);
+							WebView2 webView = new WebView2();
+							webView.Dock = DockStyle.Fill;
+							await webView.EnsureCoreWebView2Async();
 							string officeOnlineUrl = Strings.Pp();
-							string officeViewText2 = Strings.PQ();
-							string officeFileUrl2 = Uri.EscapeDataString(fileUrl);
-							string docxOfficeOnlineUrl = officeOnlineUrl + officeViewText2 + officeFileUrl2;
-							webBrowser2.CoreWebView2.ContextMenuRequested += ContextMenuHandlerCache.Instance.OnDocumentContextMenu;
-							webBrowser2.CoreWebView2.Settings.AreDevToolsEnabled = false;
-							webBrowser2.Source = new Uri(docxOfficeOnlineUrl);
-							tab.Page.Controls.Add(menuStrip2);
-							tab.Page.Controls.Add(webBrowser2);
+							string officeViewText = Strings.PQ();
+							string officeFileUrl = Uri.EscapeDataString(fileUrl);
+							string docxOfficeOnlineUrl = officeOnlineUrl + officeViewText + officeFileUrl;
+							webView.CoreWebView2.ContextMenuRequested += ContextMenuHandlerCache.Instance.OnDocumentContextMenu;
+							webView.CoreWebView2.Settings.AreDevToolsEnabled = false;
+							webView.Source = new Uri(docxOfficeOnlineUrl);
+							tab.Page.Controls.Add(menuStrip);
+							tab.Page.Controls.Add(webView);
 							tab.Page.Controls.Add(tab.CompareBox);
 							tab.CompareBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 							tab.CompareBox.Location = new System.Drawing.Point(tab.Page.ClientSize.Width - tab.CompareBox.Width - 10, 5);
@@ -243,24 +243,24 @@ namespace HandSchematic_by_MelriTix {
 							mainTabControl.TabPages.Add(tab.Page);
 							mainTabControl.SelectedTab = tab.Page;
 							Cursor.Current = Cursors.Default;
-							menuStrip2 = null;
-							webBrowser2 = null;
+							menuStrip = null;
+							webView = null;
 						} else if (ext == Strings.Pq()) {
-							MenuStrip menuStrip2 = new MenuStrip();
-							menuStrip2.BackColor = System.Drawing.Color.White;
-							menuStrip2.ImageScalingSize = new System.Drawing.Size(24, 24);
-							WebView2 webBrowser2 = new WebView2();
-							webBrowser2.Dock = DockStyle.Fill;
-							await webBrowser2.EnsureCoreWebView2Async();
+							MenuStrip menuStrip = new MenuStrip();
+							menuStrip.BackColor = System.Drawing.Color.White;
+							menuStrip.ImageScalingSize = new System.Drawing.Size(24, 24);
+							WebView2 webView = new WebView2();
+							webView.Dock = DockStyle.Fill;
+							await webView.EnsureCoreWebView2Async();
 							string officeOnlineUrl = Strings.PR();
-							string officeViewText2 = Strings.Pr();
-							string officeFileUrl2 = Uri.EscapeDataString(fileUrl);
-							string pptOfficeOnlineUrl = officeOnlineUrl + officeViewText2 + officeFileUrl2;
-							webBrowser2.CoreWebView2.ContextMenuRequested += ContextMenuHandlerCache.Instance.OnSlidesContextMenu;
-							webBrowser2.CoreWebView2.Settings.AreDevToolsEnabled = false;
-							webBrowser2.Source = new Uri(pptOfficeOnlineUrl);
-							tab.Page.Controls.Add(menuStrip2);
-							tab.Page.Controls.Add(webBrowser2);
+							string officeViewText = Strings.Pr();
+							string officeFileUrl = Uri.EscapeDataString(fileUrl);
+							string pptOfficeOnlineUrl = officeOnlineUrl + officeViewText + officeFileUrl;
+							webView.CoreWebView2.ContextMenuRequested += ContextMenuHandlerCache.Instance.OnSlidesContextMenu;
+							webView.CoreWebView2.Settings.AreDevToolsEnabled = false;
+							webView.Source = new Uri(pptOfficeOnlineUrl);
+							tab.Page.Controls.Add(menuStrip);
+							tab.Page.Controls.Add(webView);
 							tab.Page.Controls.Add(tab.CompareBox);
 							tab.CompareBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 							tab.CompareBox.Location = new System.Drawing.Point(tab.Page.ClientSize.Width - tab.CompareBox.Width - 10, 5);
@@ -269,23 +269,23 @@ namespace HandSchematic_by_MelriTix {
 							mainTabControl.TabPages.Add(tab.Page);
 							mainTabControl.SelectedTab = tab.Page;
 							Cursor.Current = Cursors.Default;
-							menuStrip2 = null;
-							webBrowser2 = null;
+							menuStrip = null;
+							webView = null;
 						} else if (ext == Strings.Iv()) {
-							MenuStrip menuStrip2 = new MenuStrip();
-							menuStrip2.BackColor = System.Drawing.Color.White;
-							menuStrip2.ImageScalingSize = new System.Drawing.Size(24, 24);
-							WebView2 webBrowser2 = new WebView2();
-							webBrowser2.Dock = DockStyle.Fill;
-							await webBrowser2.EnsureCoreWebView2Async();
+							MenuStrip menuStrip = new MenuStrip();
+							menuStrip.BackColor = System.Drawing.Color.White;
+							menuStrip.ImageScalingSize = new System.Drawing.Size(24, 24);
+							WebView2 webView = new WebView2();
+							webView.Dock = DockStyle.Fill;
+							await webView.EnsureCoreWebView2Async();
 							string officeOnlineUrl = Strings.PS();
-							string officeViewText2 = Strings.Pr();
-							string xlsOfficeOnlineUrl = officeOnlineUrl + officeViewText2 + Uri.EscapeDataString(fileUrl);
-							webBrowser2.CoreWebView2.ContextMenuRequested += ContextMenuHandlerCache.Instance.OnSheetContextMenu;
-							webBrowser2.CoreWebView2.Settings.AreDevToolsEnabled = false;
-							webBrowser2.Source = new Uri(xlsOfficeOnlineUrl);
-							tab.Page.Controls.Add(menuStrip2);
-							tab.Page.Controls.Add(webBrowser2);
+							string officeViewText = Strings.Pr();
+							string xlsOfficeOnlineUrl = officeOnlineUrl + officeViewText + Uri.EscapeDataString(fileUrl);
+							webView.CoreWebView2.ContextMenuRequested += ContextMenuHandlerCache.Instance.OnSheetContextMenu;
+							webView.CoreWebView2.Settings.AreDevToolsEnabled = false;
+							webView.Source = new Uri(xlsOfficeOnlineUrl);
+							tab.Page.Controls.Add(menuStrip);
+							tab.Page.Controls.Add(webView);
 							tab.Page.Controls.Add(tab.CompareBox);
 							tab.CompareBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 							tab.CompareBox.Location = new System.Drawing.Point(tab.Page.ClientSize.Width - tab.CompareBox.Width - 10, 5);
@@ -294,8 +294,8 @@ namespace HandSchematic_by_MelriTix {
 							mainTabControl.TabPages.Add(tab.Page);
 							mainTabControl.SelectedTab = tab.Page;
 							Cursor.Current = Cursors.Default;
-							menuStrip2 = null;
-							webBrowser2 = null;
+							menuStrip = null;
+							webView = null;
 
 						} else if (ext == Strings.IV()) {
 							loadStatusLabel.Text = toolTipTextA;
@@ -312,9 +312,9 @@ namespace HandSchematic_by_MelriTix {
 							panel.WebView.Dock = DockStyle.Fill;
 							await panel.WebView.EnsureCoreWebView2Async();
 							string officeOnlineUrl = Strings.Pt();
-							string officeViewText2 = Strings.Pr();
-							string officeFileUrl2 = Uri.EscapeDataString(fileUrl);
-							string ifcOfficeOnlineUrl = officeOnlineUrl + officeViewText2 + officeFileUrl2;
+							string officeViewText = Strings.Pr();
+							string officeFileUrl = Uri.EscapeDataString(fileUrl);
+							string ifcOfficeOnlineUrl = officeOnlineUrl + officeViewText + officeFileUrl;
 							panel.WebView.CoreWebView2.ContextMenuRequested += ContextMenuHandlerCache.Instance.OnModelContextMenu;
 							panel.WebView.CoreWebView2.Settings.AreDevToolsEnabled = false;
 							panel.WebView.CoreWebView2.DOMContentLoaded += panel.OnDomContentLoaded;
@@ -328,7 +328,7 @@ namespace HandSchematic_by_MelriTix {
 							SaveFileDialog saveFileDialog = new SaveFileDialog();
 							saveFileDialog.Filter = Strings.PU();
 							saveFileDialog.Title = Strings.Pu();
-							saveFileDialog.FileName = text;
+							saveFileDialog.FileName = title;
 							if (saveFileDialog.ShowDialog() == DialogResult.OK && saveFileDialog.FileName != Strings.C()) {
 								var fileBytes = await webClient.DownloadDataTaskAsync(new Uri(fileUrl));
 								File.WriteAllBytes(saveFileDialog.FileName, fileBytes);
@@ -340,7 +340,7 @@ namespace HandSchematic_by_MelriTix {
 							SaveFileDialog saveFileDialog = new SaveFileDialog();
 							saveFileDialog.Filter = Strings.PV();
 							saveFileDialog.Title = Strings.Pv();
-							saveFileDialog.FileName = text;
+							saveFileDialog.FileName = title;
 							if (saveFileDialog.ShowDialog() == DialogResult.OK && saveFileDialog.FileName != Strings.C()) {
 								var fileBytes = await webClient.DownloadDataTaskAsync(new Uri(fileUrl));
 								File.WriteAllBytes(saveFileDialog.FileName, fileBytes);
@@ -396,24 +396,24 @@ namespace HandSchematic_by_MelriTix {
 							inprog.PerformClick();
 							Cursor.Current = Cursors.Default;
 						} else if (ext == Strings.IZ()) {
-							MouseLayerView on = new MouseLayerView();
-							on.Owner = tab;
+							MouseLayerView boardView = new MouseLayerView();
+							boardView.Owner = tab;
 							var fileBytes = await webClient.DownloadDataTaskAsync(new Uri(fileUrl));
-							on.Matrix = new List<(int, int)>();
-							on.NetNames = new List<(int, string)>();
-							on.Wires = new List<(string, int, int, int, int, int, int)>();
-							on.Pads = new List<(int, int, int, int)>();
-							on.Images = new List<(int, int, int, int, int)>();
+							boardView.Matrix = new List<(int, int)>();
+							boardView.NetNames = new List<(int, string)>();
+							boardView.Wires = new List<(string, int, int, int, int, int, int)>();
+							boardView.Pads = new List<(int, int, int, int)>();
+							boardView.Images = new List<(int, int, int, int, int)>();
 							// The bitmap is sized to the form's client area at load time and is
 							// not resized in this method.
-							on.Surface = new System.Drawing.Bitmap(ClientSize.Width, ClientSize.Height);
+							boardView.Surface = new System.Drawing.Bitmap(ClientSize.Width, ClientSize.Height);
 							ToolStrip toolStrip = new ToolStrip();
-							ToolStripButton back = new ToolStripButton(Strings.cP());
-							ToolStripButton forw = new ToolStripButton(Strings.cp());
-							ToolStripButton ref1 = new ToolStripButton(Strings.cQ());
-							ToolStripButton save = new ToolStripButton(Strings.PZ());
-							ToolStripButton close = new ToolStripButton(Strings.Pz());
-							on.NetSelector = new ComboBox();
+							ToolStripButton topSideButton = new ToolStripButton(Strings.cP());
+							ToolStripButton bottomSideButton = new ToolStripButton(Strings.cp());
+							ToolStripButton searchKeyButton = new ToolStripButton(Strings.cQ());
+							ToolStripButton zoomInButton = new ToolStripButton(Strings.PZ());
+							ToolStripButton zoomOutButton = new ToolStripButton(Strings.Pz());
+							boardView.NetSelector = new ComboBox();
 							string tempFilePathName = Path.GetTempFileName();
 							await File.WriteAllBytesAsync(tempFilePathName, fileBytes);
 							// The temp file is deleted as soon as the reader closes, so a load that fails
@@ -443,7 +443,7 @@ namespace HandSchematic_by_MelriTix {
 											if (line != null) {
 												var matrixParts = line.Split(' ');
 												if (matrixParts.Length == 2 && int.TryParse(matrixParts[0], out int x) && int.TryParse(matrixParts[1], out int y)) {
-													on.Matrix.Add((x, y));
+													boardView.Matrix.Add((x, y));
 												}
 											}
 										}
@@ -459,8 +459,8 @@ namespace HandSchematic_by_MelriTix {
 											// can contain spaces. For example, "12 GND A" gives
 											// (12, "GND A").
 											var parts = line.Split(' ', 2);
-											if (parts.Length == 2 && int.TryParse(parts[0], out int xCoord)) {
-												on.NetNames.Add((xCoord, parts[1]));
+											if (parts.Length == 2 && int.TryParse(parts[0], out int netId)) {
+												boardView.NetNames.Add((netId, parts[1]));
 											}
 										}
 									}
@@ -475,7 +475,7 @@ namespace HandSchematic_by_MelriTix {
 												int.TryParse(parts[4], out int y2) &&
 												int.TryParse(parts[5], out int widthLine) &&
 												int.TryParse(parts[6], out int lineType)) {
-												on.Wires.Add((parts[0], x1, y1, x2, y2, widthLine, lineType));
+												boardView.Wires.Add((parts[0], x1, y1, x2, y2, widthLine, lineType));
 											}
 										}
 									}
@@ -488,7 +488,7 @@ namespace HandSchematic_by_MelriTix {
 												int.TryParse(parts[1], out int y1) &&
 												int.TryParse(parts[2], out int diameter) &&
 												int.TryParse(parts[3], out int filled)) {
-												on.Pads.Add((x1, y1, diameter, filled));
+												boardView.Pads.Add((x1, y1, diameter, filled));
 											}
 										}
 									}
@@ -502,18 +502,18 @@ namespace HandSchematic_by_MelriTix {
 												int.TryParse(parts[2], out int borderX) &&
 												int.TryParse(parts[3], out int borderY) &&
 												int.TryParse(parts[4], out int borderIndex)) {
-												on.Images.Add((x1, y1, borderX, borderY, borderIndex));
+												boardView.Images.Add((x1, y1, borderX, borderY, borderIndex));
 											}
 										}
 									}
 								}
 								// There is one entry per NetNames item, in list order, so an
 								// NetSelector index is also an index into NetNames.
-								foreach (var label in on.NetNames) {
-									on.NetSelector.Items.Add($"{label.Item1}{Strings.CS()}{label.Item2}");
+								foreach (var label in boardView.NetNames) {
+									boardView.NetSelector.Items.Add($"{label.Item1}{Strings.CS()}{label.Item2}");
 								}
 							}
-							on.Canvas = new PictureBox {
+							boardView.Canvas = new PictureBox {
 								SizeMode = PictureBoxSizeMode.StretchImage,
 								Dock = DockStyle.Fill
 							};
@@ -522,48 +522,48 @@ namespace HandSchematic_by_MelriTix {
 							// and the message box shows the error.
 							typeof(PictureBox).InvokeMember(Strings.pC(),
 								System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.SetProperty,
-								null, on.Canvas, new object[] { true });
-							on.IsTopSide = true;
-							on.NetSelector.SelectedIndexChanged += on.OnNetSelected;
-							on.Canvas.MouseMove += on.HandleMouseMove;
-							on.Canvas.MouseWheel += on.HandleMouseWheel;
-							on.Canvas.MouseDown += on.HandleMouseDown;
-							on.Canvas.MouseUp += OnCanvasMouseUp;
-							back.Click += on.OnTopSideClick;
-							forw.Click += on.OnBottomSideClick;
-							ref1.Click += ContextMenuHandlerCache.Instance.OnSearchClick;
-							save.Click += on.OnZoomIn;
-							close.Click += on.OnZoomOut;
-							on.Owner.Page.Controls.Add(on.Canvas);
-							on.Owner.Page.Controls.Add(toolStrip);
-							on.Owner.Page.Controls.Add(on.Owner.CompareBox);
-							on.Owner.CompareBox.BringToFront();
+								null, boardView.Canvas, new object[] { true });
+							boardView.IsTopSide = true;
+							boardView.NetSelector.SelectedIndexChanged += boardView.OnNetSelected;
+							boardView.Canvas.MouseMove += boardView.HandleMouseMove;
+							boardView.Canvas.MouseWheel += boardView.HandleMouseWheel;
+							boardView.Canvas.MouseDown += boardView.HandleMouseDown;
+							boardView.Canvas.MouseUp += OnCanvasMouseUp;
+							topSideButton.Click += boardView.OnTopSideClick;
+							bottomSideButton.Click += boardView.OnBottomSideClick;
+							searchKeyButton.Click += ContextMenuHandlerCache.Instance.OnSearchClick;
+							zoomInButton.Click += boardView.OnZoomIn;
+							zoomOutButton.Click += boardView.OnZoomOut;
+							boardView.Owner.Page.Controls.Add(boardView.Canvas);
+							boardView.Owner.Page.Controls.Add(toolStrip);
+							boardView.Owner.Page.Controls.Add(boardView.Owner.CompareBox);
+							boardView.Owner.CompareBox.BringToFront();
 							// The position is taken from the form's Width, not the page's. For
 							// example, a width of 1200 and a box width of 100 give x = 860.
-							on.Owner.CompareBox.Location = new System.Drawing.Point(Width - on.Owner.CompareBox.Width - 240, 0);
-							toolStrip.Items.Add(save);
-							toolStrip.Items.Add(close);
-							toolStrip.Items.Add(back);
-							toolStrip.Items.Add(forw);
+							boardView.Owner.CompareBox.Location = new System.Drawing.Point(Width - boardView.Owner.CompareBox.Width - 240, 0);
+							toolStrip.Items.Add(zoomInButton);
+							toolStrip.Items.Add(zoomOutButton);
+							toolStrip.Items.Add(topSideButton);
+							toolStrip.Items.Add(bottomSideButton);
 							versionLabel = new ToolStripLabel();
 							toolStrip.Items.Add(versionLabel);
 							versionLabel.Text = Strings.pc();
-							ToolStripControlHost controlHost = new ToolStripControlHost(on.NetSelector);
+							ToolStripControlHost controlHost = new ToolStripControlHost(boardView.NetSelector);
 							toolStrip.Items.Add(controlHost);
-							mainTabControl.TabPages.Add(on.Owner.Page);
-							mainTabControl.SelectedTab = on.Owner.Page;
-							// This runs on.OnBottomSideClick once after the page is shown and
+							mainTabControl.TabPages.Add(boardView.Owner.Page);
+							mainTabControl.SelectedTab = boardView.Owner.Page;
+							// This runs boardView.OnBottomSideClick once after the page is shown and
 							// before the first Redraw.
-							forw.PerformClick();
+							bottomSideButton.PerformClick();
 							Cursor.Current = Cursors.Default;
-							on.Redraw();
-							on = null;
+							boardView.Redraw();
+							boardView = null;
 							toolStrip = null;
-							back = null;
-							forw = null;
-							ref1 = null;
-							save = null;
-							close = null;
+							topSideButton = null;
+							bottomSideButton = null;
+							searchKeyButton = null;
+							zoomInButton = null;
+							zoomOutButton = null;
 							tempFilePathName = null;
 						} else if (ext == Strings.pD()) {
 							WebViewLoader loader = new WebViewLoader();
@@ -572,9 +572,9 @@ namespace HandSchematic_by_MelriTix {
 							loader.WebView.Dock = DockStyle.Fill;
 							await loader.WebView.EnsureCoreWebView2Async();
 							string officeOnlineUrl = Strings.Pt();
-							string officeViewText2 = Strings.Pr();
-							string officeFileUrl2 = Uri.EscapeDataString(fileUrl);
-							string pdfOfficeOnlineUrl = officeOnlineUrl + officeViewText2 + officeFileUrl2;
+							string officeViewText = Strings.Pr();
+							string officeFileUrl = Uri.EscapeDataString(fileUrl);
+							string pdfOfficeOnlineUrl = officeOnlineUrl + officeViewText + officeFileUrl;
 							loader.WebView.CoreWebView2.ContextMenuRequested += ContextMenuHandlerCache.Instance.OnViewerContextMenu;
 							loader.WebView.CoreWebView2.Settings.AreDevToolsEnabled = false;
 							loader.WebView.CoreWebView2.DOMContentLoaded += loader.OnDomContentLoaded;
@@ -599,15 +599,15 @@ namespace HandSchematic_by_MelriTix {
 							pdfTab.PdfViewer.ZoomMax = 20;
 							pdfTab.PdfViewer.ZoomFactor = 1.2;
 							MenuStrip pdfMenu = new MenuStrip();
-							ToolStripMenuItem firstItem = new ToolStripMenuItem(Strings.pE());
-							ToolStripMenuItem secondItem = new ToolStripMenuItem(Strings.pe());
+							ToolStripMenuItem zoomInItem = new ToolStripMenuItem(Strings.pE());
+							ToolStripMenuItem zoomOutItem = new ToolStripMenuItem(Strings.pe());
 							pdfTab.SearchBox = new ToolStripTextBox { Width = 200 };
 							ToolStripMenuItem searchItem = new ToolStripMenuItem(Strings.cd());
 							ToolStripMenuItem thirdItem = new ToolStripMenuItem(Strings.pF());
-							firstItem.Click += ContextMenuHandlerCache.Instance.OnZoomInClick;
-							secondItem.Click += ContextMenuHandlerCache.Instance.OnZoomOutClick;
-							pdfMenu.Items.Add(firstItem);
-							pdfMenu.Items.Add(secondItem);
+							zoomInItem.Click += ContextMenuHandlerCache.Instance.OnZoomInClick;
+							zoomOutItem.Click += ContextMenuHandlerCache.Instance.OnZoomOutClick;
+							pdfMenu.Items.Add(zoomInItem);
+							pdfMenu.Items.Add(zoomOutItem);
 							pdfMenu.Items.Add(thirdItem);
 							pdfMenu.Items.Add(new ToolStripLabel(Strings.iF()));
 							pdfMenu.Items.Add(pdfTab.SearchBox);

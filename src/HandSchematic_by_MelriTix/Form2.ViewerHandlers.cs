@@ -46,15 +46,15 @@ namespace HandSchematic_by_MelriTix
                 else
                 {
                     bool found = false;
-                    foreach (var comp in Pads)
+                    foreach (var pad in Pads)
                     {
-                        float padX = comp.Item1;
-                        float padY = comp.Item2;
+                        float padX = pad.Item1;
+                        float padY = pad.Item2;
                         float radius = 8.0f;
 
                         // Only pads whose side value matches the side currently shown (1 for top,
                         // 2 for bottom) can be hit.
-                        if ((IsTopSide && comp.Item4 == 1) || (!IsTopSide && comp.Item4 == 2))
+                        if ((IsTopSide && pad.Item4 == 1) || (!IsTopSide && pad.Item4 == 2))
                         {
                             // Hover uses a square of half-width 8 board units, while a click uses
                             // a circle of radius 8, so hover can hit a corner that a click misses.
@@ -63,14 +63,14 @@ namespace HandSchematic_by_MelriTix
                                 Owner.Parent.Form.tabCloseToolTip.Show($"{Strings.PJ()}{padX}{Strings.aC()}{padY}{Strings.x()}", Canvas, e.Location);
 
                                 found = true;
-                                foreach (var item in NetNames)
+                                foreach (var net in NetNames)
                                 {
                                     // Net ids are compared through ToString, so Item1 and Item3
                                     // only need matching text, not matching types. The first match
                                     // wins.
-                                    if (item.Item1.ToString() == comp.Item3.ToString())
+                                    if (net.Item1.ToString() == pad.Item3.ToString())
                                     {
-                                        NetSelector.SelectedItem = $"{item.Item1}{Strings.CS()}{item.Item2}";
+                                        NetSelector.SelectedItem = $"{net.Item1}{Strings.CS()}{net.Item2}";
                                         break;
                                     }
                                 }
@@ -138,22 +138,22 @@ namespace HandSchematic_by_MelriTix
                     float boardX = (e.X - Owner.Parent.Form.panOffset.X) / scale;
                     float boardY = (e.Y - Owner.Parent.Form.panOffset.Y) / scale;
 
-                    foreach (var comp in Pads)
+                    foreach (var pad in Pads)
                     {
-                        float padX = comp.Item1;
-                        float padY = comp.Item2;
+                        float padX = pad.Item1;
+                        float padY = pad.Item2;
                         float radius = 8.0f;
 
-                        if ((IsTopSide && comp.Item4 == 1) || (!IsTopSide && comp.Item4 == 2))
+                        if ((IsTopSide && pad.Item4 == 1) || (!IsTopSide && pad.Item4 == 2))
                         {
                             if (Math.Sqrt(Math.Pow(boardX - padX, 2) + Math.Pow(boardY - padY, 2)) <= radius)
                             {
                                 Owner.Parent.Form.tabCloseToolTip.Show($"{Strings.PJ()}{padX}{Strings.aC()}{padY}{Strings.x()}", Canvas, e.Location);
-                                foreach (var item in NetNames)
+                                foreach (var net in NetNames)
                                 {
-                                    if (item.Item1.ToString() == comp.Item3.ToString())
+                                    if (net.Item1.ToString() == pad.Item3.ToString())
                                     {
-                                        NetSelector.SelectedItem = $"{item.Item1}{Strings.CS()}{item.Item2}";
+                                        NetSelector.SelectedItem = $"{net.Item1}{Strings.CS()}{net.Item2}";
                                         // Both exits stop at the first pad hit, whether or not a
                                         // net matched.
                                         return;
@@ -256,11 +256,11 @@ namespace HandSchematic_by_MelriTix
 
             internal void OnSearchRequested(object sender, EventArgs e)
             {
-                string use = SearchBox.Text;
+                string query = SearchBox.Text;
                 // Blank or whitespace-only text starts no search.
-                if (!string.IsNullOrWhiteSpace(use))
+                if (!string.IsNullOrWhiteSpace(query))
                 {
-                    PdfViewer.Document.Search(use, false, false);
+                    PdfViewer.Document.Search(query, false, false);
                 }
             }
         }

@@ -162,10 +162,10 @@ namespace HandSchematic_by_MelriTix
 
         private async void OpenRemotePathPage()
         {
-            string remotepath = Localization.Strings.pP();
+            string title = Localization.Strings.pP();
             foreach (TabPage page in mainTabControl.TabPages)
             {
-                if (page.Text == remotepath)
+                if (page.Text == title)
                 {
                     mainTabControl.SelectedTab = page;
                     return;
@@ -173,31 +173,31 @@ namespace HandSchematic_by_MelriTix
             }
 
             TabPage tabPage = new TabPage();
-            tabPage.Text = remotepath;
+            tabPage.Text = title;
 
-            tabPage.Name = remotepath + mainTabControl.TabPages.Count;
+            tabPage.Name = title + mainTabControl.TabPages.Count;
             // Here the window is maximised only when a new tab is created. OpenNavigationPage
             // maximises even when it reuses an existing tab.
             WindowState = FormWindowState.Maximized;
 
-            WebView2 toTabWebview = new WebView2();
-            toTabWebview.Dock = DockStyle.Fill;
-            await toTabWebview.EnsureCoreWebView2Async(null);
+            WebView2 webView = new WebView2();
+            webView.Dock = DockStyle.Fill;
+            await webView.EnsureCoreWebView2Async(null);
             PageState pageState = new PageState();
-            pageState.WebView = toTabWebview;
+            pageState.WebView = webView;
             pageState.UserName = global::Clipboard.AppSettings.UserName;
             // The handler gets the view and the current user name. It is attached before Source
             // is set, so the first page's DOMContentLoaded is not missed.
-            toTabWebview.CoreWebView2.DOMContentLoaded += pageState.OnDomContentLoaded;
-            toTabWebview.Source = new Uri(Localization.Strings.pp());
-            toTabWebview.CoreWebView2.Settings.AreDevToolsEnabled = false;
-            toTabWebview.CoreWebView2.Settings.AreDefaultContextMenusEnabled = false;
-            tabPage.Controls.Add(toTabWebview);
+            webView.CoreWebView2.DOMContentLoaded += pageState.OnDomContentLoaded;
+            webView.Source = new Uri(Localization.Strings.pp());
+            webView.CoreWebView2.Settings.AreDevToolsEnabled = false;
+            webView.CoreWebView2.Settings.AreDefaultContextMenusEnabled = false;
+            tabPage.Controls.Add(webView);
 
             mainTabControl.TabPages.Add(tabPage);// dodaje mi go jak nie ma
             mainTabControl.SelectedTab = tabPage;
             // The script runs only after the tab has been added and selected.
-            await toTabWebview.CoreWebView2.ExecuteScriptAsync(Localization.Strings.pQ());
+            await webView.CoreWebView2.ExecuteScriptAsync(Localization.Strings.pQ());
         }
 
         private async void OpenNavigationPage()

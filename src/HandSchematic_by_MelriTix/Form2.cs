@@ -21,19 +21,19 @@ namespace HandSchematic_by_MelriTix
 
                 #region Panel Principal
                 // Panel principal
-                Panel ap = new Panel
+                Panel mainPanel = new Panel
                 {
                     Dock = DockStyle.Fill,
                     AutoScroll = true,
                 };
-                PictureBox ad = new PictureBox
+                PictureBox toolsPicture = new PictureBox
                 {
                     Dock = DockStyle.Fill,
                     SizeMode = PictureBoxSizeMode.StretchImage,
                     Image = ImageResources.HandSchematic_Tools1,
                 };
-                ap.Controls.Add(ad);
-                this.startTabPage.Controls.Add(ap);
+                mainPanel.Controls.Add(toolsPicture);
+                this.startTabPage.Controls.Add(mainPanel);
                 #endregion
 
                 // Nombre de la notificación
@@ -125,7 +125,7 @@ namespace HandSchematic_by_MelriTix
                         pendientes.Add((parentDirectory, node));
                     }
                 }
-                ap.BringToFront();
+                mainPanel.BringToFront();
 
                 // Añadir nodos pendientes a sus padres
                 foreach (var (parentDirectory, node) in pendientes)
@@ -203,13 +203,13 @@ namespace HandSchematic_by_MelriTix
             List<TabPage> nuevaVentana = new List<TabPage>();
 
             // Comprobar si se ha seleccionado el CheckBox
-            foreach (TabPage LoadFileTab in this.mainTabControl.TabPages)
+            foreach (TabPage page in this.mainTabControl.TabPages)
             {
-                foreach (var control in LoadFileTab.Controls)
+                foreach (var control in page.Controls)
                 {
-                    if (control is CheckBox CheckBox && CheckBox.Checked)
+                    if (control is CheckBox checkBox && checkBox.Checked)
                     {
-                        nuevaVentana.Add(LoadFileTab);
+                        nuevaVentana.Add(page);
                     }
                 }
             }
@@ -282,14 +282,14 @@ namespace HandSchematic_by_MelriTix
 
             // Crear el botón de cierre
             ToolStripButton btnClose = new ToolStripButton(this.tabButtonText);
-            ToolStripLabel ToolStripLabel = new ToolStripLabel
+            ToolStripLabel titleLabel = new ToolStripLabel
             {
                 Text = Localization.Strings.Base26() + title,
                 ToolTipText = title
             };
             // Agregamos los elementos a la barra de herramientas
             toolStrip.Items.Add(btnClose);
-            toolStrip.Items.Add(ToolStripLabel);
+            toolStrip.Items.Add(titleLabel);
 
             // Crear el ToolStripTextBox
             state.ComponentBox = new ToolStripTextBox
@@ -302,11 +302,11 @@ namespace HandSchematic_by_MelriTix
             // Botones para cada lado del panel
             ToolStripButton btnLeft = new ToolStripButton(Localization.Strings.Base28());
             ToolStripButton btnRight = new ToolStripButton(Localization.Strings.Base29());
-            ToolStripSeparator ToolStripSeparator = new ToolStripSeparator();
-            ToolStripLabel ToolStripLabelName = new ToolStripLabel(Localization.Strings.Base30());
+            ToolStripSeparator separator = new ToolStripSeparator();
+            ToolStripLabel componentLabel = new ToolStripLabel(Localization.Strings.Base30());
             // Añadimos los elementos a la barra de herramientas
-            toolStrip.Items.Add(ToolStripSeparator);
-            toolStrip.Items.Add(ToolStripLabelName);
+            toolStrip.Items.Add(separator);
+            toolStrip.Items.Add(componentLabel);
             toolStrip.Items.Add(state.ComponentBox);
             toolStrip.Items.Add(btnLeft);
             toolStrip.Items.Add(btnRight);
@@ -477,11 +477,11 @@ namespace HandSchematic_by_MelriTix
             for (int i = 0; i < this.mainTabControl.TabPages.Count; i++)
             {
                 // Obtener el área de la pestaña actual
-                Rectangle tabRectED = this.mainTabControl.GetTabRect(i);
-                tabRectED.Inflate(-2, -2); // Ajustar padding interno
+                Rectangle tabRect = this.mainTabControl.GetTabRect(i);
+                tabRect.Inflate(-2, -2); // Ajustar padding interno
 
                 // Área del botón de cerrar
-                Rectangle closeButtonRect = new Rectangle(tabRectED.Right - 13, tabRectED.Top + (tabRectED.Height - 13) / 2, 13, 13);
+                Rectangle closeButtonRect = new Rectangle(tabRect.Right - 13, tabRect.Top + (tabRect.Height - 13) / 2, 13, 13);
 
                 // Verificar si el cursor está sobre el botón de cerrar
                 if (closeButtonRect.Contains(e.Location)) // Ajusta el área del botón
@@ -551,8 +551,8 @@ namespace HandSchematic_by_MelriTix
             {
                 // Obtener el TabPage actual
                 TabPage tabPage = this.mainTabControl.TabPages[e.Index];
-                Rectangle tabRectE = this.mainTabControl.GetTabRect(e.Index);
-                tabRectE.Inflate(-2, -2);
+                Rectangle tabRect = this.mainTabControl.GetTabRect(e.Index);
+                tabRect.Inflate(-2, -2);
 
                 // Dibujar el icono PNG
                 Bitmap closeIcon = ImageResources.close;
@@ -567,11 +567,11 @@ namespace HandSchematic_by_MelriTix
                         gIcon.DrawImage(closeIcon, new Rectangle(0, 0, iconSize, iconSize));
                     }
                     int padding = 5;
-                    e.Graphics.DrawImage(resizedIcon, tabRectE.Right - resizedIcon.Width - padding, tabRectE.Top + (tabRectE.Height - resizedIcon.Height) / 2);
+                    e.Graphics.DrawImage(resizedIcon, tabRect.Right - resizedIcon.Width - padding, tabRect.Top + (tabRect.Height - resizedIcon.Height) / 2);
                 }
 
                 // Dibujar el texto de la pestaña
-                TextRenderer.DrawText(e.Graphics, tabPage.Text, tabPage.Font, tabRectE, tabPage.ForeColor, TextFormatFlags.Left);
+                TextRenderer.DrawText(e.Graphics, tabPage.Text, tabPage.Font, tabRect, tabPage.ForeColor, TextFormatFlags.Left);
             }
             catch (Exception ex)
             {
@@ -606,26 +606,26 @@ namespace HandSchematic_by_MelriTix
             {
                 // Obtener el TabPage actual
                 TabPage tabPage = this.mainTabControl.TabPages[e.Index];
-                Rectangle tabRectE = this.mainTabControl.GetTabRect(e.Index);
-                tabRectE.Inflate(-2, -2);
+                Rectangle tabRect = this.mainTabControl.GetTabRect(e.Index);
+                tabRect.Inflate(-2, -2);
 
                 // Dibujar el icono PNG estándar
-                Bitmap closeIcon = SystemIcons.Error.ToBitmap();
+                Bitmap errorIcon = SystemIcons.Error.ToBitmap();
                 int iconSize = 13;
                 using (Bitmap resizedIcon = new Bitmap(iconSize, iconSize))
                 {
                     using (Graphics gIcon = Graphics.FromImage(resizedIcon))
                     {
-                        gIcon.DrawImage(closeIcon, new Rectangle(0, 0, iconSize, iconSize));
+                        gIcon.DrawImage(errorIcon, new Rectangle(0, 0, iconSize, iconSize));
                     }
-                    closeIcon.Dispose();
+                    errorIcon.Dispose();
                     // The error icon is drawn flush with the right edge, without the 5-pixel
                     // padding of the close icon.
-                    e.Graphics.DrawImage(resizedIcon, tabRectE.Right - resizedIcon.Width, tabRectE.Top + (tabRectE.Height - resizedIcon.Height) / 2);
+                    e.Graphics.DrawImage(resizedIcon, tabRect.Right - resizedIcon.Width, tabRect.Top + (tabRect.Height - resizedIcon.Height) / 2);
                 }
 
                 // Dibujar el texto de la pestaña
-                TextRenderer.DrawText(e.Graphics, tabPage.Text, tabPage.Font, tabRectE, tabPage.ForeColor, TextFormatFlags.Left);
+                TextRenderer.DrawText(e.Graphics, tabPage.Text, tabPage.Font, tabRect, tabPage.ForeColor, TextFormatFlags.Left);
 
             }
             catch (Exception ex)
