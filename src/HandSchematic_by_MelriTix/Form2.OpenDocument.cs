@@ -152,8 +152,7 @@ namespace HandSchematic_by_MelriTix {
 							// Strings.IR() is clicked. Here that is acceleratorsButton, which runs
 							// tab.DisableKeyAccelerators once on load.
 							foreach (Control control in tab.Page.Controls) {
-								if (control is Button) {
-									Button button = control as Button;
+								if (control is Button button) {
 									if (button.Text == Strings.IR())
 										button.PerformClick();
 								}

@@ -759,9 +759,8 @@ namespace HandSchematic_by_MelriTix
             {
                 // Only non-Button controls are descended into. Every button whose text equals the
                 // localized label is clicked, not just the first one found.
-                if (c is Button)
+                if (c is Button button)
                 {
-                    Button button = c as Button;
                     if (button.Text == Localization.Strings.HSButtonText())
                     {
                         button.PerformClick();
