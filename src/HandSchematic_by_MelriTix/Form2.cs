@@ -21,19 +21,19 @@ namespace HandSchematic_by_MelriTix
 
                 #region Panel Principal
                 // Panel principal
-                Panel ap = new Panel
+                Panel mainPanel = new Panel
                 {
                     Dock = DockStyle.Fill,
                     AutoScroll = true,
                 };
-                PictureBox ad = new PictureBox
+                PictureBox toolsPicture = new PictureBox
                 {
                     Dock = DockStyle.Fill,
                     SizeMode = PictureBoxSizeMode.StretchImage,
                     Image = ImageResources.HandSchematic_Tools1,
                 };
-                ap.Controls.Add(ad);
-                this.treeTabPage.Controls.Add(ap);
+                mainPanel.Controls.Add(toolsPicture);
+                this.startTabPage.Controls.Add(mainPanel);
                 #endregion
 
                 // Nombre de la notificación
@@ -125,7 +125,7 @@ namespace HandSchematic_by_MelriTix
                         pendientes.Add((parentDirectory, node));
                     }
                 }
-                ap.BringToFront();
+                mainPanel.BringToFront();
 
                 // Añadir nodos pendientes a sus padres
                 foreach (var (parentDirectory, node) in pendientes)
@@ -203,13 +203,13 @@ namespace HandSchematic_by_MelriTix
             List<TabPage> nuevaVentana = new List<TabPage>();
 
             // Comprobar si se ha seleccionado el CheckBox
-            foreach (TabPage LoadFileTab in this.mainTabControl.TabPages)
+            foreach (TabPage page in this.mainTabControl.TabPages)
             {
-                foreach (var control in LoadFileTab.Controls)
+                foreach (var control in page.Controls)
                 {
-                    if (control is CheckBox CheckBox && CheckBox.Checked)
+                    if (control is CheckBox checkBox && checkBox.Checked)
                     {
-                        nuevaVentana.Add(LoadFileTab);
+                        nuevaVentana.Add(page);
                     }
                 }
             }
@@ -282,14 +282,14 @@ namespace HandSchematic_by_MelriTix
 
             // Crear el botón de cierre
             ToolStripButton btnClose = new ToolStripButton(this.tabButtonText);
-            ToolStripLabel ToolStripLabel = new ToolStripLabel
+            ToolStripLabel titleLabel = new ToolStripLabel
             {
                 Text = Localization.Strings.Base26() + title,
                 ToolTipText = title
             };
             // Agregamos los elementos a la barra de herramientas
             toolStrip.Items.Add(btnClose);
-            toolStrip.Items.Add(ToolStripLabel);
+            toolStrip.Items.Add(titleLabel);
 
             // Crear el ToolStripTextBox
             state.ComponentBox = new ToolStripTextBox
@@ -302,11 +302,11 @@ namespace HandSchematic_by_MelriTix
             // Botones para cada lado del panel
             ToolStripButton btnLeft = new ToolStripButton(Localization.Strings.Base28());
             ToolStripButton btnRight = new ToolStripButton(Localization.Strings.Base29());
-            ToolStripSeparator ToolStripSeparator = new ToolStripSeparator();
-            ToolStripLabel ToolStripLabelName = new ToolStripLabel(Localization.Strings.Base30());
+            ToolStripSeparator separator = new ToolStripSeparator();
+            ToolStripLabel componentLabel = new ToolStripLabel(Localization.Strings.Base30());
             // Añadimos los elementos a la barra de herramientas
-            toolStrip.Items.Add(ToolStripSeparator);
-            toolStrip.Items.Add(ToolStripLabelName);
+            toolStrip.Items.Add(separator);
+            toolStrip.Items.Add(componentLabel);
             toolStrip.Items.Add(state.ComponentBox);
             toolStrip.Items.Add(btnLeft);
             toolStrip.Items.Add(btnRight);
@@ -332,11 +332,11 @@ namespace HandSchematic_by_MelriTix
             };
             state.LeftTabs.TabPages.Add(state.DetachedTabs[1].Tab);
             // These form fields now point at the left panel's tab and its viewers, so later code
-            // using documentsTab, pdfViewerMain or browserMain works on that file.
-            this.documentsTab = state.DetachedTabs[1].Tab;
-            this.pdfViewerMain = this.documentsTab.Controls.OfType<SumatraPDF.SumatraPDFControl>().FirstOrDefault();
-            this.browserMain = this.documentsTab.Controls.OfType<Microsoft.Web.WebView2.WinForms.WebView2>().FirstOrDefault();
-            state.PrimaryViewer = CalcularColumnas(this.documentsTab);
+            // using leftTab, leftPdfViewer or leftBrowser works on that file.
+            this.leftTab = state.DetachedTabs[1].Tab;
+            this.leftPdfViewer = this.leftTab.Controls.OfType<SumatraPDF.SumatraPDFControl>().FirstOrDefault();
+            this.leftBrowser = this.leftTab.Controls.OfType<Microsoft.Web.WebView2.WinForms.WebView2>().FirstOrDefault();
+            state.PrimaryViewer = FindBoardViewer(this.leftTab);
 
             // Panel Derecha
             state.RightTabs = new TabControl
@@ -345,29 +345,29 @@ namespace HandSchematic_by_MelriTix
             };
             state.RightTabs.TabPages.Add(state.DetachedTabs[0].Tab);
             // Likewise these fields now point at the right panel's tab and its viewers.
-            this.firstTabPage = state.DetachedTabs[0].Tab;
-            this.firstPdfViewer = this.firstTabPage.Controls.OfType<SumatraPDF.SumatraPDFControl>().FirstOrDefault();
-            this.browserSecondary = this.firstTabPage.Controls.OfType<Microsoft.Web.WebView2.WinForms.WebView2>().FirstOrDefault();
-            state.SecondaryViewer = CalcularColumnas(this.firstTabPage);
+            this.rightTab = state.DetachedTabs[0].Tab;
+            this.rightPdfViewer = this.rightTab.Controls.OfType<SumatraPDF.SumatraPDFControl>().FirstOrDefault();
+            this.rightBrowser = this.rightTab.Controls.OfType<Microsoft.Web.WebView2.WinForms.WebView2>().FirstOrDefault();
+            state.SecondaryViewer = FindBoardViewer(this.rightTab);
 
             // Ajustar componentes
-            if (this.pdfViewerMain != null)
+            if (this.leftPdfViewer != null)
             {
                 // Viewers fill their tab so they follow the split panels' size. A tab without a
                 // PDF viewer or browser skips its step.
-                this.pdfViewerMain.Dock = DockStyle.Fill;
+                this.leftPdfViewer.Dock = DockStyle.Fill;
             }
-            if (this.browserMain != null)
+            if (this.leftBrowser != null)
             {
-                this.browserMain.Dock = DockStyle.Fill;
+                this.leftBrowser.Dock = DockStyle.Fill;
             }
-            if (this.firstPdfViewer != null)
+            if (this.rightPdfViewer != null)
             {
-                this.firstPdfViewer.Dock = DockStyle.Fill;
+                this.rightPdfViewer.Dock = DockStyle.Fill;
             }
-            if (this.browserSecondary != null)
+            if (this.rightBrowser != null)
             {
-                this.browserSecondary.Dock = DockStyle.Fill;
+                this.rightBrowser.Dock = DockStyle.Fill;
             }
 
             // Agregar controles al panel
@@ -375,9 +375,9 @@ namespace HandSchematic_by_MelriTix
             state.Splitter.Panel2.Controls.Add(state.RightTabs);
 
             // Agregar eventos a componentes
-            state.CloseHandler = state.LayoutOverlay;
-            state.ResizeHandler = state.OnCloseButtonClick;
-            state.SizeChangedHandler = state.OnCloseMenuClick;
+            state.LayoutHandler = state.LayoutOverlay;
+            state.ResizeHandler = state.OnFormResize;
+            state.SizeChangedHandler = state.OnOverlaySizeChanged;
             this.Resize += state.ResizeHandler;
             state.OverlayPanel.SizeChanged += state.SizeChangedHandler;
             btnLeft.Click += state.OnComponentPicked;
@@ -397,9 +397,9 @@ namespace HandSchematic_by_MelriTix
             state.OverlayPanel.PerformLayout();
             // Called once by hand after PerformLayout, so the sizes it reads already include the
             // docked splitter and toolbar.
-            state.CloseHandler.Invoke();
+            state.LayoutHandler.Invoke();
             state.OverlayPanel.BringToFront();
-            this.isBusy = true;
+            this.isComparing = true;
             // Recorrer todos los controles del TabPage
             foreach (var control in state.LeftTabs.TabPages[0].Controls)
             {
@@ -423,7 +423,7 @@ namespace HandSchematic_by_MelriTix
 
         #region Clase Contenedor
         #region PDF Zoom
-        private void OnPdfMouseDown(object sender, MouseEventArgs e)
+        private void OnPdfMouseClick(object sender, MouseEventArgs e)
         {
             // Anula el controlador por el predeterminado del control. The viewer's MouseClick,
             // which this handler is wired to, gives plain MouseEventArgs with nothing to mark.
@@ -477,11 +477,11 @@ namespace HandSchematic_by_MelriTix
             for (int i = 0; i < this.mainTabControl.TabPages.Count; i++)
             {
                 // Obtener el área de la pestaña actual
-                Rectangle tabRectED = this.mainTabControl.GetTabRect(i);
-                tabRectED.Inflate(-2, -2); // Ajustar padding interno
+                Rectangle tabRect = this.mainTabControl.GetTabRect(i);
+                tabRect.Inflate(-2, -2); // Ajustar padding interno
 
                 // Área del botón de cerrar
-                Rectangle closeButtonRect = new Rectangle(tabRectED.Right - 13, tabRectED.Top + (tabRectED.Height - 13) / 2, 13, 13);
+                Rectangle closeButtonRect = new Rectangle(tabRect.Right - 13, tabRect.Top + (tabRect.Height - 13) / 2, 13, 13);
 
                 // Verificar si el cursor está sobre el botón de cerrar
                 if (closeButtonRect.Contains(e.Location)) // Ajusta el área del botón
@@ -551,8 +551,8 @@ namespace HandSchematic_by_MelriTix
             {
                 // Obtener el TabPage actual
                 TabPage tabPage = this.mainTabControl.TabPages[e.Index];
-                Rectangle tabRectE = this.mainTabControl.GetTabRect(e.Index);
-                tabRectE.Inflate(-2, -2);
+                Rectangle tabRect = this.mainTabControl.GetTabRect(e.Index);
+                tabRect.Inflate(-2, -2);
 
                 // Dibujar el icono PNG
                 Bitmap closeIcon = ImageResources.close;
@@ -567,11 +567,11 @@ namespace HandSchematic_by_MelriTix
                         gIcon.DrawImage(closeIcon, new Rectangle(0, 0, iconSize, iconSize));
                     }
                     int padding = 5;
-                    e.Graphics.DrawImage(resizedIcon, tabRectE.Right - resizedIcon.Width - padding, tabRectE.Top + (tabRectE.Height - resizedIcon.Height) / 2);
+                    e.Graphics.DrawImage(resizedIcon, tabRect.Right - resizedIcon.Width - padding, tabRect.Top + (tabRect.Height - resizedIcon.Height) / 2);
                 }
 
                 // Dibujar el texto de la pestaña
-                TextRenderer.DrawText(e.Graphics, tabPage.Text, tabPage.Font, tabRectE, tabPage.ForeColor, TextFormatFlags.Left);
+                TextRenderer.DrawText(e.Graphics, tabPage.Text, tabPage.Font, tabRect, tabPage.ForeColor, TextFormatFlags.Left);
             }
             catch (Exception ex)
             {
@@ -606,26 +606,26 @@ namespace HandSchematic_by_MelriTix
             {
                 // Obtener el TabPage actual
                 TabPage tabPage = this.mainTabControl.TabPages[e.Index];
-                Rectangle tabRectE = this.mainTabControl.GetTabRect(e.Index);
-                tabRectE.Inflate(-2, -2);
+                Rectangle tabRect = this.mainTabControl.GetTabRect(e.Index);
+                tabRect.Inflate(-2, -2);
 
                 // Dibujar el icono PNG estándar
-                Bitmap closeIcon = SystemIcons.Error.ToBitmap();
+                Bitmap errorIcon = SystemIcons.Error.ToBitmap();
                 int iconSize = 13;
                 using (Bitmap resizedIcon = new Bitmap(iconSize, iconSize))
                 {
                     using (Graphics gIcon = Graphics.FromImage(resizedIcon))
                     {
-                        gIcon.DrawImage(closeIcon, new Rectangle(0, 0, iconSize, iconSize));
+                        gIcon.DrawImage(errorIcon, new Rectangle(0, 0, iconSize, iconSize));
                     }
-                    closeIcon.Dispose();
+                    errorIcon.Dispose();
                     // The error icon is drawn flush with the right edge, without the 5-pixel
                     // padding of the close icon.
-                    e.Graphics.DrawImage(resizedIcon, tabRectE.Right - resizedIcon.Width, tabRectE.Top + (tabRectE.Height - resizedIcon.Height) / 2);
+                    e.Graphics.DrawImage(resizedIcon, tabRect.Right - resizedIcon.Width, tabRect.Top + (tabRect.Height - resizedIcon.Height) / 2);
                 }
 
                 // Dibujar el texto de la pestaña
-                TextRenderer.DrawText(e.Graphics, tabPage.Text, tabPage.Font, tabRectE, tabPage.ForeColor, TextFormatFlags.Left);
+                TextRenderer.DrawText(e.Graphics, tabPage.Text, tabPage.Font, tabRect, tabPage.ForeColor, TextFormatFlags.Left);
 
             }
             catch (Exception ex)
@@ -663,7 +663,7 @@ namespace HandSchematic_by_MelriTix
                 Application.Exit();
             }
         }
-        private void ToggleMaximize2(object sender, EventArgs e)
+        private void RefreshAndToggleMaximize(object sender, EventArgs e)
         {
             if (this.WindowState == FormWindowState.Normal)
             {
@@ -706,8 +706,8 @@ namespace HandSchematic_by_MelriTix
         #region Busqueda TreeView
         private void FilterTree(object sender, EventArgs e)
         {
-            this.pathTextBox.BackColor = Color.White;
-            string searchText = this.pathTextBox.Text;
+            this.treeSearchBox.BackColor = Color.White;
+            string searchText = this.treeSearchBox.Text;
             // Earlier matches lose their yellow first, so only the latest match is marked.
             void ClearMatches(TreeNodeCollection nodes)
             {
@@ -728,7 +728,7 @@ namespace HandSchematic_by_MelriTix
             }
             // Pink marks a search with no match. The box is reset to white at the start of each
             // search, so the colour always reflects the latest text.
-            this.pathTextBox.BackColor = Color.LightPink;
+            this.treeSearchBox.BackColor = Color.LightPink;
         }
         private bool FindNodeByText(TreeNode node, string text)
         {
@@ -759,9 +759,8 @@ namespace HandSchematic_by_MelriTix
             {
                 // Only non-Button controls are descended into. Every button whose text equals the
                 // localized label is clicked, not just the first one found.
-                if (c is Button)
+                if (c is Button button)
                 {
-                    Button button = c as Button;
                     if (button.Text == Localization.Strings.HSButtonText())
                     {
                         button.PerformClick();

@@ -53,9 +53,9 @@ namespace HandSchematic.Tests
         {
             using (Form2 form = ShowMainWindow())
             {
-                ClickIcon(form, "toolTipIconC");
+                ClickIcon(form, "divisorTensionIcon");
                 Assert.Single(form.Controls.OfType<DivisorTension>());
-                ClickIcon(form, "toolTipIconC");
+                ClickIcon(form, "divisorTensionIcon");
                 Assert.Empty(form.Controls.OfType<DivisorTension>());
 
                 AppSettings.UserRole = 1;
@@ -76,7 +76,7 @@ namespace HandSchematic.Tests
                 TreeNode folder = tree.Nodes.Add("Laptops");
                 TreeNode board = folder.Nodes.Add("Board 820-3437");
 
-                Ui.Field<TextBox>(form, "pathTextBox").Text = "820-34";
+                Ui.Field<TextBox>(form, "treeSearchBox").Text = "820-34";
 
                 Assert.Same(board, tree.SelectedNode);
                 Assert.True(folder.IsExpanded);
@@ -170,7 +170,7 @@ namespace HandSchematic.Tests
             using (Form2 form = ShowMainWindow())
             {
                 var viewer = new SumatraPDF.SumatraPDFControl();
-                viewer.MouseClick += (MouseEventHandler)Delegate.CreateDelegate(typeof(MouseEventHandler), form, "OnPdfMouseDown");
+                viewer.MouseClick += (MouseEventHandler)Delegate.CreateDelegate(typeof(MouseEventHandler), form, "OnPdfMouseClick");
 
                 Ui.Call(viewer, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
 
@@ -218,14 +218,14 @@ namespace HandSchematic.Tests
                 Ui.SetField(view, "Owner", tab);
                 Ui.SetField(view, "Canvas", canvas);
                 Ui.SetField(view, "Surface", new Bitmap(100, 100));
-                Ui.SetField(view, "ItemSelector", selector);
+                Ui.SetField(view, "NetSelector", selector);
                 Ui.SetField(view, "IsTopSide", true);
                 Ui.SetField(view, "NetNames", new List<(int, string)> { (7, "GND"), (9, "VCC") });
                 Ui.SetField(view, "Pads", new List<(int, int, int, int)> { (20, 20, 7, 1), (80, 80, 9, 1), (50, 50, 9, 2) });
                 Ui.SetField(view, "Wires", new List<(string, int, int, int, int, int, int)>());
                 Ui.SetField(view, "Images", new List<(int, int, int, int, int)>());
-                Ui.SetField(form, "panX", 100f);
-                Ui.SetField(form, "panY", 100f);
+                Ui.SetField(form, "boardWidth", 100f);
+                Ui.SetField(form, "boardHeight", 100f);
                 selector.Items.AddRange(new object[] { "7 GND", "9 VCC" });
                 selector.SelectedIndexChanged += (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), view, "OnNetSelected");
 

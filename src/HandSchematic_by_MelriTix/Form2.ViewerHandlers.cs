@@ -15,62 +15,62 @@ namespace HandSchematic_by_MelriTix
     {
         private sealed partial class MouseLayerView
         {
-            internal void HandleMouseMove(object sender, MouseEventArgs w)
+            internal void HandleMouseMove(object sender, MouseEventArgs e)
             {
                 float width = Canvas.ClientSize.Width;
                 float height = Canvas.ClientSize.Height;
-                float boardWidth = Owner.Parent.Form.panX;
-                float boardHeight = Owner.Parent.Form.panY;
+                float boardWidth = Owner.Parent.Form.boardWidth;
+                float boardHeight = Owner.Parent.Form.boardHeight;
                 float scaleX = width / boardWidth;
                 float scaleY = height / boardHeight;
-                // The base scale fits the whole panX by panY board into the canvas on its tighter
+                // The base scale fits the whole boardWidth by boardHeight board into the canvas on its tighter
                 // axis, then applies the zoom. Example: 800x600 canvas, 400x200 board gives min(2,
                 // 3) = 2; at zoom 1.5 the scale is 3, so mouse X 310 with offset 10 maps to board
                 // X 100.
                 float scale = Math.Min(scaleX, scaleY) * Owner.Parent.Form.zoomFactor;
 
-                float boardX = (w.X - Owner.Parent.Form.panOffset.X) / scale;
-                float boardY = (w.Y - Owner.Parent.Form.panOffset.Y) / scale;
+                float boardX = (e.X - Owner.Parent.Form.panOffset.X) / scale;
+                float boardY = (e.Y - Owner.Parent.Form.panOffset.Y) / scale;
                 if (Owner.Parent.Form.isPanning)
                 {
                     float speed = Owner.Parent.Form.defaultZoom * Owner.Parent.Form.zoomFactor;
                     // The zoomFactor division and the speed multiplication cancel, so each drag
                     // pixel moves the offset by defaultZoom pixels.
-                    Owner.Parent.Form.panOffset.X = Owner.Parent.Form.panOffset.X + (w.X - Owner.Parent.Form.panStartPoint.X) / Owner.Parent.Form.zoomFactor * speed;
-                    Owner.Parent.Form.panOffset.Y = Owner.Parent.Form.panOffset.Y + (w.Y - Owner.Parent.Form.panStartPoint.Y) / Owner.Parent.Form.zoomFactor * speed;
+                    Owner.Parent.Form.panOffset.X = Owner.Parent.Form.panOffset.X + (e.X - Owner.Parent.Form.panStartPoint.X) / Owner.Parent.Form.zoomFactor * speed;
+                    Owner.Parent.Form.panOffset.Y = Owner.Parent.Form.panOffset.Y + (e.Y - Owner.Parent.Form.panStartPoint.Y) / Owner.Parent.Form.zoomFactor * speed;
                     // Resetting the start point makes every move event apply only the delta since
                     // the previous event.
-                    Owner.Parent.Form.panStartPoint = w.Location;
+                    Owner.Parent.Form.panStartPoint = e.Location;
                     Redraw();
                 }
                 else
                 {
                     bool found = false;
-                    foreach (var comp in Pads)
+                    foreach (var pad in Pads)
                     {
-                        float padX = comp.Item1;
-                        float padY = comp.Item2;
+                        float padX = pad.Item1;
+                        float padY = pad.Item2;
                         float radius = 8.0f;
 
                         // Only pads whose side value matches the side currently shown (1 for top,
                         // 2 for bottom) can be hit.
-                        if ((IsTopSide && comp.Item4 == 1) || (!IsTopSide && comp.Item4 == 2))
+                        if ((IsTopSide && pad.Item4 == 1) || (!IsTopSide && pad.Item4 == 2))
                         {
                             // Hover uses a square of half-width 8 board units, while a click uses
                             // a circle of radius 8, so hover can hit a corner that a click misses.
                             if (boardX >= padX - radius && boardX <= padX + radius && boardY >= padY - radius && boardY <= padY + radius)
                             {
-                                Owner.Parent.Form.tabCloseToolTip.Show($"{Strings.PJ()}{padX}{Strings.aC()}{padY}{Strings.x()}", Canvas, w.Location);
+                                Owner.Parent.Form.tabCloseToolTip.Show($"{Strings.PJ()}{padX}{Strings.aC()}{padY}{Strings.x()}", Canvas, e.Location);
 
                                 found = true;
-                                foreach (var item in NetNames)
+                                foreach (var net in NetNames)
                                 {
                                     // Net ids are compared through ToString, so Item1 and Item3
                                     // only need matching text, not matching types. The first match
                                     // wins.
-                                    if (item.Item1.ToString() == comp.Item3.ToString())
+                                    if (net.Item1.ToString() == pad.Item3.ToString())
                                     {
-                                        ItemSelector.SelectedItem = $"{item.Item1}{Strings.CS()}{item.Item2}";
+                                        NetSelector.SelectedItem = $"{net.Item1}{Strings.CS()}{net.Item2}";
                                         break;
                                     }
                                 }
@@ -89,13 +89,13 @@ namespace HandSchematic_by_MelriTix
                 Owner.Parent.Form.cursorPositionLabel.Text = $"{Strings.Pj()}{boardX.ToString(Strings.ab())}{Strings.aC()}{boardY.ToString(Strings.ab())}{Strings.x()}";
             }
 
-            internal void HandleMouseWheel(object sender, MouseEventArgs w)
+            internal void HandleMouseWheel(object sender, MouseEventArgs e)
             {
-                Point location = w.Location;
+                Point location = e.Location;
                 float boardX = (location.X - Owner.Parent.Form.panOffset.X) / Owner.Parent.Form.zoomFactor;
                 float boardY = (location.Y - Owner.Parent.Form.panOffset.Y) / Owner.Parent.Form.zoomFactor;
 
-                if (w.Delta > 0)
+                if (e.Delta > 0)
                 {
                     Owner.Parent.Form.zoomFactor = Owner.Parent.Form.zoomFactor + Owner.Parent.Form.zoomStep;
                 }
@@ -116,44 +116,44 @@ namespace HandSchematic_by_MelriTix
                 Redraw();
             }
 
-            internal void HandleMouseDown(object sender, MouseEventArgs w)
+            internal void HandleMouseDown(object sender, MouseEventArgs e)
             {
-                if (w.Button == MouseButtons.Right)
+                if (e.Button == MouseButtons.Right)
                 {
                     Owner.Parent.Form.Cursor = Cursors.Hand;
 
                     Owner.Parent.Form.isPanning = true;
-                    Owner.Parent.Form.panStartPoint = w.Location;
+                    Owner.Parent.Form.panStartPoint = e.Location;
                 }
-                if (w.Button == MouseButtons.Left)
+                if (e.Button == MouseButtons.Left)
                 {
                     float width = Canvas.ClientSize.Width;
                     float height = Canvas.ClientSize.Height;
-                    float boardWidth = Owner.Parent.Form.panX;
-                    float boardHeight = Owner.Parent.Form.panY;
+                    float boardWidth = Owner.Parent.Form.boardWidth;
+                    float boardHeight = Owner.Parent.Form.boardHeight;
                     float scaleX = width / boardWidth;
                     float scaleY = height / boardHeight;
                     float scale = Math.Min(scaleX, scaleY) * Owner.Parent.Form.zoomFactor;
 
-                    float boardX = (w.X - Owner.Parent.Form.panOffset.X) / scale;
-                    float boardY = (w.Y - Owner.Parent.Form.panOffset.Y) / scale;
+                    float boardX = (e.X - Owner.Parent.Form.panOffset.X) / scale;
+                    float boardY = (e.Y - Owner.Parent.Form.panOffset.Y) / scale;
 
-                    foreach (var comp in Pads)
+                    foreach (var pad in Pads)
                     {
-                        float padX = comp.Item1;
-                        float padY = comp.Item2;
+                        float padX = pad.Item1;
+                        float padY = pad.Item2;
                         float radius = 8.0f;
 
-                        if ((IsTopSide && comp.Item4 == 1) || (!IsTopSide && comp.Item4 == 2))
+                        if ((IsTopSide && pad.Item4 == 1) || (!IsTopSide && pad.Item4 == 2))
                         {
                             if (Math.Sqrt(Math.Pow(boardX - padX, 2) + Math.Pow(boardY - padY, 2)) <= radius)
                             {
-                                Owner.Parent.Form.tabCloseToolTip.Show($"{Strings.PJ()}{padX}{Strings.aC()}{padY}{Strings.x()}", Canvas, w.Location);
-                                foreach (var item in NetNames)
+                                Owner.Parent.Form.tabCloseToolTip.Show($"{Strings.PJ()}{padX}{Strings.aC()}{padY}{Strings.x()}", Canvas, e.Location);
+                                foreach (var net in NetNames)
                                 {
-                                    if (item.Item1.ToString() == comp.Item3.ToString())
+                                    if (net.Item1.ToString() == pad.Item3.ToString())
                                     {
-                                        ItemSelector.SelectedItem = $"{item.Item1}{Strings.CS()}{item.Item2}";
+                                        NetSelector.SelectedItem = $"{net.Item1}{Strings.CS()}{net.Item2}";
                                         // Both exits stop at the first pad hit, whether or not a
                                         // net matched.
                                         return;
@@ -166,26 +166,26 @@ namespace HandSchematic_by_MelriTix
                 }
             }
 
-            internal void OnTopSideChecked(object sender, EventArgs w)
+            internal void OnTopSideClick(object sender, EventArgs e)
             {
                 IsTopSide = true;
                 // Redraw is needed because pad drawing and hit tests both depend on IsTopSide.
                 Redraw();
             }
 
-            internal void OnBottomSideChecked(object sender, EventArgs w)
+            internal void OnBottomSideClick(object sender, EventArgs e)
             {
                 IsTopSide = false;
                 Redraw();
             }
 
-            internal void OnZoomIn(object sender, EventArgs w)
+            internal void OnZoomIn(object sender, EventArgs e)
             {
                 Owner.Parent.Form.zoomFactor = Owner.Parent.Form.zoomFactor + Owner.Parent.Form.zoomStep;
                 Redraw();
             }
 
-            internal void OnZoomOut(object sender, EventArgs w)
+            internal void OnZoomOut(object sender, EventArgs e)
             {
                 Owner.Parent.Form.zoomFactor = Math.Max(Owner.Parent.Form.zoomStep, Owner.Parent.Form.zoomFactor - Owner.Parent.Form.zoomStep);
                 Redraw();
@@ -196,7 +196,7 @@ namespace HandSchematic_by_MelriTix
         {
             public WebView2 WebView;
 
-            internal void OnDomContentLoaded(object sender, CoreWebView2DOMContentLoadedEventArgs w)
+            internal void OnDomContentLoaded(object sender, CoreWebView2DOMContentLoadedEventArgs e)
             {
                 // Runs the script on the page that has just loaded, once per load.
                 WebView.CoreWebView2.ExecuteScriptAsync(Strings.PI());
@@ -220,9 +220,9 @@ namespace HandSchematic_by_MelriTix
                 PdfViewer.ZoomFactor = PdfViewer.ZoomFactor - 0.1f;
             }
 
-            internal void HandleZoomWheel(object sender, MouseEventArgs v)
+            internal void HandleZoomWheel(object sender, MouseEventArgs e)
             {
-                ((HandledMouseEventArgs)v).Handled = true;
+                ((HandledMouseEventArgs)e).Handled = true;
 
                 if (PdfViewer.Parent is ScrollableControl parent)
                 {
@@ -230,9 +230,9 @@ namespace HandSchematic_by_MelriTix
 
                     double oldZoom = PdfViewer.ZoomFactor;
 
-                    if (v.Delta > 0)
+                    if (e.Delta > 0)
                         PdfViewer.ZoomFactor = Math.Min(PdfViewer.ZoomFactor + 0.1f, PdfViewer.ZoomMax);
-                    else if (v.Delta < 0)
+                    else if (e.Delta < 0)
                         PdfViewer.ZoomFactor = Math.Max(PdfViewer.ZoomFactor - 0.1f, PdfViewer.ZoomMin);
 
                     double newZoom = PdfViewer.ZoomFactor;
@@ -254,13 +254,13 @@ namespace HandSchematic_by_MelriTix
                 }
             }
 
-            internal void OnSearchRequested(object s, EventArgs v)
+            internal void OnSearchRequested(object sender, EventArgs e)
             {
-                string use = SearchBox.Text;
+                string query = SearchBox.Text;
                 // Blank or whitespace-only text starts no search.
-                if (!string.IsNullOrWhiteSpace(use))
+                if (!string.IsNullOrWhiteSpace(query))
                 {
-                    PdfViewer.Document.Search(use, false, false);
+                    PdfViewer.Document.Search(query, false, false);
                 }
             }
         }
@@ -272,7 +272,7 @@ namespace HandSchematic_by_MelriTix
             public int TopOffset;
             public int BottomOffset;
             public SplitContainer Splitter;
-            public Action CloseHandler;
+            public Action LayoutHandler;
             public ToolStripTextBox ComponentBox;
             public PCBViewerLocal.PCBViewerControl PrimaryViewer;
             public PCBViewerLocal.PCBViewerControl SecondaryViewer;
@@ -309,14 +309,14 @@ namespace HandSchematic_by_MelriTix
                 }
             }
 
-            internal void OnCloseButtonClick(object s, EventArgs w)
+            internal void OnFormResize(object sender, EventArgs e)
             {
-                CloseHandler();
+                LayoutHandler();
             }
 
-            internal void OnCloseMenuClick(object s, EventArgs w)
+            internal void OnOverlaySizeChanged(object sender, EventArgs e)
             {
-                CloseHandler();
+                LayoutHandler();
             }
 
             internal string GetSelectedComponentName()
@@ -370,13 +370,13 @@ namespace HandSchematic_by_MelriTix
                 send();
             }
 
-            internal void OnComponentPicked(object s, EventArgs w)
+            internal void OnComponentPicked(object sender, EventArgs e)
             {
                 string name = GetSelectedComponentName();
                 CenterComponent(name);
             }
 
-            internal void OnShowComponentRequested(object s, EventArgs w)
+            internal void OnShowComponentRequested(object sender, EventArgs e)
             {
                 string name = GetSelectedComponentName();
                 ShowComponent(name);
@@ -423,28 +423,28 @@ namespace HandSchematic_by_MelriTix
 
             internal void FocusAndCopy()
             {
-                if (Form.browserMain != null)
+                if (Form.leftBrowser != null)
                 {
-                    Form.browserMain.Focus();
+                    Form.leftBrowser.Focus();
                 }
-                else if (Form.browserSecondary != null)
+                else if (Form.rightBrowser != null)
                 {
-                    Form.browserSecondary.Focus();
+                    Form.rightBrowser.Focus();
                 }
-                else if (Form.pdfViewerMain != null)
+                else if (Form.leftPdfViewer != null)
                 {
-                    Form.pdfViewerMain.Focus();
+                    Form.leftPdfViewer.Focus();
                 }
-                else if (Form.firstPdfViewer != null)
+                else if (Form.rightPdfViewer != null)
                 {
-                    Form.firstPdfViewer.Focus();
+                    Form.rightPdfViewer.Focus();
                 }
                 // The keys are sent even when no view exists, so they go to whichever control has
                 // focus.
                 SendKeys.SendWait(Strings.PK());
             }
 
-            internal void RestoreTabsAndClose(object s, EventArgs w)
+            internal void RestoreTabsAndClose(object sender, EventArgs e)
             {
                 foreach (Control control in LeftTabs.TabPages[0].Controls)
                 {
@@ -492,7 +492,7 @@ namespace HandSchematic_by_MelriTix
                 }
                 Form.Controls.Remove(OverlayPanel);
                 // Cleared last, after the overlay is removed and the handlers are detached.
-                Form.isBusy = false;
+                Form.isComparing = false;
             }
         }
 
@@ -503,38 +503,38 @@ namespace HandSchematic_by_MelriTix
 
             internal void SendSearchKeys()
             {
-                // The first open view wins, in the same order FocusAndCopy uses: main browser,
-                // second browser, main PDF, first PDF.
+                // The first open view wins, in the same order FocusAndCopy uses: left browser,
+                // right browser, left PDF, right PDF.
                 // SendKeys reads +, ^, %, ~, braces, brackets and parentheses as key codes, so each
                 // is wrapped in braces to be sent as literal text.
                 string keys = System.Text.RegularExpressions.Regex.Replace(SearchText, @"[+^%~(){}\[\]]", "{$0}");
-                if (Overlay.Form.browserMain != null)
+                if (Overlay.Form.leftBrowser != null)
                 {
-                    Overlay.Form.browserMain.Focus();
+                    Overlay.Form.leftBrowser.Focus();
                     SendKeys.SendWait(Strings.Pk());
                     SendKeys.SendWait(keys);
                     SendKeys.SendWait(Strings.PL());
                     return;
                 }
-                if (Overlay.Form.browserSecondary != null)
+                if (Overlay.Form.rightBrowser != null)
                 {
-                    Overlay.Form.browserSecondary.Focus();
+                    Overlay.Form.rightBrowser.Focus();
                     SendKeys.SendWait(Strings.Pk());
                     SendKeys.SendWait(keys);
                     SendKeys.SendWait(Strings.PL());
                     return;
                 }
-                if (Overlay.Form.pdfViewerMain != null)
+                if (Overlay.Form.leftPdfViewer != null)
                 {
-                    Overlay.Form.pdfViewerMain.Focus();
+                    Overlay.Form.leftPdfViewer.Focus();
                     SendKeys.SendWait(Strings.Pk());
                     SendKeys.SendWait(keys);
                     SendKeys.SendWait(Strings.PL());
                     return;
                 }
-                if (Overlay.Form.firstPdfViewer != null)
+                if (Overlay.Form.rightPdfViewer != null)
                 {
-                    Overlay.Form.firstPdfViewer.Focus();
+                    Overlay.Form.rightPdfViewer.Focus();
                     SendKeys.SendWait(Strings.Pk());
                     SendKeys.SendWait(keys);
                     SendKeys.SendWait(Strings.PL());

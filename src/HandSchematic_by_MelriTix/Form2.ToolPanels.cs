@@ -25,11 +25,11 @@ namespace HandSchematic_by_MelriTix
         private void ToggleUserControl(object sender, EventArgs e)
 
         {
-            if (isSearchOpen)
+            if (toolPanelShown)
             {
                 Controls.Remove(toolPanel);
                 toolPanel.Dispose();
-                isSearchOpen = false;
+                toolPanelShown = false;
             }
             else
             {
@@ -55,7 +55,7 @@ namespace HandSchematic_by_MelriTix
                 // Controls.Add places the new control at the back of the z-order, so it must be
                 // raised to appear above the existing controls.
                 toolPanel.BringToFront();
-                isSearchOpen = true;
+                toolPanelShown = true;
 
             }
 
@@ -64,7 +64,7 @@ namespace HandSchematic_by_MelriTix
 
 
 
-        private void OnUserControlEmpty(object sender, EventArgs e)
+        private void OnBranchLabelClick(object sender, EventArgs e)
         {
 
 
@@ -101,7 +101,7 @@ namespace HandSchematic_by_MelriTix
             }
         }
 
-        private void OnDivisorTensionEmpty(object sender, EventArgs e)
+        private void OnDateLabelClick(object sender, EventArgs e)
         {
 
         }
@@ -141,7 +141,7 @@ namespace HandSchematic_by_MelriTix
             Cursor.Current = Cursors.Arrow;
         }
         //para la comprobacion de la conexion
-        private async void HandleMouseAsync(object sender, MouseEventArgs e)
+        private async void CheckConnection(object sender, MouseEventArgs e)
         {
             // The internet check runs before the MySQL check, so an offline machine gets the
             // network warning instead of a database error.
@@ -168,7 +168,7 @@ namespace HandSchematic_by_MelriTix
                 MessageBox.Show(Localization.Strings.iJ(), Localization.Strings.ja(), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
-        private async void RunAsyncClick(object sender, EventArgs e)
+        private async void ShowRequestCount(object sender, EventArgs e)
         {
             // The label shows the count returned for AppSettings.c.
             label2.Text = (await GetCountAsync(global::Clipboard.AppSettings.c)).ToString();
@@ -285,12 +285,12 @@ namespace HandSchematic_by_MelriTix
             }
         }
 
-        private void OnPortsEmpty(object sender, EventArgs e)
+        private void OnDragPictureBoxClick(object sender, EventArgs e)
         {
 
         }
 
-        private void OnIicEmpty(object sender, EventArgs e)
+        private void OnCursorPositionLabelClick(object sender, EventArgs e)
         {
 
         }
@@ -299,12 +299,12 @@ namespace HandSchematic_by_MelriTix
         {
             Cursor.Current = Cursors.WaitCursor;
 
-            // isHelpLoaded is the open flag for the serial-port panel.
-            if (isHelpLoaded)
+            // comPortsShown is the open flag for the serial-port panel.
+            if (comPortsShown)
             {
                 Controls.Remove(comPortSelector);
                 comPortSelector.Dispose();
-                isHelpLoaded = false;
+                comPortsShown = false;
             }
             else
             {
@@ -324,7 +324,7 @@ namespace HandSchematic_by_MelriTix
                 Resize += keepCentered;
                 comPortSelector.Disposed += (s, ev) => Resize -= keepCentered;
                 comPortSelector.BringToFront();
-                isHelpLoaded = true;
+                comPortsShown = true;
             }
             Cursor.Current = Cursors.Arrow;
         }
@@ -335,28 +335,28 @@ namespace HandSchematic_by_MelriTix
 
             if (iicShown)
             {
-                Controls.Remove(chipLibrary);
-                chipLibrary.Dispose();
+                Controls.Remove(schematicPanel);
+                schematicPanel.Dispose();
                 iicShown = false;
             }
             else
             {
-                chipLibrary = new SchematicPanel();
-                Controls.Add(chipLibrary);
-                chipLibrary.Location = new Point(
-                    (ClientSize.Width / 2) - (chipLibrary.Size.Width / 2),
-                    (ClientSize.Height / 2) - (chipLibrary.Size.Height / 2)
+                schematicPanel = new SchematicPanel();
+                Controls.Add(schematicPanel);
+                schematicPanel.Location = new Point(
+                    (ClientSize.Width / 2) - (schematicPanel.Size.Width / 2),
+                    (ClientSize.Height / 2) - (schematicPanel.Size.Height / 2)
                 );
                 EventHandler keepCentered = (s, ev) =>
                 {
-                    chipLibrary.Location = new Point(
-                        (ClientSize.Width / 2) - (chipLibrary.Size.Width / 2),
-                        (ClientSize.Height / 2) - (chipLibrary.Size.Height / 2)
+                    schematicPanel.Location = new Point(
+                        (ClientSize.Width / 2) - (schematicPanel.Size.Width / 2),
+                        (ClientSize.Height / 2) - (schematicPanel.Size.Height / 2)
                     );
                 };
                 Resize += keepCentered;
-                chipLibrary.Disposed += (s, ev) => Resize -= keepCentered;
-                chipLibrary.BringToFront();
+                schematicPanel.Disposed += (s, ev) => Resize -= keepCentered;
+                schematicPanel.BringToFront();
                 iicShown = true;
             }
             Cursor.Current = Cursors.Arrow;
@@ -399,7 +399,7 @@ namespace HandSchematic_by_MelriTix
         private void SearchTreeNodes(object sender, EventArgs e)
         {
             // An empty or blank search returns early and leaves the current highlight as it is.
-            string searchText = pathTextBox.Text.Trim();
+            string searchText = treeSearchBox.Text.Trim();
             if (string.IsNullOrEmpty(searchText))
             {
                 return;
@@ -551,7 +551,7 @@ namespace HandSchematic_by_MelriTix
             visor.Show();
         }
 
-        private void OnExitEmpty(object sender, EventArgs e)
+        private void OnHintLabelClick(object sender, EventArgs e)
         {
 
         }

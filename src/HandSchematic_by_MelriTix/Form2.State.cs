@@ -19,18 +19,18 @@ namespace HandSchematic_by_MelriTix
     public partial class Form2 : Form
     {
         private WebView2 helpWebView;
-        private WebView2 browserMain;
-        private WebView2 browserSecondary;
-        private TabPage documentsTab;
-        private TabPage firstTabPage;
-        private SumatraPDFControl pdfViewerMain;
-        private SumatraPDFControl firstPdfViewer;
-        private bool isBusy;
+        private WebView2 leftBrowser;
+        private WebView2 rightBrowser;
+        private TabPage leftTab;
+        private TabPage rightTab;
+        private SumatraPDFControl leftPdfViewer;
+        private SumatraPDFControl rightPdfViewer;
+        private bool isComparing;
         private bool isDragging;
-        private bool isSearchOpen;
+        private bool toolPanelShown;
         private bool divisorTensionShown;
         private bool dictionaryShown;
-        private bool isHelpLoaded;
+        private bool comPortsShown;
         private bool iicShown;
         private bool isPanning;
         private Point dragStartCursor;
@@ -42,17 +42,17 @@ namespace HandSchematic_by_MelriTix
         private DivisorTension divisorTension;
         private DiccionarioHS dictionary;
         private PuertosCOM comPortSelector;
-        private SchematicPanel chipLibrary;
+        private SchematicPanel schematicPanel;
         private TreeNode lastHighlightedNode;
-        private List<string> pendingDeletes = new List<string>();
+        private List<string> openedTitles = new List<string>();
         private List<string> tempFiles = new List<string>();
         private ToolStripLabel versionLabel = new ToolStripLabel();
         private Button button1 = new Button();
         private Label label2 = new Label();
 
         // Board size of the open board view, its zoom and its pan.
-        private float panX;
-        private float panY;
+        private float boardWidth;
+        private float boardHeight;
         private float zoomFactor = 1f;
         private float zoomStep = 0.1f;
         private float defaultZoom = 1f;
@@ -102,7 +102,7 @@ namespace HandSchematic_by_MelriTix
         /// <summary>
         /// The board view on the tab, or null when the tab holds none.
         /// </summary>
-        private PCBViewerControl CalcularColumnas(TabPage tab)
+        private PCBViewerControl FindBoardViewer(TabPage tab)
         {
             return tab.Controls.OfType<PCBViewerControl>().FirstOrDefault();
         }
@@ -143,7 +143,7 @@ namespace HandSchematic_by_MelriTix
             }
         }
 
-        private void HandleAsyncClick(object sender, EventArgs e)
+        private void ShowToolTipPage(object sender, EventArgs e)
         {
             OpenToolTipPage();
         }
@@ -155,7 +155,7 @@ namespace HandSchematic_by_MelriTix
 
         private void OnLoadProgress(int percent)
         {
-            titleLabel.Text = percent + Strings.ProgressText();
+            loadStatusLabel.Text = percent + Strings.ProgressText();
         }
 
         private void OnCanvasMouseUp(object sender, MouseEventArgs e)
@@ -170,13 +170,13 @@ namespace HandSchematic_by_MelriTix
         private sealed class LinkContext
         {
             public Form2 Owner;
-            public string ComponentName;
+            public string FolderName;
 
             public Form2 Form => Owner;
 
-            internal void OnHideToggled(object sender, EventArgs e)
+            internal void OnCompareToggled(object sender, EventArgs e)
             {
-                Owner.OpenComparisonView(ComponentName);
+                Owner.OpenComparisonView(FolderName);
             }
         }
 
@@ -188,7 +188,7 @@ namespace HandSchematic_by_MelriTix
             public LinkContext Link;
             public TabPage Page;
             public SumatraPDFControl Viewer;
-            public CheckBox HideBox;
+            public CheckBox CompareBox;
 
             public LinkContext Parent => Link;
 
@@ -197,22 +197,22 @@ namespace HandSchematic_by_MelriTix
                 Viewer.CopySelection();
             }
 
-            internal void OnCopyTextClick(object sender, EventArgs e)
+            internal void OnSearchSelectionClick(object sender, EventArgs e)
             {
                 SearchSelection();
             }
 
-            internal void OnOpenClick(object sender, EventArgs e)
+            internal void DisableKeyAccelerators(object sender, EventArgs e)
             {
                 Viewer.KeyAccelerators = false;
             }
 
-            internal void OnExportClick(object sender, EventArgs e)
+            internal void OnCopyButtonClick(object sender, EventArgs e)
             {
                 Viewer.CopySelection();
             }
 
-            internal void OnPrintClick(object sender, EventArgs e)
+            internal void OnSearchButtonClick(object sender, EventArgs e)
             {
                 SearchSelection();
             }
@@ -223,21 +223,21 @@ namespace HandSchematic_by_MelriTix
                 Viewer.TextSearch(System.Windows.Forms.Clipboard.GetText(), false);
             }
 
-            internal void OnPdfPageResize(object sender, EventArgs e) => PlaceHideBox(10, 1);
+            internal void OnPdfPageResize(object sender, EventArgs e) => PlaceCompareBox(10, 1);
 
-            internal void OnDarkPageResize(object sender, EventArgs e) => PlaceHideBox(20, 5);
+            internal void OnDarkPageResize(object sender, EventArgs e) => PlaceCompareBox(20, 5);
 
-            internal void OnDocumentPageResize(object sender, EventArgs e) => PlaceHideBox(10, 5);
+            internal void OnDocumentPageResize(object sender, EventArgs e) => PlaceCompareBox(10, 5);
 
-            internal void OnSlidesPageResize(object sender, EventArgs e) => PlaceHideBox(10, 5);
+            internal void OnSlidesPageResize(object sender, EventArgs e) => PlaceCompareBox(10, 5);
 
-            internal void OnSheetPageResize(object sender, EventArgs e) => PlaceHideBox(10, 5);
+            internal void OnSheetPageResize(object sender, EventArgs e) => PlaceCompareBox(10, 5);
 
-            internal void OnLoaderPageResize(object sender, EventArgs e) => PlaceHideBox(10, 5);
+            internal void OnLoaderPageResize(object sender, EventArgs e) => PlaceCompareBox(10, 5);
 
-            private void PlaceHideBox(int rightMargin, int top)
+            private void PlaceCompareBox(int rightMargin, int top)
             {
-                HideBox.Location = new Point(Page.ClientSize.Width - HideBox.Width - rightMargin, top);
+                CompareBox.Location = new Point(Page.ClientSize.Width - CompareBox.Width - rightMargin, top);
             }
         }
 
@@ -273,9 +273,9 @@ namespace HandSchematic_by_MelriTix
 
             internal void OnSearchClick(object sender, EventArgs e) => SendKeys.Send(Strings.Pk());
 
-            internal void OnPdfFirstMenuClick(object sender, EventArgs e) => SendKeys.Send(Strings.ZoomInKeys());
+            internal void OnZoomInClick(object sender, EventArgs e) => SendKeys.Send(Strings.ZoomInKeys());
 
-            internal void OnPdfSecondMenuClick(object sender, EventArgs e) => SendKeys.Send(Strings.ZoomOutKeys());
+            internal void OnZoomOutClick(object sender, EventArgs e) => SendKeys.Send(Strings.ZoomOutKeys());
         }
 
         /// <summary>
@@ -283,12 +283,12 @@ namespace HandSchematic_by_MelriTix
         /// </summary>
         private sealed class PageState
         {
-            public WebView2 akt;
-            public string aku;
+            public WebView2 WebView;
+            public string UserName;
 
-            internal void A(object sender, CoreWebView2DOMContentLoadedEventArgs e)
+            internal void OnDomContentLoaded(object sender, CoreWebView2DOMContentLoadedEventArgs e)
             {
-                akt.CoreWebView2.ExecuteScriptAsync(Strings.PI());
+                WebView.CoreWebView2.ExecuteScriptAsync(Strings.PI());
             }
         }
 
@@ -297,12 +297,12 @@ namespace HandSchematic_by_MelriTix
         /// </summary>
         private sealed class NavigationState
         {
-            public WebView2 akz;
-            public string ala;
+            public WebView2 WebView;
+            public string UserName;
 
-            internal void A(object sender, CoreWebView2NavigationCompletedEventArgs e)
+            internal void OnNavigationCompleted(object sender, CoreWebView2NavigationCompletedEventArgs e)
             {
-                akz.CoreWebView2.ExecuteScriptAsync(Strings.PI());
+                WebView.CoreWebView2.ExecuteScriptAsync(Strings.PI());
             }
         }
 
@@ -320,7 +320,7 @@ namespace HandSchematic_by_MelriTix
             public List<(int, int, int, int)> Pads;
             public List<(int, int, int, int, int)> Images;
             public Bitmap Surface;
-            public ComboBox ItemSelector;
+            public ComboBox NetSelector;
             public bool IsTopSide;
 
             internal void OnNetSelected(object sender, EventArgs e)
@@ -337,8 +337,8 @@ namespace HandSchematic_by_MelriTix
                 Form2 form = Owner.Parent.Form;
                 float width = Canvas.ClientSize.Width;
                 float height = Canvas.ClientSize.Height;
-                float scale = Math.Min(width / form.panX, height / form.panY) * form.zoomFactor;
-                int selected = ItemSelector.SelectedIndex;
+                float scale = Math.Min(width / form.boardWidth, height / form.boardHeight) * form.zoomFactor;
+                int selected = NetSelector.SelectedIndex;
                 string net = selected >= 0 && selected < NetNames.Count ? NetNames[selected].Item1.ToString() : null;
 
                 using (Graphics graphics = Graphics.FromImage(Surface))
