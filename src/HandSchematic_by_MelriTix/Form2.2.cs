@@ -183,10 +183,10 @@ namespace HandSchematic_by_MelriTix
             try
             {
                 // Awaited before any command is built, because every command below runs on the
-                // same Localization.so.DO.
-                await Localization.so.DN();
+                // same Localization.SharedConnection.Connection.
+                await Localization.SharedConnection.EnsureOpenAsync();
 
-                using var checkCmd = new MySqlCommand(Localization.Strings.DO(), Localization.so.DO);
+                using var checkCmd = new MySqlCommand(Localization.Strings.DO(), Localization.SharedConnection.Connection);
                 checkCmd.Parameters.AddWithValue(Localization.Strings.DP(), usuario);
 
                 // Convert.ToInt32 turns a null scalar into 0, so that case takes the insert
@@ -197,20 +197,20 @@ namespace HandSchematic_by_MelriTix
                 // call, never both ways.
                 if (count > 0)
                 {
-                    using var updateCmd = new MySqlCommand(Localization.Strings.DQ(), Localization.so.DO);
+                    using var updateCmd = new MySqlCommand(Localization.Strings.DQ(), Localization.SharedConnection.Connection);
                     updateCmd.Parameters.AddWithValue(Localization.Strings.DR(), usuario);
 
                     await updateCmd.ExecuteNonQueryAsync();
                 }
                 else
                 {
-                    using var insertCmd = new MySqlCommand(Localization.Strings.DS(), Localization.so.DO);
+                    using var insertCmd = new MySqlCommand(Localization.Strings.DS(), Localization.SharedConnection.Connection);
                     insertCmd.Parameters.AddWithValue(Localization.Strings.DT(), usuario);
 
                     await insertCmd.ExecuteNonQueryAsync();
                 }
                 // INSERTAR EN DESCARGAS
-                using (MySqlCommand cmd = new MySqlCommand(Localization.Strings.DU(), Localization.so.DO))
+                using (MySqlCommand cmd = new MySqlCommand(Localization.Strings.DU(), Localization.SharedConnection.Connection))
                 {
                     cmd.Parameters.AddWithValue(Localization.Strings.Dw(), usuario);
                     cmd.Parameters.AddWithValue(Localization.Strings.Dx(), g.versionactual);
@@ -221,7 +221,7 @@ namespace HandSchematic_by_MelriTix
                 }
 
                 // ACTIVIDAD DEL USUARIO
-                using (MySqlCommand cmdActividad = new MySqlCommand(Localization.Strings.DV(), Localization.so.DO))
+                using (MySqlCommand cmdActividad = new MySqlCommand(Localization.Strings.DV(), Localization.SharedConnection.Connection))
                 {
                     cmdActividad.Parameters.AddWithValue(Localization.Strings.D0(), usuario);
                     cmdActividad.Parameters.AddWithValue(Localization.Strings.D1(), 1); // Descarga
