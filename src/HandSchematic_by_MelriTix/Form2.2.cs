@@ -213,7 +213,7 @@ namespace HandSchematic_by_MelriTix
                 using (MySqlCommand cmd = new MySqlCommand(Localization.Strings.DU(), Localization.SharedConnection.Connection))
                 {
                     cmd.Parameters.AddWithValue(Localization.Strings.Dw(), usuario);
-                    cmd.Parameters.AddWithValue(Localization.Strings.Dx(), g.versionactual);
+                    cmd.Parameters.AddWithValue(Localization.Strings.Dx(), ProgramInfo.CurrentVersion);
                     // Local machine time, not UTC.
                     cmd.Parameters.AddWithValue(Localization.Strings.Dy(), DateTime.Now);
                     cmd.Parameters.AddWithValue(Localization.Strings.Dz(), Environment.MachineName);

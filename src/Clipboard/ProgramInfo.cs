@@ -3,11 +3,11 @@ namespace Clipboard
     /// <summary>
     /// Program-wide values.
     /// </summary>
-    internal static class g
+    internal static class ProgramInfo
     {
         /// <summary>
         /// The program's current version, from its assembly.
         /// </summary>
-        public static readonly string versionactual = typeof(g).Assembly.GetName().Version.ToString();
+        public static readonly string CurrentVersion = typeof(ProgramInfo).Assembly.GetName().Version.ToString();
     }
 }
