@@ -14,10 +14,5 @@ namespace Clipboard
         public T1 Tab { get; }
 
         public T2 Index { get; }
-
-        /// <summary>
-        /// The comparison's sort key: the same value as Index.
-        /// </summary>
-        public T2 ConnectionCount => Index;
     }
 }

@@ -239,12 +239,12 @@ namespace HandSchematic_by_MelriTix
                 return;
             }
 
-            // Ordered by ConnectionCount from highest to lowest. Index 0 goes to the right panel
-            // and index 1 to the left. OrderByDescending is stable, so with equal counts the tab
+            // Ordered by each tab's Index from highest to lowest. Index 0 goes to the right panel
+            // and index 1 to the left. OrderByDescending is stable, so with equal indexes the tab
             // listed first in mainTabControl stays at index 0.
             state.DetachedTabs = nuevaVentana
                 .Select(state.CreateTabEntry)
-                .OrderByDescending(t => t.ConnectionCount) // Ordena de mayor a menor
+                .OrderByDescending(t => t.Index) // Ordena de mayor a menor
                 .ToList();
 
             // Eliminar TabPages de la ventana principal
