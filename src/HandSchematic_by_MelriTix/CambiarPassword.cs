@@ -84,8 +84,8 @@ namespace HandSchematic_by_MelriTix
         {
             if (textBox1.Text == textBox2.Text && textBox1.Text.Length >= 8)
             {
-                DatabaseService c = new DatabaseService();
-                c.InsertUser(AppSettings.UserName, textBox1.Text);
+                DatabaseService databaseService = new DatabaseService();
+                databaseService.InsertUser(AppSettings.UserName, textBox1.Text);
                 MessageBox.Show(Strings.Da(), Strings.DB(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 Dispose();
             }

@@ -179,7 +179,7 @@ namespace HandSchematic_by_MelriTix
         /// <summary>
         /// Captura el Load del formulario
         /// </summary>
-        private void ControlConfig_Load(object sender, EventArgs e)
+        private void ControlRecuperarContraseña_Load(object sender, EventArgs e)
         {
 
         }
@@ -252,13 +252,13 @@ namespace HandSchematic_by_MelriTix
             Cursor.Current = Cursors.WaitCursor;
 
             //Inicializamos el generador de codigos con su constructor
-            RandomCodeGenerator ec = new RandomCodeGenerator();
+            RandomCodeGenerator generador = new RandomCodeGenerator();
 
             //Generamos el codigo de confirmacion
-            string codig = ec.GenerateRandomCode();
+            string codigo = generador.GenerateRandomCode();
 
             //Almacenamos el codigo en la variable global
-            global::Clipboard.AppSettings.Notes = codig;
+            global::Clipboard.AppSettings.Notes = codigo;
 
             //Obtenemos el correo que ha escrito el usuario en el textbox
             string correo = textBox4.Text;
@@ -267,11 +267,11 @@ namespace HandSchematic_by_MelriTix
             string mascaraDeCorreo = Localization.Strings.eU();
 
             //Comprueba el correo introducido
-            DataAccess v = new DataAccess();
-            v.UserExists(correo);
+            DataAccess dataAccess = new DataAccess();
+            dataAccess.UserExists(correo);
 
             //Si la comprobacion es correcta devolvera TRUE y se ejecutara el codigo del if
-            if (v.UserExists(correo))
+            if (dataAccess.UserExists(correo))
             {
 
                 /*Comprobamos que el correo esta limpio de caracteres maliciosos y 
@@ -281,7 +281,7 @@ namespace HandSchematic_by_MelriTix
                     label16.Text = envioCorrecto;
                     //Enviamos el correo
                     MailSender envio = new MailSender();
-                    envio.SendMail(correo, codig);
+                    envio.SendMail(correo, codigo);
                     global::Clipboard.AppSettings.Country = textBox4.Text;
                     //Habilitamos el boton de confirmar
                     button2.Enabled = true;
@@ -340,8 +340,8 @@ namespace HandSchematic_by_MelriTix
             //ocho caracteres cambiara la contraseña
             if (textBox6.Text == textBox7.Text && textBox6.Text.Length >= 8)
             {
-                DatabaseService cl = new DatabaseService();
-                cl.InsertUser(global::Clipboard.AppSettings.Country, textBox7.Text);
+                DatabaseService databaseService = new DatabaseService();
+                databaseService.InsertUser(global::Clipboard.AppSettings.Country, textBox7.Text);
 
                 MessageBox.Show(Localization.Strings.Da(), Localization.Strings.DB(), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 Dispose();
@@ -825,7 +825,7 @@ namespace HandSchematic_by_MelriTix
             Controls.Add(label19);
             Name = "ControlRecuperarContraseña";
             Size = new Size(798, 365);
-            Load += ControlConfig_Load;
+            Load += ControlRecuperarContraseña_Load;
             ((System.ComponentModel.ISupportInitialize)pictureBox3).EndInit();
             ((System.ComponentModel.ISupportInitialize)pictureBox4).EndInit();
             ((System.ComponentModel.ISupportInitialize)pictureBox5).EndInit();
