@@ -17,8 +17,8 @@ namespace Clipboard
         public static string Department;
         public static string c;
         public static string Region;
-        public static string Notes;
-        public static string Country;
+        public static string RecoveryCode;
+        public static string RecoveryEmail;
         public static string UserName;
         public static int LaunchCount;
         public static int UserRole;

@@ -197,7 +197,7 @@ namespace HandSchematic_by_MelriTix
                 timer1.Stop();
                 button1.Text = codigoCorrecto;
                 // The mailed code expires: no typed text equals null, so button2_Click refuses it.
-                global::Clipboard.AppSettings.Notes = null;
+                global::Clipboard.AppSettings.RecoveryCode = null;
                 button1.Enabled = true;
                 return;
             }
@@ -258,7 +258,7 @@ namespace HandSchematic_by_MelriTix
             string codigo = generador.GenerateRandomCode();
 
             //Almacenamos el codigo en la variable global
-            global::Clipboard.AppSettings.Notes = codigo;
+            global::Clipboard.AppSettings.RecoveryCode = codigo;
 
             //Obtenemos el correo que ha escrito el usuario en el textbox
             string correo = textBox4.Text;
@@ -282,7 +282,7 @@ namespace HandSchematic_by_MelriTix
                     //Enviamos el correo
                     MailSender envio = new MailSender();
                     envio.SendMail(correo, codigo);
-                    global::Clipboard.AppSettings.Country = textBox4.Text;
+                    global::Clipboard.AppSettings.RecoveryEmail = textBox4.Text;
                     //Habilitamos el boton de confirmar
                     button2.Enabled = true;
                     button1.Enabled = false;
@@ -312,12 +312,12 @@ namespace HandSchematic_by_MelriTix
             //Para mostrar el icono de carga mientras se ejecuta el codigo
             Cursor.Current = Cursors.WaitCursor;
             //Si el codigo es correcto
-            if (textBox5.Text == global::Clipboard.AppSettings.Notes)
+            if (textBox5.Text == global::Clipboard.AppSettings.RecoveryCode)
             {
                 label16.Text = coincideContraseña;
 
                 //Habilitamos el cambio de contraseña
-                label9.Text = global::Clipboard.AppSettings.Country;
+                label9.Text = global::Clipboard.AppSettings.RecoveryEmail;
 
                 button3.Enabled = true;
                 button2.Enabled = false;
@@ -341,7 +341,7 @@ namespace HandSchematic_by_MelriTix
             if (textBox6.Text == textBox7.Text && textBox6.Text.Length >= 8)
             {
                 DatabaseService databaseService = new DatabaseService();
-                databaseService.InsertUser(global::Clipboard.AppSettings.Country, textBox7.Text);
+                databaseService.InsertUser(global::Clipboard.AppSettings.RecoveryEmail, textBox7.Text);
 
                 MessageBox.Show(Localization.Strings.Da(), Localization.Strings.DB(), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 Dispose();

@@ -65,7 +65,7 @@ namespace HandSchematic.Tests
                 Assert.Equal(1, Ui.ClosingDialogs(() => Ui.Click(recovery, "button2_Click")));
                 Assert.False(change.Enabled);
 
-                AppSettings.Notes = "123456";
+                AppSettings.RecoveryCode = "123456";
 
                 Ui.Field<TextBox>(recovery, "textBox5").Text = "654321";
                 Assert.Equal(1, Ui.ClosingDialogs(() => Ui.Click(recovery, "button2_Click")));
