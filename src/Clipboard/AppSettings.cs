@@ -13,14 +13,14 @@ namespace Clipboard
         public static string Address;
         public static string Email;
         public static string Nickname;
-        public static string Password;
+        public static string FullName;
         public static string Department;
         public static string c;
         public static string Region;
         public static string RecoveryCode;
         public static string RecoveryEmail;
         public static string UserName;
-        public static int LaunchCount;
+        public static int UserId;
         public static int UserRole;
     }
 }

@@ -188,10 +188,10 @@ namespace Clipboard
 				}
 				else
 				{
-					AppSettings.LaunchCount = user.Id;
+					AppSettings.UserId = user.Id;
 					AppSettings.UserRole = user.Id_tipo;
 					AppSettings.UserName = userName;
-					AppSettings.Password = user.Nombre;
+					AppSettings.FullName = user.Nombre;
 				}
 			}
 
