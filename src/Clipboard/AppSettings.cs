@@ -15,7 +15,7 @@ namespace Clipboard
         public static string Nickname;
         public static string FullName;
         public static string Department;
-        public static string c;
+        public static string RequestCountUserName;
         public static string Region;
         public static string RecoveryCode;
         public static string RecoveryEmail;

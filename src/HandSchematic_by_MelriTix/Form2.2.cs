@@ -170,8 +170,8 @@ namespace HandSchematic_by_MelriTix
         }
         private async void RunAsyncClick(object sender, EventArgs e)
         {
-            // The label shows the count returned for AppSettings.c.
-            label2.Text = (await GetCountAsync(global::Clipboard.AppSettings.c)).ToString();
+            // The label shows the count returned for AppSettings.RequestCountUserName.
+            label2.Text = (await GetCountAsync(global::Clipboard.AppSettings.RequestCountUserName)).ToString();
         }
 
         /// <summary>
