@@ -12,7 +12,7 @@ namespace Clipboard
 {
 	internal class DatabaseService
 	{
-		public int InsertUser(string userName, string password)
+		public int ChangePassword(string userName, string password)
 		{
 			int result = 0;
 			MySqlConnection mySqlConnection = null;

@@ -85,7 +85,7 @@ namespace HandSchematic_by_MelriTix
             if (textBox1.Text == textBox2.Text && textBox1.Text.Length >= 8)
             {
                 DatabaseService databaseService = new DatabaseService();
-                databaseService.InsertUser(AppSettings.UserName, textBox1.Text);
+                databaseService.ChangePassword(AppSettings.UserName, textBox1.Text);
                 MessageBox.Show(Strings.Da(), Strings.DB(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 Dispose();
             }

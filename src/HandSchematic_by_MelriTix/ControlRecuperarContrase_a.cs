@@ -341,7 +341,7 @@ namespace HandSchematic_by_MelriTix
             if (textBox6.Text == textBox7.Text && textBox6.Text.Length >= 8)
             {
                 DatabaseService databaseService = new DatabaseService();
-                databaseService.InsertUser(global::Clipboard.AppSettings.RecoveryEmail, textBox7.Text);
+                databaseService.ChangePassword(global::Clipboard.AppSettings.RecoveryEmail, textBox7.Text);
 
                 MessageBox.Show(Localization.Strings.Da(), Localization.Strings.DB(), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 Dispose();
