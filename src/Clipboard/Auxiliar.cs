@@ -312,23 +312,23 @@ namespace Clipboard
         /// Returns the number of rows inserted. The statement text is built around
         /// AppSettings.Company, which CheckLicense in this class assigns.
         /// </summary>
-        public int InsertUser(UserLicense g)
+        public int InsertUser(UserLicense user)
         {
 
             using var conn = ConnectionFactory.CreateConnection();
             conn.Open();
             String extra = AppSettings.Company;
-            MySqlCommand command2 = new MySqlCommand(Strings.Lc() +
+            MySqlCommand command = new MySqlCommand(Strings.Lc() +
                                                 extra +
                                                 Strings.LD(), conn);
-            command2.Parameters.AddWithValue(Strings.BN(), g.Usuario);
-            command2.Parameters.AddWithValue(Strings.dE(), g.Password);
-            command2.Parameters.AddWithValue(Strings.Ld(), g.Nombre);
-            command2.Parameters.AddWithValue(Strings.LE(), 1);
-            command2.Parameters.AddWithValue(Strings.dl(), g.CodeId);
-            command2.Parameters.AddWithValue(Strings.Le(), g.Codigov);
+            command.Parameters.AddWithValue(Strings.BN(), user.Usuario);
+            command.Parameters.AddWithValue(Strings.dE(), user.Password);
+            command.Parameters.AddWithValue(Strings.Ld(), user.Nombre);
+            command.Parameters.AddWithValue(Strings.LE(), 1);
+            command.Parameters.AddWithValue(Strings.dl(), user.CodeId);
+            command.Parameters.AddWithValue(Strings.Le(), user.Codigov);
 
-            var reader2 = command2.ExecuteNonQuery();
+            var reader2 = command.ExecuteNonQuery();
             return reader2;
         }
 
@@ -502,7 +502,7 @@ namespace Clipboard
             return false;
         }
 
-        public void LogAccess(String iloid)
+        public void LogAccess(String userName)
         {
             // The address is looked up before the connection opens, so a slow lookup does not hold
             // a connection. If the lookup fails, the Strings.C() default is what gets logged.
@@ -515,7 +515,7 @@ namespace Clipboard
 
             MySqlCommand command = new MySqlCommand(Strings.LO(), conn);
 
-            command.Parameters.AddWithValue(Strings.be(), iloid);
+            command.Parameters.AddWithValue(Strings.be(), userName);
             command.Parameters.AddWithValue(Strings.Lo(), IpAddress);
             command.Parameters.AddWithValue(Strings.LP(), Hora);
             command.ExecuteNonQuery();
