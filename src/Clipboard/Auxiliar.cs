@@ -328,8 +328,7 @@ namespace Clipboard
             command.Parameters.AddWithValue(Strings.dl(), user.CodeId);
             command.Parameters.AddWithValue(Strings.Le(), user.Codigov);
 
-            var reader2 = command.ExecuteNonQuery();
-            return reader2;
+            return command.ExecuteNonQuery();
         }
 
         /// <summary>
