@@ -12,7 +12,7 @@ namespace Clipboard
 {
 	internal class DatabaseService
 	{
-		public int InsertUser(string userName, string password)
+		public int ChangePassword(string userName, string password)
 		{
 			int result = 0;
 			MySqlConnection mySqlConnection = null;
@@ -188,10 +188,10 @@ namespace Clipboard
 				}
 				else
 				{
-					AppSettings.LaunchCount = user.Id;
+					AppSettings.UserId = user.Id;
 					AppSettings.UserRole = user.Id_tipo;
 					AppSettings.UserName = userName;
-					AppSettings.Password = user.Nombre;
+					AppSettings.FullName = user.Nombre;
 				}
 			}
 
